@@ -1,0 +1,28 @@
+using Domain;
+
+namespace BusinessLogic.Commands.Points
+{
+    public class BlockPointCommand : SimplePointCommand
+    {
+        public bool BlockState
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Terminal command type 14 blocks the point and 15 unblocks it.
+        /// </summary>
+        public override int TerminalCommandType()
+        {
+            if (BlockState) return 14;
+            else return 15;
+        }
+
+        protected override void FillDataTransferFields(TransferObject transfer)
+        {
+            base.FillDataTransferFields(transfer);
+            transfer.Add("BlockState", BlockState);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using NHibernate;
+using Domain;
+
+namespace BusinessLogic.Commands.Points
+{
+    public class RebootPointCommand : SimplePointCommand {
+        public override int TerminalCommandType() {
+            return 1;
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using BusinessLogic.Commands.Core;
+using BusinessLogic.Descriptions;
+using Domain.Tasks;
+using NHibernate;
+using NHibernate.Criterion;
+using NHibernate.Transform;
+using NMagritte.Descriptions;
+
+namespace BusinessLogic.Commands.Tasks
+{
+    /// <summary>
+    /// Loads task types through a read-only session.
+    /// </summary>
+    [Serializable]
+    public class LoadTaskTypesCommand : LoadListAspectCommand
+    {
+        public override Response ExecuteBy(IStorageManager manager)
+        {
+            var either = new Response();
+            manager.WithPaymentsStorageDoRead(session =>
+                            {
+                                ICriteria query = session.CreateCriteria(typeof (TaskType));
+                                // Keeps only ids of zero or above, so rows with negative ids never
+                                // reach the list.
+                                query.Add(Restrictions.Ge(Projections.Id(), 0));
+                                var result = query.List();
+                                either.AddAll(result);
+                            });
+            return either;
+        }
+
+        public override bool IsFor(IDescription description)
+        {
+            // Chosen for the TaskTypes aspect.
+            return description.IsSameAs(UserDataAspects.TaskTypes);
+        }
+
+        public override TransferObject AsTransferObject()
+        {
+            return new TransferObject
+                   {
+                       Clazz = GetType()
+                   };
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Domain.Profiles
+{
+    /// <summary>
+    /// Formats a commission value for the XML sent to terminals.
+    /// </summary>
+    [Serializable]
+    public abstract class ComissionUnit
+    {
+        public abstract string PringValue(double value);
+    }
+}

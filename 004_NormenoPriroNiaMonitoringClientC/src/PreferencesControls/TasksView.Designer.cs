@@ -1,0 +1,169 @@
+using ComponentFactory.Krypton.Toolkit;
+namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
+{
+    partial class TasksView
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.actionsHeaderGroup = new ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup();
+            this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            this.commonCommandsPanel = new System.Windows.Forms.FlowLayoutPanel();
+            this.addTaskButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.commandsPanel = new System.Windows.Forms.FlowLayoutPanel();
+            this.tablePanel = new System.Windows.Forms.Panel();
+            this.mainPanel = new System.Windows.Forms.TableLayoutPanel();
+            this.panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.actionsHeaderGroup)).BeginInit();
+            this.actionsHeaderGroup.SuspendLayout();
+            this.flowLayoutPanel1.SuspendLayout();
+            this.commonCommandsPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.addTaskButton)).BeginInit();
+            this.mainPanel.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.actionsHeaderGroup);
+            this.panel1.Location = new System.Drawing.Point(694, 3);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(194, 608);
+            this.panel1.TabIndex = 1;
+            // 
+            // actionsHeaderGroup
+            // 
+            this.actionsHeaderGroup.Controls.Add(this.flowLayoutPanel1);
+            this.actionsHeaderGroup.Dock = System.Windows.Forms.DockStyle.Top;
+            this.actionsHeaderGroup.HeaderVisibleSecondary = false;
+            this.actionsHeaderGroup.Location = new System.Drawing.Point(0, 0);
+            this.actionsHeaderGroup.Margin = new System.Windows.Forms.Padding(0);
+            this.actionsHeaderGroup.Name = "actionsHeaderGroup";
+            // 
+            // 
+            // 
+            this.actionsHeaderGroup.Panel.Padding = new System.Windows.Forms.Padding(1);
+            this.actionsHeaderGroup.Size = new System.Drawing.Size(194, 268);
+            this.actionsHeaderGroup.TabIndex = 20;
+            this.actionsHeaderGroup.ValuesPrimary.Heading = "Действия";
+            this.actionsHeaderGroup.ValuesPrimary.Image = null;
+            // 
+            // flowLayoutPanel1
+            // 
+            this.flowLayoutPanel1.BackColor = System.Drawing.Color.Transparent;
+            this.flowLayoutPanel1.Controls.Add(this.commonCommandsPanel);
+            this.flowLayoutPanel1.Controls.Add(this.commandsPanel);
+            this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanel1.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flowLayoutPanel1.Location = new System.Drawing.Point(1, 28);
+            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.flowLayoutPanel1.Size = new System.Drawing.Size(192, 239);
+            this.flowLayoutPanel1.TabIndex = 4;
+            // 
+            // commonCommandsPanel
+            // 
+            this.commonCommandsPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.commonCommandsPanel.BackColor = System.Drawing.Color.Transparent;
+            this.commonCommandsPanel.Controls.Add(this.addTaskButton);
+            this.commonCommandsPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.commonCommandsPanel.Location = new System.Drawing.Point(3, 3);
+            this.commonCommandsPanel.Name = "commonCommandsPanel";
+            this.commonCommandsPanel.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
+            this.commonCommandsPanel.Size = new System.Drawing.Size(186, 172);
+            this.commonCommandsPanel.TabIndex = 3;
+            // 
+            // addTaskButton
+            // 
+            this.addTaskButton.Location = new System.Drawing.Point(12, 3);
+            this.addTaskButton.Name = "addTaskButton";
+            this.addTaskButton.Size = new System.Drawing.Size(156, 27);
+            this.addTaskButton.TabIndex = 22;
+            this.addTaskButton.Values.Text = "Добавить задачу";
+            this.addTaskButton.Click += new System.EventHandler(this.createTaskButton_Click);
+            // 
+            // commandsPanel
+            // 
+            this.commandsPanel.AutoSize = true;
+            this.commandsPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.commandsPanel.Location = new System.Drawing.Point(3, 181);
+            this.commandsPanel.Name = "commandsPanel";
+            this.commandsPanel.Size = new System.Drawing.Size(0, 0);
+            this.commandsPanel.TabIndex = 4;
+            // 
+            // tablePanel
+            // 
+            this.tablePanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tablePanel.Location = new System.Drawing.Point(3, 3);
+            this.tablePanel.Name = "tablePanel";
+            this.tablePanel.Size = new System.Drawing.Size(685, 608);
+            this.tablePanel.TabIndex = 2;
+            // 
+            // mainPanel
+            // 
+            this.mainPanel.ColumnCount = 2;
+            this.mainPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.mainPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.mainPanel.Controls.Add(this.panel1, 1, 0);
+            this.mainPanel.Controls.Add(this.tablePanel, 0, 0);
+            this.mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.mainPanel.Location = new System.Drawing.Point(0, 0);
+            this.mainPanel.Name = "mainPanel";
+            this.mainPanel.RowCount = 1;
+            this.mainPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.mainPanel.Size = new System.Drawing.Size(891, 614);
+            this.mainPanel.TabIndex = 3;
+            // 
+            // TasksView
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.Transparent;
+            this.Controls.Add(this.mainPanel);
+            this.Name = "TasksView";
+            this.Size = new System.Drawing.Size(891, 614);
+            this.panel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.actionsHeaderGroup)).EndInit();
+            this.actionsHeaderGroup.ResumeLayout(false);
+            this.flowLayoutPanel1.ResumeLayout(false);
+            this.flowLayoutPanel1.PerformLayout();
+            this.commonCommandsPanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.addTaskButton)).EndInit();
+            this.mainPanel.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        public KryptonHeaderGroup actionsHeaderGroup;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel tablePanel;
+        private System.Windows.Forms.FlowLayoutPanel commonCommandsPanel;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private System.Windows.Forms.FlowLayoutPanel commandsPanel;
+        private KryptonButton addTaskButton;
+        private System.Windows.Forms.TableLayoutPanel mainPanel;
+    }
+}

@@ -1,0 +1,4 @@
+namespace Normeno.PriroNia.MonitoringClientRemoting.Reports.Decorators
+{
+    public delegate string ValueDelegate(string text);
+}

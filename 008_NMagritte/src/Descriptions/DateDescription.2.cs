@@ -1,0 +1,10 @@
+using NMagritte.Observables;
+using NMagritte.BuildStrategies;
+using NMagritte.Views;
+using NMagritte.Views.Builders;
+using NMagritte.Visitors;
+using NMagritte.Validation;
+
+namespace NMagritte.Descriptions
+{
+}

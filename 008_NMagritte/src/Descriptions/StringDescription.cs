@@ -1,0 +1,6 @@
+using NMagritte.Validation;
+using NMagritte.Visitors;
+
+namespace NMagritte.Descriptions
+{
+}

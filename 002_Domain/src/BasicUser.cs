@@ -13,7 +13,7 @@ namespace Domain
     {
         public BasicUser()
         {
-            NoticeTypesSet = new HashedSet<NoticeType>();
+            NoticeTypesSet = new HashSet<NoticeType>();
         }
 
         public virtual string Name { get; set; }
@@ -51,7 +51,7 @@ namespace Domain
             set
             {
                 // Assigning rebuilds the set, dropping duplicates in the given list.
-                NoticeTypesSet = new HashedSet<NoticeType>(value);
+                NoticeTypesSet = new HashSet<NoticeType>(value);
             }
         }
 

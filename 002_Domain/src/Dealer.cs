@@ -23,9 +23,9 @@ namespace Domain
             // Today is set to the construction time.
             Today = DateTime.Now;
             Account = new Account();
-            PointsSet = new HashedSet<PaymentPoint>();
-            SubdealersSet = new HashedSet<Dealer>();
-            PointProfilesSet = new HashedSet<PointProfile>();
+            PointsSet = new HashSet<PaymentPoint>();
+            SubdealersSet = new HashSet<Dealer>();
+            PointProfilesSet = new HashSet<PointProfile>();
         }
 
         public virtual string Name { get; set; }
@@ -62,7 +62,7 @@ namespace Domain
             }
             set
             {
-                SubdealersSet = new HashedSet<Dealer>(value);
+                SubdealersSet = new HashSet<Dealer>(value);
             }
         }
 
@@ -76,7 +76,7 @@ namespace Domain
             }
             set
             {
-                exchangeRatesSet = new HashedSet<ExchangeRate>(value);
+                exchangeRatesSet = new HashSet<ExchangeRate>(value);
             }
         }
         
@@ -128,7 +128,7 @@ namespace Domain
             }
             set
             {
-                PointsSet = new HashedSet<PaymentPoint>(value);
+                PointsSet = new HashSet<PaymentPoint>(value);
             }
         }
 
@@ -165,7 +165,7 @@ namespace Domain
             }
             set
             {
-                PointProfilesSet = new HashedSet<PointProfile>(value);
+                PointProfilesSet = new HashSet<PointProfile>(value);
             }
         }
 

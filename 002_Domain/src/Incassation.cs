@@ -52,7 +52,7 @@ namespace Domain
             }
             set
             {
-                NotesSet = new HashedSet<IncassationNote>(value);
+                NotesSet = new HashSet<IncassationNote>(value);
             }
         }
 

@@ -25,7 +25,7 @@ namespace Domain
         {
             get
             {
-                return new HashedSet<PaymentRequisite>(Requisities);
+                return new HashSet<PaymentRequisite>(Requisities);
             }
             set
             {

@@ -40,10 +40,10 @@ namespace Domain
             Address = "";
             Description = "";
             IsActive = true;
-            LastEventsSet = new HashedSet<DeviceEvent>();
-            ActiveCommandsSet = new HashedSet<TerminalCommand>();
+            LastEventsSet = new HashSet<DeviceEvent>();
+            ActiveCommandsSet = new HashSet<TerminalCommand>();
             Logs = new List<TerminalLogFile>();
-            NotesSet = new HashedSet<TerminalNote>();
+            NotesSet = new HashSet<TerminalNote>();
         }
 
         public virtual String Name { get; set; }
@@ -99,7 +99,7 @@ namespace Domain
         {
             get { return new List<DeviceEvent>(LastEventsSet); }
             // The setter replaces the whole set, and duplicates in the list collapse into one.
-            set { LastEventsSet = new HashedSet<DeviceEvent>(value); }
+            set { LastEventsSet = new HashSet<DeviceEvent>(value); }
         }
 
         public virtual ISet<DeviceEvent> LastEventsSet { get; set; }
@@ -132,7 +132,7 @@ namespace Domain
         public virtual List<TerminalCommand> ActiveCommands
         {
             get { return new List<TerminalCommand>(ActiveCommandsSet); }
-            set { ActiveCommandsSet = new HashedSet<TerminalCommand>(value); }
+            set { ActiveCommandsSet = new HashSet<TerminalCommand>(value); }
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Xml;
 using Domain.Core;
-using Iesi.Collections.Generic;
+using System.Collections.Generic;
 
 namespace Domain.Profiles
 {
@@ -15,7 +15,7 @@ namespace Domain.Profiles
         {
             DealerId = Dealer.AdminId;
             AccessType = 0;
-            Comissions = new HashedSet<Comission>();
+            Comissions = new HashSet<Comission>();
         }
 
         public virtual String Name { get; set; }

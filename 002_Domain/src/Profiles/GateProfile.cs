@@ -17,7 +17,7 @@ namespace Domain.Profiles
         {
             DealerId = Dealer.AdminId;
             AccessType = 1;
-            ContentSet = new HashedSet<GateProfileData>();
+            ContentSet = new HashSet<GateProfileData>();
         }
 
         public virtual String Name { get; set; }
@@ -38,7 +38,7 @@ namespace Domain.Profiles
 
             set
             {
-                ContentSet = new HashedSet<GateProfileData>(value);
+                ContentSet = new HashSet<GateProfileData>(value);
             }
         }
 

@@ -18,7 +18,7 @@ namespace Domain.Providers
         {
             OwnRequisities = new SubjectRequisities();
             DealerRequisities = new List<DealerProviderRequisities>();
-            dealerRequisitiesSet = new HashedSet<DealerProviderRequisities>();
+            dealerRequisitiesSet = new HashSet<DealerProviderRequisities>();
         }
 
         public virtual SubjectRequisities OwnRequisities { get; set; }
@@ -32,7 +32,7 @@ namespace Domain.Providers
             get
             {
                 dealerRequisitiesSet.Clear();
-                dealerRequisitiesSet.AddAll(DealerRequisities);
+                dealerRequisitiesSet.UnionWith(DealerRequisities);
 
                 return dealerRequisitiesSet;
             }

@@ -114,8 +114,9 @@ namespace ComponentFactory.Krypton.Toolkit
                 textBounds.X += image.Width + 2;
                 textBounds.Width -= image.Width + 2;
             }
-            Color fore = Pick(state.Content.ShortText.Color1, stateCommon.Content.ShortText.Color1,
-                Enabled ? ForeColor : SystemColors.GrayText);
+            Color fore = Enabled
+                ? Pick(state.Content.ShortText.Color1, stateCommon.Content.ShortText.Color1, ForeColor)
+                : Pick(state.Content.ShortText.Color1, SystemColors.GrayText, SystemColors.GrayText);
             TextRenderer.DrawText(e.Graphics, Text, TextFont, textBounds, fore,
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
         }

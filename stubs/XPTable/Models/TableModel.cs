@@ -61,21 +61,23 @@ namespace XPTable.Models
             int index = rows.IndexOf(row);
             if (index < 0)
                 return;
+            var selectedBefore = owner.Table != null ? owner.Table.SelectedIndicies() : null;
             rows.RemoveAt(index);
             Detach(row);
             Renumber(index);
             if (owner.Table != null)
-                owner.Table.OnRowsRemoved(new[] { row });
+                owner.Table.OnRowsRemoved(new[] { row }, selectedBefore);
         }
 
         public void Clear()
         {
             var removed = rows.ToArray();
+            var selectedBefore = owner.Table != null ? owner.Table.SelectedIndicies() : null;
             rows.Clear();
             foreach (var row in removed)
                 Detach(row);
             if (owner.Table != null)
-                owner.Table.OnRowsRemoved(removed);
+                owner.Table.OnRowsRemoved(removed, selectedBefore);
         }
 
         /// <summary>Puts the same rows in a new order (used by sorting; raises no row events).</summary>

@@ -43,7 +43,7 @@ namespace MVP.Views
     		public ImageList Images { get; set; }
         	
     	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    		public TreeView Tree { get; set; }
+    		public System.Windows.Forms.TreeView Tree { get; set; }
         	
     	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     		public Predicate<object> CanAddItemsPredicate { get; set; }

@@ -179,10 +179,21 @@ namespace MVP.Views
             
             model.ValueChanged -= ModelValueChanged;
             
-            foreach (Control item in Controls)
+            UnhookViewsIn(Controls);
+        }
+
+        /// <summary>
+        /// Plain containers are searched for nested views too, as in IsAllControlsHasValidValue,
+        /// since designer layouts put the inputs in panels.
+        /// </summary>
+        void UnhookViewsIn(Control.ControlCollection controls)
+        {
+            foreach (Control item in controls)
             {
                 if (item is View)
                     ((View)item).UnhookModel();
+                else
+                    UnhookViewsIn(item.Controls);
             }
         }
     }

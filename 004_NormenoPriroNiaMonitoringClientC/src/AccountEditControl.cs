@@ -1,10 +1,8 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using MonitoringClientRemoting;
+using Normeno.PriroNia.MonitoringClientRemoting;
 using Domain;
-using Normeno.PriroNia.MonitoringClient;
-using Normeno.PriroNia.MonitoringClientMap.Controls;
 using NMagritte.WForms;
 using NMagritte.Views;
 using System.Collections.Generic;
@@ -22,7 +20,7 @@ using BusinessLogic.Commands.Core;
 
 namespace Normeno.PriroNia.MonitoringClientControls
 {
-	public class AccountEditControl : AsyncTransactionControl
+	public partial class AccountEditControl : AsyncTransactionControl
 	{
 		public bool LockPermissions;
 		public bool EditAdmin;

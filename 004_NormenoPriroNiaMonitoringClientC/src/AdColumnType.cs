@@ -7,7 +7,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
     /// </summary>
     public enum AdColumnType
     {
-        Enable = 0,
+        Checkbox = 0,
         Id = 1,
         Name = 2,
         Type = 3,

@@ -7,11 +7,13 @@ using NMagritte.Views;
 using NMagritte.BuildStrategies;
 using NMagritte.Descriptions;
 using NMagritte.Views.Builders;
-using Normeno.PriroNia.BusinessLogic.Descriptions;
-using Normeno.PriroNia.BusinessLogic.Descriptions.CabUsers;
-using Normeno.PriroNia.BusinessLogic.Commands;
-using Normeno.PriroNia.BusinessLogic.Commands.CabUsers;
-using Normeno.PriroNia.BusinessLogic;
+using NMagritte.Observables;
+using NMagritte.WForms;
+using BusinessLogic.Descriptions;
+using BusinessLogic.Descriptions.CabUsers;
+using BusinessLogic.Commands;
+using BusinessLogic.Commands.CabUsers;
+using BusinessLogic;
 
 namespace Normeno.PriroNia.MonitoringClientControls {
 	public partial class CabUsersManagementTab : AsyncTransactionControl {

@@ -6,7 +6,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
     using System.ComponentModel;
     using System.Windows.Forms;
     using System.Drawing;
-    using MonitoringClientRemoting;
+    using Normeno.PriroNia.MonitoringClientRemoting;
     using XPDataTable;
     using XPTable.Models;
     using XPTable.Editors;
@@ -579,7 +579,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
             var comissions = this.GetComissionsForSave();
             // The stored set replaces the profile's comissions only in memory; SaveProfile
             // persists it.
-            this.SelectedProfile.Comissions = new Iesi.Collections.Generic.HashedSet<Comission>(comissions);
+            this.SelectedProfile.Comissions = new HashSet<Comission>(comissions);
         }
 
         protected override void SaveProfile()

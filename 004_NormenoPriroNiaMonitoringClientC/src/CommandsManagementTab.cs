@@ -17,13 +17,11 @@ namespace Normeno.PriroNia.MonitoringClientControls
     using System.Windows.Forms;
     using NMagritte.Views;
     using NMagritte.WForms;
-    using NMagritte.Base;
     using NMagritte.Views.Builders;
     using NMagritte.BuildStrategies;
     using NMagritte.Observables;
     using NMagritte.Descriptions;
     using NMagritte.WForms.Tables;
-    using NMagritte.Inputs;
 
     public partial class CommandsManagementTab : AsyncTransactionControl
     {

@@ -14,7 +14,7 @@ using MVP.Observables;
 using MVP.TextConverters;
 using MVP.TextPrinters;
 using MVP.Views;
-using MonitoringClientRemoting;
+using Normeno.PriroNia.MonitoringClientRemoting;
 using MultilingualSupport;
 using View=MVP.Views.View;
 using System.Collections;
@@ -65,9 +65,9 @@ namespace Normeno.PriroNia.MonitoringClientControls
 		    // The funding limit is editable only by super administrators.
 		    limitPanel.Visible = RemoteServiceProvider.IsSuperAdmin;
 
-		    addAmountInput.TextConverter = new DoubleConverter();
+		    addAmountInput.TextConverter = new MVP.TextConverters.DoubleConverter();
             addAmountInput.TextPrinter = new FloatPrinter(2);
-		    limitInput.TextConverter = new DoubleConverter();
+		    limitInput.TextConverter = new MVP.TextConverters.DoubleConverter();
             limitInput.TextPrinter = new FloatPrinter(2);
             rewardsInput.TextPrinter = new PluggablePrinter<RewardsProfile>(t => t.Name);
 		    rewardsInput.ModelIdentySelector = o => ((RewardsProfile) o).Id;

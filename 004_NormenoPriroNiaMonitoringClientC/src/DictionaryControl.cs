@@ -10,7 +10,7 @@ using XPTable.Models;
 using XPTable.Renderers;
 using XPDataTable;
 
-using MonitoringClientRemoting;
+using Normeno.PriroNia.MonitoringClientRemoting;
 using MultilingualSupport;
 
 namespace Normeno.PriroNia.MonitoringClientControls

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using Normeno.PriroNia.BusinessLogic;
+using BusinessLogic;
 using Normeno.PriroNia.MonitoringClientControls.Properties;
 using Normeno.PriroNia.MonitoringClientRemoting;
 using Normeno.PriroNia.MonitoringClientRemoting.Reports;
@@ -111,7 +111,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 
             // Reward reports are offered only when the RewardsProfile aspect is registered. The
             // subdealer rewards report also requires the right to manage or view subdealers.
-            if (NMagritte.Descriptions.DescriptionsManager.Default.Descriptions.Contains(Descriptions.Dealers.DealerAspects.RewardsProfile))
+            if (NMagritte.Descriptions.DescriptionsManager.Default.Descriptions.Contains(BusinessLogic.Descriptions.Dealers.DealerAspects.RewardsProfile))
             {
                 reportsList.AddRange(new Report[]
                     {

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Normeno.PriroNia.BusinessLogic.Commands;
-using Normeno.PriroNia.BusinessLogic.Commands.Profiles;
-using Normeno.PriroNia.Domain.Profiles;
+using BusinessLogic.Commands;
+using BusinessLogic.Commands.Profiles;
+using Domain.Profiles;
 using ComponentFactory.Krypton.Toolkit;
 using System.Data;
 

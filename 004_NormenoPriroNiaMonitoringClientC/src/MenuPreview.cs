@@ -11,12 +11,6 @@ using MultilingualSupport;
 
 namespace Normeno.PriroNia.MonitoringClientControls
 {
-    public delegate void MenuChangedDelegate();
-    /// <summary>
-    /// Receives the group's id attribute parsed as an int.
-    /// </summary>
-    public delegate void GroupChangedDelegate(int groupId);
-
 	/// <summary>
 	/// Класс контрола, отображающего переднюю панель
 	/// </summary>

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Iesi.Collections;
+using System.Linq;
 using Storages.Base;
 using System.Collections;
 using Normeno.PriroNia.MonitoringClientRemoting;
@@ -42,22 +42,22 @@ namespace Normeno.PriroNia.MonitoringClientControls
 		/// <summary>
 		/// Exist objects within storage
 		/// </summary>
-		private readonly ISet items;
+		private readonly ISet<object> items;
 
 		/// <summary>
 		/// Added objects pending inclusion into storage
 		/// </summary>
-		private readonly ISet createdItems;
+		private readonly ISet<object> createdItems;
 
 		/// <summary>
 		/// Updated objects pending updation in storage
 		/// </summary>
-		private readonly ISet updatedItems;
+		private readonly ISet<object> updatedItems;
 
 		/// <summary>
 		/// Removed objects pending removal from storage
 		/// </summary>
-		private readonly ISet removedItems;
+		private readonly ISet<object> removedItems;
 
 		#endregion
 
@@ -65,17 +65,17 @@ namespace Normeno.PriroNia.MonitoringClientControls
 
 		public ModificationsManager()
 		{
-			this.items = new HashedSet();
-			this.createdItems = new HashedSet();
-			this.updatedItems = new HashedSet();
-			this.removedItems = new HashedSet();
+			this.items = new HashSet<object>();
+			this.createdItems = new HashSet<object>();
+			this.updatedItems = new HashSet<object>();
+			this.removedItems = new HashSet<object>();
 		}
 
 		/// <summary>
 		/// Registers objects already in storage; no change event is raised.
 		/// </summary>
 		public void Add(object anObject) { this.items.Add(anObject); }
-		public void AddAll(ICollection aCollection) { this.items.AddAll(aCollection); }
+		public void AddAll(ICollection aCollection) { this.items.UnionWith(aCollection.Cast<object>()); }
 
 		public void Created(object anObject)
 		{
@@ -128,8 +128,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			{
 				// An object both updated and removed is reported only as removed; the pending sets
 				// themselves are handed out, not copies.
-				ISet modifiedItems = new HashedSet(this.updatedItems);
-				modifiedItems.RemoveAll(this.removedItems);
+				ISet<object> modifiedItems = new HashSet<object>(this.updatedItems);
+				modifiedItems.ExceptWith(this.removedItems);
 
 				ModificationContainer container = new ModificationContainer
 				{
@@ -189,8 +189,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
 		/// </summary>
 		public void CommitWith(ICollection commitedCreatedItems)
 		{
-			this.items.RemoveAll(this.removedItems);
-			this.items.AddAll(commitedCreatedItems);
+			this.items.ExceptWith(this.removedItems);
+			this.items.UnionWith(commitedCreatedItems.Cast<object>());
 
 			this.createdItems.Clear();
 			this.updatedItems.Clear();
@@ -201,8 +201,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
 
 		public void Commit()
 		{
-			this.items.RemoveAll(this.removedItems);
-			this.items.AddAll(this.createdItems);
+			this.items.ExceptWith(this.removedItems);
+			this.items.UnionWith(this.createdItems);
 
 			this.createdItems.Clear();
 			this.updatedItems.Clear();

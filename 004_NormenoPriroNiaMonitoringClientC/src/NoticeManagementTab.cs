@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using Normeno.PriroNia.BusinessLogic;
-using Normeno.PriroNia.BusinessLogic.Descriptions;
-using Normeno.PriroNia.BusinessLogic.Descriptions.Notices;
-using Normeno.PriroNia.BusinessLogic.Commands;
-using Normeno.PriroNia.BusinessLogic.Commands.Core;
-using Normeno.PriroNia.BusinessLogic.Commands.Notices;
-using Normeno.PriroNia.Domain;
+using BusinessLogic;
+using BusinessLogic.Descriptions;
+using BusinessLogic.Descriptions.Notices;
+using BusinessLogic.Commands;
+using BusinessLogic.Commands.Core;
+using BusinessLogic.Commands.Notices;
+using Domain;
 using Normeno.PriroNia.MonitoringClientControls.Properties;
 
 

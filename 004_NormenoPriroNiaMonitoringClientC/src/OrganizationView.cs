@@ -2,10 +2,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Normeno.PriroNia.MVP.Observables;
-using Normeno.PriroNia.MVP.Views;
+using MVP.Observables;
+using MVP.Views;
+using View = MVP.Views.View;
 
-using Normeno.PriroNia.Domain;
+using Domain;
 
 namespace Normeno.PriroNia.MonitoringClientControls
 {

@@ -3,21 +3,15 @@ using System.Collections;
 using System.Collections.Generic;
 
 using System.Windows.Forms;
-using NMagritte.Core;
 using NMagritte.Views;
 
 using BusinessLogic;
 using BusinessLogic.Descriptions;
 using BusinessLogic.Commands;
-using BusinessLogic.Commands.Subdealers;
 using BusinessLogic.Commands.Profiles;
-using BusinessLogic.Commands.Statistics;
 
 using Domain.Providers;
 using Domain.Profiles;
-using Domain.Filters;
-using Domain.StatisticAspects;
-using Domain.StatisticAspects.Core;
 
 using XPTable.Models;
 using XPTable.Editors;

@@ -1,13 +1,11 @@
 using NMagritte.Descriptions;
 using NMagritte.Views;
-using NMagritte.WForms.Views.Builders;
 using NMagritte.Helpers;
 using NMagritte.Observables;
 using NMagritte.Views.Builders;
 using System.Configuration;
-using Normeno.PriroNia.Domain;
-using Normeno.PriroNia.MultilingualSupport;
-using Normeno.PriroNia.BusinessLogic.Helpers;
+using Domain;
+using MultilingualSupport;
 
 namespace Normeno.PriroNia.MonitoringClientControls
 {

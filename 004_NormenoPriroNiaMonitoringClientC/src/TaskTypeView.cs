@@ -16,6 +16,7 @@ using MVP.Observables;
 using MVP.TextConverters;
 using MVP.TextPrinters;
 using MVP.Views;
+using View = MVP.Views.View;
 using MultilingualSupport;
 
 namespace Normeno.PriroNia.MonitoringClientControls
@@ -47,14 +48,14 @@ namespace Normeno.PriroNia.MonitoringClientControls
         private FlowLayoutPanel filtersPanel;
         private FlowLayoutPanel namePanel;
         private Label nameLabel;
-        private TextInputView nameInput;
+        private MVP.Views.TextInputView nameInput;
         private FlowLayoutPanel classNamePanel;
         private Label label2;
-        private TextInputView classNameInput;
+        private MVP.Views.TextInputView classNameInput;
         private GroupBox shedulingGroupPanel;
         private FlowLayoutPanel periodPanel;
         private Label label1;
-        private TextInputView periodInput;
+        private MVP.Views.TextInputView periodInput;
         private FlowLayoutPanel shedulingPanel;
         private ComboBoxView transportTypeInput;
         private FlowLayoutPanel transportTypePanel;

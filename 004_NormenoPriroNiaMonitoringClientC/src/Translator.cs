@@ -1,6 +1,5 @@
 using MultilingualSupport;
 using NMagritte.Descriptions;
-using NMagritte.WForms.Builders;
 
 namespace Normeno.PriroNia.MonitoringClientControls
 {

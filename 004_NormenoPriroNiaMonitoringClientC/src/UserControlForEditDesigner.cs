@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Security.Permissions;
 
-using Normeno.PriroNia.BusinessLogic;
+using BusinessLogic;
 
 namespace Normeno.PriroNia.MonitoringClientControls
 {

@@ -4,25 +4,16 @@ using NMagritte.Observables;
 
 using BusinessLogic.Descriptions;
 using BusinessLogic.Descriptions.Ads;
-using NMagritte.TableControllers;
 using NMagritte.Descriptions;
-using NMagritte.Commons;
 using System.Collections;
-using Normeno.Commons.Extensions;
 using BusinessLogic.Commands;
 using BusinessLogic.Commands.Ads;
 using BusinessLogic;
 using Domain.Advertisement;
 using NMagritte.Views;
 using NMagritte.BuildStrategies;
-using BusinessLogic.Commands.Application;
 using System.Windows.Forms;
-using Normeno.Commons.Logging;
-using BusinessLogic.Messages.UI;
-using BusinessLogic.Descriptions.Processings.Certificates;
-using NMagritte.Formatters;
 using System.Windows.Forms.ComponentModel;
-using Normeno.Passport;
 using NMagritte.WForms;
 
 namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls

@@ -8,7 +8,7 @@ using Domain.Menus;
 using Domain.Profiles;
 using Domain.Providers;
 using Storages.Base;
-using Normeno.PriroNia.MultilingualSupport;
+using MultilingualSupport;
 using Domain.Core;
 using Iesi.Collections.Generic;
 using Normeno.PriroNia.MonitoringClientRemoting;

@@ -7,13 +7,13 @@ using NMagritte.Views;
 using NMagritte.WForms;
 using NMagritte.Views.Builders;
 using NMagritte.Descriptions;
+using NMagritte.InputControllers;
 using BusinessLogic;
 using Domain;
 using MultilingualSupport;
 using MVP.Observables;
 using BusinessLogic.Descriptions;
 using BusinessLogic.Commands.Processings;
-using Configurator;
 using Domain.Providers;
 using BusinessLogic.Commands.Core;
 

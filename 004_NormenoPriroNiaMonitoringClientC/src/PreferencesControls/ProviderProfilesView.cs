@@ -3,19 +3,18 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
-using Normeno.Core.Utils;
-using Normeno.PriroNia.Domain.Profiles;
+using Domain.Profiles;
 using XPTable.Editors;
 using XPTable.Events;
 using XPTable.Models;
 using XPDataTable;
 using Cell = XPTable.Models.Cell;
-using ComissionProfile = Normeno.PriroNia.Domain.Profiles.ComissionProfile;
-using Provider = Normeno.PriroNia.Domain.Providers.Provider;
-using ProviderProfile = Normeno.PriroNia.Domain.Profiles.ProviderProfile;
+using ComissionProfile = Domain.Profiles.ComissionProfile;
+using Provider = Domain.Providers.Provider;
+using ProviderProfile = Domain.Profiles.ProviderProfile;
 using Normeno.PriroNia.MonitoringClientRemoting;
-using Normeno.PriroNia.Domain.Providers;
-using Normeno.PriroNia.Domain;
+using Domain.Providers;
+using Domain;
 
 namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
 {

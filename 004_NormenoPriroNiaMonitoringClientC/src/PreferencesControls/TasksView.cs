@@ -2,11 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Normeno.PriroNia.BusinessLogic;
-using Normeno.PriroNia.BusinessLogic.Commands.Core;
-using Normeno.PriroNia.BusinessLogic.Commands.Tasks;
-using Normeno.PriroNia.BusinessLogic.Descriptions.Tasks;
-using Normeno.PriroNia.Domain.Tasks;
+using BusinessLogic;
+using BusinessLogic.Commands.Core;
+using BusinessLogic.Commands.Tasks;
+using BusinessLogic.Descriptions.Tasks;
+using Domain.Tasks;
 using NMagritte.BuildStrategies;
 using NMagritte.Descriptions;
 using NMagritte.InputControllers;
@@ -14,11 +14,10 @@ using NMagritte.Observables;
 using NMagritte.Views;
 using NMagritte.Views.Builders;
 using NMagritte.WForms;
-using NMagritte.WForms.Builders;
-using Normeno.PriroNia.BusinessLogic.Descriptions;
-using Normeno.PriroNia.BusinessLogic.Commands;
-using Normeno.PriroNia.Domain;
-using Normeno.PriroNia.Domain.Core;
+using BusinessLogic.Descriptions;
+using BusinessLogic.Commands;
+using Domain;
+using Domain.Core;
 
 namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
 {    

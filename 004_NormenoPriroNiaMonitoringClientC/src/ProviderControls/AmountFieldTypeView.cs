@@ -7,6 +7,7 @@ using MultilingualSupport;
 using MVP;
 using MVP.Observables;
 using MVP.Views;
+using View = MVP.Views.View;
 
 using Domain.Providers.FieldTypes;
 

@@ -8,6 +8,7 @@ using MVP;
 using MVP.TextConverters;
 using MVP.Observables;
 using MVP.Views;
+using View = MVP.Views.View;
 
 using Domain.Providers;
 

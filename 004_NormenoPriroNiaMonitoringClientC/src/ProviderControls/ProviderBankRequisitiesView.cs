@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using MVP;
 using MVP.Observables;
 using MVP.Views;
+using View = MVP.Views.View;
 
 using Domain;
 using Domain.Core;

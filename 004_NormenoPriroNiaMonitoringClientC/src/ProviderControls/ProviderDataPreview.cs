@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Domain;
 using MVP.Views;
+using View = MVP.Views.View;
 
 namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls
 {

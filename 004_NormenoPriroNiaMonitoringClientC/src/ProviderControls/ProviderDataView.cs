@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using MVP.Views;
+using View = MVP.Views.View;
 using Domain;
 
 namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls

@@ -22,9 +22,7 @@ using View=MVP.Views.View;
 using MenuItem=Domain.Menus.MenuItem;
 using NMagritte.WForms;
 using NMagritte.Views;
-using NMagritte.Controls;
 using NMagritte;
-using NMagritte.Metadata;
 using Normeno.PriroNia.MonitoringClientControls;
 using Normeno.PriroNia.MonitoringClientControls.PreferencesControls.MenuControls;
 using MultilingualSupport;
@@ -143,7 +141,7 @@ namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls
 														(Provider o, string v) => o.ChequeTemplate = v);
 
                                                     ListModel<Provider, ProviderField> fieldsAspect =
-                                                        providerAspect.ListAspect(
+                                                        providerAspect.ListAspect<ProviderField>(
                                                             "fields",
                                                             o => o.Fields.Contents);
                                                     fieldsAspect.RemoveItemBy(i => providerAspect.Value.Fields.DeleteFieldWithId(i));
@@ -181,7 +179,7 @@ namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls
                                                             };
 
                                                     ListModel<Provider, ProviderData> processingsAspect =
-                                                        providerAspect.ListAspect(
+                                                        providerAspect.ListAspect<ProviderData>(
                                                             "processings",
                                                             o => o.Processings);
                                                     // Rows are removed by index straight from the

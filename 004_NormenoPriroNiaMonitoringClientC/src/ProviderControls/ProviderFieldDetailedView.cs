@@ -1,13 +1,14 @@
 using System;
 using System.Windows.Forms;
-using Normeno.PriroNia.BusinessLogic;
-using Normeno.PriroNia.Domain.Providers;
-using Normeno.PriroNia.Domain.Providers.FieldTypes;
+using BusinessLogic;
+using Domain.Providers;
+using Domain.Providers.FieldTypes;
 using Normeno.PriroNia.MonitoringClientControls.ProviderControls;
 using MultilingualSupport;
 using MVP.Observables;
 using MVP.TextPrinters;
 using MVP.Views;
+using View = MVP.Views.View;
 
 namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls
 {

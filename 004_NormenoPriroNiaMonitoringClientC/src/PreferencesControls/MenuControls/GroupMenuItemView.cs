@@ -6,6 +6,7 @@ using BusinessLogic.Commands;
 using BusinessLogic.Commands.Points;
 using Domain;
 using Domain.Menus;
+using MenuItem = Domain.Menus.MenuItem;
 using Domain.Profiles;
 using MVP.Observables;
 using MVP.TextConverters;

@@ -4,18 +4,18 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Normeno.PriroNia.Domain;
-using Domain = Normeno.PriroNia.Domain;
+using Domain;
 using UI = Normeno.PriroNia.MonitoringClientControls.UI;
-using Normeno.PriroNia.BusinessLogic;
-using Normeno.PriroNia.BusinessLogic.Descriptions;
-using Normeno.PriroNia.BusinessLogic.Commands.Providers;
+using BusinessLogic;
+using BusinessLogic.Descriptions;
+using BusinessLogic.Commands.Providers;
 using MVP.Views;
+using View = MVP.Views.View;
 using MVP.TextPrinters;
 using MVP.TextConverters;
 using MVP.Observables;
-using Normeno.PriroNia.Domain.Providers.Reports;
-using Normeno.PriroNia.Domain.Providers;
+using Domain.Providers.Reports;
+using Domain.Providers;
 
 namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls.ReportControls
 {

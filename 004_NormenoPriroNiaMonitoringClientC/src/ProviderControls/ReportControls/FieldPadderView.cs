@@ -2,15 +2,15 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Normeno.PriroNia.Domain;
-using Domain = Normeno.PriroNia.Domain;
+using Domain;
 using Normeno.PriroNia.MonitoringClientControls;
 using MVP.Views;
+using View = MVP.Views.View;
 using MVP.TextPrinters;
 using MVP.TextConverters;
 using MVP.Observables;
-using Normeno.PriroNia.Domain.Providers.Reports;
-using Normeno.PriroNia.Domain.Providers;
+using Domain.Providers.Reports;
+using Domain.Providers;
 
 namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls.ReportControls
 {

@@ -2,8 +2,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using MVP.Observables;
 using MVP.Views;
+using View = MVP.Views.View;
 using MVP;
-using Normeno.PriroNia.Domain.Providers.Reports;
+using Domain.Providers.Reports;
 
 namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls.ReportControls
 {

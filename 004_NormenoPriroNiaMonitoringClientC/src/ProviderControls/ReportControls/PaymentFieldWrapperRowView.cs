@@ -4,8 +4,9 @@ using System.Windows.Forms;
 using MVP;
 using MVP.Observables;
 using MVP.Views;
+using View = MVP.Views.View;
 using MVP.TextPrinters;
-using Normeno.PriroNia.Domain.Providers.Reports;
+using Domain.Providers.Reports;
 using MultilingualSupport;
 
 namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls.ReportControls

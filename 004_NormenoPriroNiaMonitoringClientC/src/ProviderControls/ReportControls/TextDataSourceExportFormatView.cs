@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using MVP.Views;
+using View = MVP.Views.View;
 using Domain.Providers.Reports;
 using MVP.Observables;
 using Domain.Providers;

@@ -26,7 +26,6 @@ using Action = NMagritte.Views.Action;
 using Model = MVP.Observables.Model;
 using MultilingualSupport;
 using NMagritte.BuildStrategies;
-using TableCell = XPTable.Models.TableCell;
 
 namespace Normeno.PriroNia.MonitoringClientControls
 {

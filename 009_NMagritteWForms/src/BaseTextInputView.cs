@@ -22,7 +22,7 @@ namespace NMagritte.WForms
       bool result = true;
       var e = TextChanged;
       if (e != null)
-        e(value, ref result);
+        e(value, out result);
       valid = result;
     }
 

@@ -6,7 +6,8 @@ namespace NMagritte.Descriptions
     /// <summary>
     /// A to-many relation whose details are always shown as a table.
     /// </summary>
-    public class RestrictedRelationDescription<TEntity, TAspect> : ToManyRelationDescription<TEntity, TAspect>
+    public class RestrictedRelationDescription<TEntity, TAspect> : ToManyRelationDescription<TEntity, TAspect>,
+        IRestrictedRelationDescription
     {
         public override AspectDescription<TEntity, ICollection<TAspect>> CreateNewInstance()
         {

@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Collections.Generic;
 using NMagritte.Observables;
 using NMagritte.BuildStrategies;
 using NMagritte.Views;
@@ -22,5 +24,97 @@ namespace NMagritte.Descriptions
 		void RemoveItem(object entity, object item);
 
 		void ClearItems(object entity);
+	}
+
+	/// <summary>
+	/// Describes a collection of TAspect items held by the entity; AspectClass is the item type.
+	/// </summary>
+	public class ToManyRelationDescription<TEntity,TAspect> : ReferenceDescription<TEntity,ICollection<TAspect>>, IToManyRelationDescription
+	{
+		public override System.Type AspectClass
+		{
+			get { return typeof(TAspect); }
+		}
+
+		public override AspectDescription<TEntity,ICollection<TAspect>> CreateNewInstance()
+		{
+			return new ToManyRelationDescription<TEntity,TAspect>();
+		}
+
+		public void AddItem(object entity, object item)
+		{
+			Getter((TEntity)entity).Add((TAspect)item);
+		}
+
+		public void RemoveItem(object entity, object item)
+		{
+			Getter((TEntity)entity).Remove((TAspect)item);
+		}
+
+		public void ClearItems(object entity)
+		{
+			Getter((TEntity)entity).Clear();
+		}
+
+		/// <summary>
+		/// Sets are not non-generic ICollections, which list users cast the value to, so they are
+		/// handed out as a list of the same items.
+		/// </summary>
+		public override object ValueOf(object model)
+		{
+			var items = (ICollection<TAspect>)base.ValueOf(model);
+			if (items == null || items is ICollection)
+			{
+				return items;
+			}
+			return new List<TAspect>(items);
+		}
+
+		public override IModelAspect CreateAspectOf(object model, IModelManager manager)
+		{
+			return WithDependencies(new ListAspect(model, this), model, manager);
+		}
+
+		public override void Accept(IAspectVisitor visitor)
+		{
+			visitor.Visit(this);
+		}
+
+		public override void Accept(IReferenceAspectVisitor visitor)
+		{
+			visitor.Visit(this);
+		}
+
+		/// <summary>
+		/// A list is previewed in place, wherever it is shown; its table is kept for the details.
+		/// </summary>
+		public override IBuildStrategy PreferredBuildStrategyOn(IViewContainer container)
+		{
+			return DefaultBuildStrategy();
+		}
+
+		public override IBuildStrategy DefaultBuildStrategy()
+		{
+			return new ListPreviewBuildStrategy { Description = this };
+		}
+
+		public override IBuildStrategy PreferredDetailsBuildStrategy()
+		{
+			return new TableBuildStrategy { Description = this };
+		}
+
+		/// <summary>
+		/// A list counts as loaded once it has been filled, either with its entity or by its own
+		/// load.
+		/// </summary>
+		public override bool CheckAspectLoadedBy(IModelLoader loader, IModelAspect aspect)
+		{
+			return aspect.IsLoaded;
+		}
+
+		public override void LoadAspectBy(IModelLoader loader, IModelAspect aspect)
+		{
+			loader.LoadListAspect(aspect, this);
+		}
 	}
 }

@@ -130,7 +130,7 @@ namespace NMagritte.InputControllers
 			// Replaces the list without unhooking old aspects; HookupModel/UnhookModel do the
 			// subscription.
 			ItemAspects = new List<IModelAspect>();
-			foreach (object each in Model.Value)
+			foreach (object each in (System.Collections.IEnumerable)Model.Value)
 			{
 				IModelAspect itemAspect = ModelManager.GetAspect(each, ModelName);
 				ItemAspects.Add(itemAspect);

@@ -153,9 +153,9 @@ namespace NMagritte.InputControllers
 
 			// The view learns the full count before any row exists, so progress can be measured
 			// against it.
-			View.ItemsCount = Model.Value.Count;
+			View.ItemsCount = ((System.Collections.ICollection)Model.Value).Count;
 			// An empty list starts no worker thread.
-			if (Model.Value.Count == 0) return;
+			if (((System.Collections.ICollection)Model.Value).Count == 0) return;
 			RebuildRowsInBackground();
 		}
 
@@ -184,7 +184,7 @@ namespace NMagritte.InputControllers
 				View.ShowBuildProgress();
 				// Iterates over a copy so items added or removed during the build don't break the
 				// enumeration.
-				foreach (object each in new System.Collections.ArrayList(Model.Value))
+				foreach (object each in new System.Collections.ArrayList((System.Collections.ICollection)Model.Value))
 				{
 					BuildRowForItem(each);
 					View.ReportBuildProgress();

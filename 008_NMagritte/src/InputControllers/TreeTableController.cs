@@ -105,7 +105,7 @@ namespace NMagritte.InputControllers
 		private void BuildNodes()
 		{
 			Nodes.Clear();
-			foreach (object each in Model.Value)
+			foreach (object each in (System.Collections.IEnumerable)Model.Value)
 			{
 				IViewBuilder builder = RowBuilder.CreateChildForEntity(each);
 				TreeTableController node = new TreeTableController()
@@ -202,7 +202,7 @@ namespace NMagritte.InputControllers
 
 			// The extra 1 counts this controller's own row; deeper levels add their item counts
 			// during RebuildRows.
-			View.ItemsCount = 1 + Model.Value.Count;
+			View.ItemsCount = 1 + ((System.Collections.ICollection)Model.Value).Count;
 			RebuildRowsInBackground();
 		}
 
@@ -242,7 +242,7 @@ namespace NMagritte.InputControllers
 				// Only the root shows and hides progress, so nested levels don't toggle it mid
 				// build.
 				if (Level == 0) View.ShowBuildProgress();
-				View.ItemsCount += Model.Value.Count;
+				View.ItemsCount += ((System.Collections.ICollection)Model.Value).Count;
 				// The row for this level's own model object comes before its children's rows.
 				BuildRowForItem(Model.Model);
 				View.ReportBuildProgress();

@@ -17,7 +17,7 @@ namespace NMagritte.Views
             Contents = new IDescription[][] {};
         }
 
-        public OrderedItemsStructure(IDescription[][] filter)
+        public OrderedItemsStructure(params IDescription[][] filter)
         {
             Contents = filter;
         }

@@ -9,15 +9,6 @@ using NMagritte.Validation;
 namespace NMagritte.Descriptions
 {
 	/// <summary>
-	/// Produces the option list to offer, derived from the source list.
-	/// </summary>
-	public delegate IListAspect OptionsFactoryDelegate(IListAspect sourceList);
-	
-	public delegate List<TAspect> OptionsFactoryDelegate<TAspect>();
-	
-	public delegate object SimilarityDelegate<TAspect>(TAspect anObject);
-	
-	/// <summary>
 	/// Supplies options from the current context, so options can depend on other values.
 	/// </summary>
 	public interface IOptionsSupplier {

@@ -9,11 +9,6 @@ using NMagritte.Visitors;
 namespace NMagritte.Descriptions
 {
 	/// <summary>
-	/// Builds a command object from the entities in a typed list context.
-	/// </summary>
-	public delegate TCommand FactoryDelegate<TEntity,TCommand>(List<TEntity> context);
-	
-	/// <summary>
 	/// Description of a command; the context list holds the selected items the command acts on.
 	/// </summary>
 	public interface ICommandDescription : IReferenceDescription {

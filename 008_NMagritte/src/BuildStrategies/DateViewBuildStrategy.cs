@@ -4,7 +4,8 @@ using NMagritte.InputControllers;
 namespace NMagritte.BuildStrategies
 {
     /// <summary>
-    /// Date picked in a date view; a date column in tables.
+    /// Date picked in a date view, or printed as text when read only, since an empty date prints
+    /// as its EmptyValueName; a date column in tables.
     /// </summary>
     public class DateViewBuildStrategy : ControllerBuildStrategy
     {
@@ -15,7 +16,9 @@ namespace NMagritte.BuildStrategies
 
         public override IViewController CreateInputController()
         {
-            return new DateInputController();
+            return Description.IsReadOnly
+                       ? new TextInputController()
+                       : (IViewController)new DateInputController();
         }
     }
 }

@@ -138,21 +138,25 @@ namespace NMagritte.Descriptions
         #region Execution
 
         /// <summary>
-        /// An entity that EmptyValuePredicate marks as empty gives default(TAspect).
+        /// An entity that EmptyValuePredicate marks as empty gives null, which prints as
+        /// EmptyValueName.
         /// </summary>
         public virtual object ValueOf(object model)
         {
             var entity = (TEntity)model;
             if (EmptyValuePredicate != null && EmptyValuePredicate(entity))
             {
-                return default(TAspect);
+                return null;
             }
             return Getter(entity);
         }
 
+        /// <summary>
+        /// Null, the value of an empty aspect, is written as default(TAspect).
+        /// </summary>
         public void SetValueOf(object model, object aValue)
         {
-            Setter((TEntity)model, (TAspect)aValue);
+            Setter((TEntity)model, aValue == null ? default(TAspect) : (TAspect)aValue);
         }
 
         public Image ImageFor(object model)

@@ -36,13 +36,12 @@ namespace NMagritte.Validation
             {
                 builder.AppendLine(each.Name);
             });
-            if (builder.Length < 2)
+            if (builder.Length < System.Environment.NewLine.Length)
             {
                 return builder.ToString();
             }
-            // Drops the trailing line break that AppendLine adds after the last name. This assumes
-            // a two-character Environment.NewLine.
-            return builder.ToString(0, builder.Length - 2);
+            // Drops the trailing line break that AppendLine adds after the last name.
+            return builder.ToString(0, builder.Length - System.Environment.NewLine.Length);
         }
     }
 }

@@ -30,6 +30,17 @@ namespace Domain
         /// </summary>
         public const int UnconfirmedStatus = -1;
 
+        public enum RemoteStatus
+        {
+            Created = CreatedStatus,
+            Received = ReceivedStatus,
+            Success = CompleteStatus,
+            Transferring = FileTransferStatus,
+            Fatal = FailedStatus,
+            Cancelled = DeletedStatus,
+            NotConfirmed = UnconfirmedStatus
+        }
+
         public TerminalCommand()
         {
             CreationDateTime = DateTime.Now;

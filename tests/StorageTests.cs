@@ -5,6 +5,7 @@ using Domain;
 using Domain.Menus;
 using Domain.Payments;
 using Domain.Profiles;
+using Domain.Providers.Reports;
 using NHibernate;
 using NHibernate.Cfg;
 using NHibernate.Dialect;
@@ -121,6 +122,30 @@ namespace Tests
         Assert.Equal("skin", session.CreateCriteria<PointConfig>()
           .Add(NHibernate.Criterion.Restrictions.Eq("ProfileId", (int?)copyId)).UniqueResult<PointConfig>().SkinName);
         transaction.Commit();
+      }
+    }
+
+    [Fact]
+    public void AReportFormatComesBackWithItsFieldsInOrder()
+    {
+      int id;
+      using (var session = Factory.Value.OpenSession())
+      using (var transaction = session.BeginTransaction())
+      {
+        var format = new TextDataSourceFormat { Separator = ";" };
+        format.Fields.Add(new DataFieldWrapper { Field = new FixedDataField { Value = "x" } });
+        format.Fields.Add(new DataFieldWrapper { Field = new AmountPaymentField() });
+        session.Save(format);
+        transaction.Commit();
+        id = format.Id;
+      }
+      using (var session = Factory.Value.OpenSession())
+      {
+        var format = session.Get<TextDataSourceFormat>(id);
+        Assert.Equal(";", format.Separator);
+        Assert.Equal("x", ((FixedDataField)format.Fields[0].Field).Value);
+        Assert.IsType<AmountPaymentField>(format.Fields[1].Field);
+        Assert.IsType<CreationDatePaymentField>(format.NameParts[0].Field);
       }
     }
 

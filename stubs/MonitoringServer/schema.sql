@@ -8,6 +8,7 @@ alter table Subdealers add column if not exists PreprocessingBalance double prec
 alter table Gateways add column if not exists OrgId integer;
 alter table PreprocessingPayments add column if not exists RewardAmount double precision not null default 0;
 alter table PreprocessingPayments add column if not exists OperatorsDivisionId integer;
+alter table PreprocessingPayments add column if not exists PaymentDateTime timestamp;
 
 -- Dealer tree as a closure table: a row for each dealer and each of its ancestors, the dealer itself included.
 create table if not exists HierarchyMap (
@@ -245,12 +246,13 @@ $$ language sql;
 
 -- Payments report of one terminal by provider (PrimitivePointPaymentsReport runs it as a stored procedure
 -- with PointId, DateFrom and DateTo).
-create or replace function ConsolidatedPayments(PointId bigint, DateFrom timestamp, DateTo timestamp)
+-- Npgsql names the arguments as the report does ("PointId" => ...), so the names keep their case.
+create or replace function ConsolidatedPayments("PointId" bigint, "DateFrom" timestamp, "DateTo" timestamp)
     returns table ("Код точки" integer, "Имя точки" varchar, "Провайдер" varchar, paymentsCount bigint,
         amountAll double precision, amount double precision, comission double precision) as $$
     select t.TerminalID, t.Name, o.Name, count(pr.Id), sum(pr.AmountAll), sum(pr.Amount), sum(pr.AmountAll - pr.Amount)
     from PreprocessingPayments pr inner join Terminals t on pr.TerminalID = t.TerminalID
         inner join Operators o on pr.ProviderID = o.OperatorID
-    where pr.TerminalID = PointId and pr.InitializeDateTime >= DateFrom and pr.InitializeDateTime <= DateTo
+    where pr.TerminalID = "PointId" and pr.InitializeDateTime >= "DateFrom" and pr.InitializeDateTime < "DateTo"
     group by t.TerminalID, t.Name, o.Name;
 $$ language sql;

@@ -3,6 +3,7 @@ using Domain.Payments;
 
 namespace Domain.Providers.Reports
 {
+    [System.Serializable]
     public class ReportNumberField : DataField
     {
         #region Overrided properties

@@ -1,6 +1,5 @@
 using Domain;
 using Domain.Providers;
-using Domain.Processings;
 using NMagritte.Observables;
 
 namespace BusinessLogic 

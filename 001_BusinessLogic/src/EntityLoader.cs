@@ -76,7 +76,7 @@ namespace BusinessLogic
 		{
 			IDescription idDescription = DescriptionsManager.GetIdentityOf(entityClass); 
 			
-			ICollection<object> entities = ModelManager.GetEntitiesOf(entityClass);
+			System.Collections.ICollection entities = ModelManager.GetEntitiesOf(entityClass);
 			foreach (object entity in entities)
 			{ 
 				if (idDescription.ValueOf(entity).Equals(identity))

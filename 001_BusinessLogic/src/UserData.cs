@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using Domain;
 using Domain.Providers;
-using Domain.Processings;
 using Domain.Payments;
 using BusinessLogic.Descriptions;
 using BusinessLogic.Descriptions.Dealers;

@@ -1,12 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using BusinessLogic.Commands.Accounts;
 using BusinessLogic.Commands.News;
 using BusinessLogic.Commands.Points;
 using BusinessLogic.Commands.Processings;
 using BusinessLogic.Commands.Tasks;
-using BusinessLogic.Commands.ThridPartyServices;
 using BusinessLogic.Commands.Users;
 using BusinessLogic.Descriptions;
 using Domain.Core;

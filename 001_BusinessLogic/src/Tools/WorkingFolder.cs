@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Text;
 using ICSharpCode.SharpZipLib.Zip;using Domain;
 using Domain.Providers;
-using Domain.Processings;
 
 namespace BusinessLogic.Tools  {
 	/// <summary>

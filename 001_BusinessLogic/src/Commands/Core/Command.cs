@@ -12,7 +12,7 @@ namespace BusinessLogic.Commands.Core
   {
     public abstract Response ExecuteBy(IStorageManager manager);
 
-    public abstract bool IsFor(IDescription description);
+    public virtual bool IsFor(IDescription description) { return false; }
 
     /// <summary>
     /// Subclasses add their own fields through FillDataTransferFields; the Clazz entry lets the

@@ -15,11 +15,11 @@ namespace BusinessLogic.Commands.Payments
 
         public int PointId { get; set;}
 
-        public override Core.Response ExecuteBy(Core.IStorageManager manager) {
+        public override Response ExecuteBy(IStorageManager manager) {
             manager.WithPaymentsStorageDo(session => 
                 DBPlatform.ExecuteProc(session, "CancelPreprocessingPayment", PointId, PaymentSession)
             );
-            return new Core.Response();
+            return new Response();
         }
 
         protected override void FillDataTransferFields(TransferObject transfer) {

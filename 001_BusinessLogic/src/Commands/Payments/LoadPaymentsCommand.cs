@@ -110,7 +110,7 @@ namespace BusinessLogic.Commands.Payments
 
         public override void ResultReceived(NMagritte.Observables.IModelManager manager, Response response)
         {
-            Aspect.Clear();
+            ((IListAspect)Aspect).Clear();
             manager.ResetCacheFor<Payment>();
             manager.ResetCacheFor<NewPayment>();
             manager.ResetCacheFor<OldPayment>();
@@ -120,7 +120,7 @@ namespace BusinessLogic.Commands.Payments
         public override void ProceedResult(NMagritte.Observables.IModelManager manager, ArrayList result)
         {
             result.Sort(new PaymentComparer());
-            Aspect.SetItems(result);
+            ((IListAspect)Aspect).SetItems(result);
             Aspect.IsLoaded = true;
         }
     }

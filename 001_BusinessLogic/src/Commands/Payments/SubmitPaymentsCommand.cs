@@ -6,8 +6,8 @@ using NMagritte.Descriptions;
 using System.Collections.Generic;
 using System;
 using Domain;
-using IStorageManager = BusinessLogic.Commands.Core.IStorageManager;
-using Response = BusinessLogic.Commands.Core.Response;
+using IStorageManager = BusinessLogic.IStorageManager;
+using Response = BusinessLogic.Response;
 using Domain.Payments;
 using Domain.Core;
 

@@ -26,10 +26,10 @@ namespace BusinessLogic.Commands.Points
 
         public string FilePath { get; set; }
 
-        public override Core.Response ExecuteBy(Core.IStorageManager manager) {
+        public override Response ExecuteBy(IStorageManager manager) {
             string pointDir = Path.GetFullPath(Path.Combine(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "cfgs"), this.PointId.ToString()));
             string cfgDir = Path.GetFullPath(Path.Combine(pointDir, this.FilePath));
-            Core.Response response = new Core.Response();
+            Response response = new Response();
             if(!IsWithin(pointDir, cfgDir) || !File.Exists(cfgDir)) {
                 return response;
             }

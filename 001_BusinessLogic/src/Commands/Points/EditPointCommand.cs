@@ -29,9 +29,9 @@ namespace BusinessLogic.Commands.Points
 
         public int PointId { get; set; }
 
-        public override Core.Response ExecuteBy(Core.IStorageManager manager)
+        public override Response ExecuteBy(IStorageManager manager)
         {
-            Core.Response response = new Core.Response();
+            Response response = new Response();
             manager.WithPaymentsStorageDo(session =>
             {
 				var pointType = session.Load<PointType>(this.PointTypeId);

@@ -7,9 +7,9 @@ using BusinessLogic.Descriptions;
 using Domain;
 using NHibernate.Criterion;
 using NMagritte.Descriptions;
-using IStorageManager = BusinessLogic.Commands.Core.IStorageManager;
+using IStorageManager = BusinessLogic.IStorageManager;
 using LoadListAspectCommand = BusinessLogic.Commands.Core.LoadListAspectCommand;
-using Response = BusinessLogic.Commands.Core.Response;
+using Response = BusinessLogic.Response;
 
 namespace BusinessLogic.Commands.Points
 {
@@ -31,7 +31,7 @@ namespace BusinessLogic.Commands.Points
 
         public string NamePattern { get; set; }
 
-        public override Response ExecuteBy(Core.IStorageManager manager)
+        public override Response ExecuteBy(IStorageManager manager)
 		{
 			Response response = new Response();
 			manager.WithPaymentsStorageDoRead(session =>

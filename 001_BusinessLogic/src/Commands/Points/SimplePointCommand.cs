@@ -31,14 +31,14 @@ namespace BusinessLogic.Commands.Points {
 
         #region Command members
 
-        public override Core.Response ExecuteBy(Core.IStorageManager manager)
+        public override Response ExecuteBy(IStorageManager manager)
         {
-            Core.Response response = new Core.Response();
+            Response response = new Response();
             manager.WithPaymentsStorageDo(session => this.ExecuteIn(session, response));
             return response;
         }
 
-        public void ExecuteIn(ISession session, Core.Response response) {
+        public void ExecuteIn(ISession session, Response response) {
             foreach(int pointId in PointIds) {
                 PaymentPoint point = session.Load<PaymentPoint>(pointId);
                 TerminalCommand command = CreateTerminalCommandFor(point);

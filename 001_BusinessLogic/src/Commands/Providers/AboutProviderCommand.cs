@@ -12,6 +12,14 @@ namespace BusinessLogic.Commands.Providers
   {
     public Domain.Providers.Provider Provider {get; set;}
 
+    /// <summary>
+    /// Wraps the command as the model the provider editor binds to.
+    /// </summary>
+    public static MVP.Observables.Model<AboutProviderCommand> On(AboutProviderCommand command)
+    {
+      return MVP.Observables.Model<AboutProviderCommand>.On(command);
+    }
+
     public override TransferObject AsTransferObject()
     {
       TransferObject transfer = new TransferObject() {Clazz = GetType()};

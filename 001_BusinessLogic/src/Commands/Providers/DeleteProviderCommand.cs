@@ -3,7 +3,6 @@ using System.Collections;
 using NHibernate;
 using BusinessLogic.Commands.Core;
 using BusinessLogic.Descriptions;
-using BusinessLogic.Descriptions.Providers;
 using Domain.Providers;
 using NMagritte.Descriptions;
 using NMagritte.Observables;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BusinessLogic.Commands.Core;
 using BusinessLogic.Commands.Points;
-using BusinessLogic.Descriptions.Providers;
 using Domain;
 using Domain.Providers;
 using log4net;

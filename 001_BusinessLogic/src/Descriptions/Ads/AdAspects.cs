@@ -1,5 +1,4 @@
 using System.Security;
-using Domain.Dictionaries;
 using NMagritte.Descriptions;
 using NMagritte.Observables;
 using NMagritte.Helpers;

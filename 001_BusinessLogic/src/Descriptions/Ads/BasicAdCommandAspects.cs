@@ -1,4 +1,3 @@
-using Domain.Dictionaries;
 using NMagritte.Descriptions;
 using NMagritte.Observables;
 using NMagritte.Helpers;

@@ -1,7 +1,6 @@
 using NMagritte;
 using NMagritte.Descriptions;
 using NMagritte.Helpers;
-using NMagritte.Misc;
 using NMagritte.Observables;
 using Domain;
 

@@ -1,7 +1,6 @@
 using System.Security;
 using Domain;
 using Domain.Core;
-using Domain.Dictionaries;
 using Domain.Profiles;
 using NMagritte.Descriptions;
 using NMagritte.Observables;

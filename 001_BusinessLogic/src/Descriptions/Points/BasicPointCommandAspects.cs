@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Domain;
 using Domain.Core;
-using Domain.Messages;
 using Domain.Profiles;
 using NMagritte.Descriptions;
 using NMagritte.Helpers;

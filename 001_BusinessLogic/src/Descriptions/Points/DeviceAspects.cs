@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 using NMagritte.Descriptions;
 using NMagritte.Helpers;
 using NMagritte.Observables;
-using Core = NMagritte.Descriptions.Core;
 using NMagritte;
 using Domain;
 

@@ -1,5 +1,4 @@
 using NMagritte.Descriptions;
-using NMagritte.Descriptions.Validators;
 using NMagritte.Helpers;
 using Domain.Profiles;
 
@@ -15,7 +14,7 @@ namespace BusinessLogic.Descriptions.Profiles
         {
         }
 
-        public static IntDescription<GateProfile> Id = Aspect.Of(
+        public static IntDescription<GateProfile> Id = Aspect.Of<IntDescription<GateProfile>>(
             "Id",
             d =>
             {
@@ -30,7 +29,7 @@ namespace BusinessLogic.Descriptions.Profiles
                 d.Setter = (o, v) => { o.Id = v; };
             });
 
-        public static TextDescription<GateProfile> Name = Aspect.Of(
+        public static TextDescription<GateProfile> Name = Aspect.Of<TextDescription<GateProfile>>(
                "Name",
                 d =>
                 {
@@ -41,7 +40,7 @@ namespace BusinessLogic.Descriptions.Profiles
                     d.Setter = (o, v) => { o.Name = v; };
                 });
 
-        public static ToManyRelationDescription<GateProfile, GateProfileData> Content = Aspect.Of(
+        public static ToManyRelationDescription<GateProfile, GateProfileData> Content = Aspect.Of<ToManyRelationDescription<GateProfile, GateProfileData>>(
         "ContentSet",
             d =>
             {
@@ -53,7 +52,7 @@ namespace BusinessLogic.Descriptions.Profiles
         /// Virtual and read-only with no setter, so the total is only displayed and never stored
         /// from the form.
         /// </summary>
-        public static DoubleDescription<GateProfile> TotalBalance = Aspect.Of(
+        public static DoubleDescription<GateProfile> TotalBalance = Aspect.Of<DoubleDescription<GateProfile>>(
            "TotalBalance",
                 d =>
                 {

@@ -1,6 +1,5 @@
 using NMagritte.Descriptions;
 using NMagritte.Helpers;
-using NMagritte.Descriptions.Validators;
 using Domain;
 using Domain.Profiles;
 
@@ -16,7 +15,7 @@ namespace BusinessLogic.Descriptions.Profiles
         {
         }
 
-        public static IntDescription<GateProfileData> Id = Aspect.Of(
+        public static IntDescription<GateProfileData> Id = Aspect.Of<IntDescription<GateProfileData>>(
             "Id",
             d =>
             {
@@ -32,7 +31,7 @@ namespace BusinessLogic.Descriptions.Profiles
         /// <summary>
         /// Required single choice; each entry must name a processing.
         /// </summary>
-        public static SingleOptionDescription<GateProfileData, Processing> Processing = Aspect.Of("Processing", d =>
+        public static SingleOptionDescription<GateProfileData, Processing> Processing = Aspect.Of<SingleOptionDescription<GateProfileData, Processing>>("Processing", d =>
         {
             d.DisplayName = "Процессинг";
             d.IsRequired = true;
@@ -43,7 +42,7 @@ namespace BusinessLogic.Descriptions.Profiles
         /// <summary>
         /// Unlike Processing, not required, so an entry may be saved with no balance selected.
         /// </summary>
-        public static SingleOptionDescription<GateProfileData, GatewayBalance> Balance = Aspect.Of("Balance", d =>
+        public static SingleOptionDescription<GateProfileData, GatewayBalance> Balance = Aspect.Of<SingleOptionDescription<GateProfileData, GatewayBalance>>("Balance", d =>
         {
             d.DisplayName = "Баланс";
             d.Getter = o => o.Balance;

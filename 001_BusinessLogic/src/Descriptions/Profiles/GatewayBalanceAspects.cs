@@ -1,6 +1,5 @@
 using NMagritte.Descriptions;
 using NMagritte.Helpers;
-using NMagritte.Descriptions.Validators;
 using Domain.Profiles;
 
 namespace BusinessLogic.Descriptions.Profiles
@@ -17,7 +16,7 @@ namespace BusinessLogic.Descriptions.Profiles
         /// <summary>
         /// Plain double with no range check, so zero or negative balances display as they are.
         /// </summary>
-        public static DoubleDescription<GatewayBalance> Value = Aspect.Of(
+        public static DoubleDescription<GatewayBalance> Value = Aspect.Of<DoubleDescription<GatewayBalance>>(
                 "Value",
                     d =>
                     {
@@ -28,7 +27,7 @@ namespace BusinessLogic.Descriptions.Profiles
                         d.Setter = (o, v) => { o.Value = v; };
                     });
 
-        public static DateDescription<GatewayBalance> Time = Aspect.Of(
+        public static DateDescription<GatewayBalance> Time = Aspect.Of<DateDescription<GatewayBalance>>(
                "Time",
                 d =>
                 {

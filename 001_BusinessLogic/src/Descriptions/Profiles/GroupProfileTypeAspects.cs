@@ -3,8 +3,6 @@ using BusinessLogic.Descriptions.Dealers;
 using BusinessLogic.Commands.Points;
 using Domain.Profiles;
 using NMagritte.Descriptions;
-using NMagritte.Descriptions.Predefined;
-using NMagritte.Descriptions.Validators;
 using NMagritte.Helpers;
 
 namespace BusinessLogic.Descriptions.Profiles
@@ -22,7 +20,7 @@ namespace BusinessLogic.Descriptions.Profiles
         /// <summary>
         /// Required multiple choice, so the editor expects at least one profile selected.
         /// </summary>
-        public static MultipleOptionDescription<GroupProfileType, PointProfile> GroupTypeProfile = Aspect.Of(
+        public static MultipleOptionDescription<GroupProfileType, PointProfile> GroupTypeProfile = Aspect.Of<MultipleOptionDescription<GroupProfileType, PointProfile>>(
              "Profile",
                d =>
                {

@@ -1,6 +1,5 @@
 using NMagritte.Descriptions;
 using NMagritte.Helpers;
-using NMagritte.Descriptions.Validators;
 using Domain.Profiles;
 
 namespace BusinessLogic.Descriptions.Profiles
@@ -14,7 +13,7 @@ namespace BusinessLogic.Descriptions.Profiles
         {
         }
 
-        public static TextDescription<PointProfileType> Name = Aspect.Of(
+        public static TextDescription<PointProfileType> Name = Aspect.Of<TextDescription<PointProfileType>>(
            "Name",
             d =>
             {

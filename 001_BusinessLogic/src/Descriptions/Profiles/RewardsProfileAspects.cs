@@ -1,6 +1,5 @@
 using NMagritte.Descriptions;
 using NMagritte.Helpers;
-using NMagritte.Descriptions.Validators;
 using Domain.Profiles;
 
 namespace BusinessLogic.Descriptions.Profiles
@@ -15,7 +14,7 @@ namespace BusinessLogic.Descriptions.Profiles
         {
         }
 
-        public static IntDescription<RewardsProfile> Id = Aspect.Of(
+        public static IntDescription<RewardsProfile> Id = Aspect.Of<IntDescription<RewardsProfile>>(
             "Id",
             d =>
             {
@@ -32,7 +31,7 @@ namespace BusinessLogic.Descriptions.Profiles
         /// Required and marked as the naming field, but read-only, so only loading code sets it
         /// through the setter.
         /// </summary>
-        public static TextDescription<RewardsProfile> Name = Aspect.Of(
+        public static TextDescription<RewardsProfile> Name = Aspect.Of<TextDescription<RewardsProfile>>(
                "Name",
                 d =>
                 {
@@ -48,7 +47,7 @@ namespace BusinessLogic.Descriptions.Profiles
         /// Shares the caption of Name, so this dealer identifier and the profile name appear under
         /// the same label.
         /// </summary>
-        public static IntDescription<RewardsProfile> DealerId = Aspect.Of(
+        public static IntDescription<RewardsProfile> DealerId = Aspect.Of<IntDescription<RewardsProfile>>(
                "DealerId",
                 d =>
                 {
@@ -63,7 +62,7 @@ namespace BusinessLogic.Descriptions.Profiles
         /// Also captioned like Name; the integer access type is displayed and set as a plain number
         /// with no option list.
         /// </summary>
-        public static IntDescription<RewardsProfile> AccessType = Aspect.Of(
+        public static IntDescription<RewardsProfile> AccessType = Aspect.Of<IntDescription<RewardsProfile>>(
                "AccessType",
                 d =>
                 {

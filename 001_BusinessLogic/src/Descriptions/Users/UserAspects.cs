@@ -4,7 +4,6 @@ using MultilingualSupport;
 using NMagritte;
 using NMagritte.Descriptions;
 using NMagritte.Helpers;
-using NMagritte.Misc;
 using NMagritte.Observables;
 
 namespace BusinessLogic.Descriptions.Users

@@ -3,7 +3,6 @@ using MultilingualSupport;
 using NMagritte.Views;
 using NMagritte.WForms.Tables.Columns;
 using XPDataTable;
-using XPTable.Models;
 
 namespace NMagritte.WForms.Tables
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using NHibernate.Expression;
 using System.Data;
 using NHibernate;
 using Normeno.PriroNia.MonitoringClientRemoting.Reports.Criterions;

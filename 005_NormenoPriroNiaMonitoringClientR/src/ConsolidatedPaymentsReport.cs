@@ -6,15 +6,15 @@ namespace Normeno.PriroNia.MonitoringClientRemoting.Reports
 {
     /// <summary>
     /// Payments of one point, summed by provider. ComplexPointPaymentsReport runs it once per
-    /// selected point. The procedure takes @PointId, @DateFrom and @DateTo and returns the columns
-    /// "Точка", "Провайдер", paymentsCount, amountAll, amount and comission.
+    /// selected point. The procedure takes PointId, DateFrom and DateTo and returns the columns
+    /// "Код точки", "Имя точки", "Провайдер", paymentsCount, amountAll, amount and comission.
     /// </summary>
     [Serializable]
     public class ConsolidatedPaymentsReport : PrimitivePointPaymentsReport
     {
         public override string Procedure
         {
-            get { return "ConsolidatedPaymentsReport"; }
+            get { return "ConsolidatedPayments"; }
         }
 
         protected override void InitializeWrappers()

@@ -184,10 +184,10 @@ namespace Normeno.PriroNia.MonitoringClientControls
                                                                               new[]{BusinessModelAspects.UserData},
                                                                               new[]{UserDataAspects.Payments},
                                                                               new[]{UserDataAspects.PaymentStatistics},
-                                                                              new[]{PaymentPointAspects.Dealer, DealerAspects.Id},
-                                                                              new[]{PaymentPointAspects.Dealer, DealerAspects.Name},
-                                                                              new[]{PaymentAspects.Point, PaymentPointAspects.Id},
-                                                                              new[]{PaymentAspects.Point, PaymentPointAspects.Name},
+                                                                              new IDescription[]{PaymentPointAspects.Dealer, DealerAspects.Id},
+                                                                              new IDescription[]{PaymentPointAspects.Dealer, DealerAspects.Name},
+                                                                              new IDescription[]{PaymentAspects.Point, PaymentPointAspects.Id},
+                                                                              new IDescription[]{PaymentAspects.Point, PaymentPointAspects.Name},
                                                                               new[]{PaymentAspects.CreationDateTime},
                                                                               new[]{PaymentAspects.InitializeDateTime},
                                                                               new[]{PaymentAspects.ProcessingDateTime},
@@ -206,10 +206,10 @@ namespace Normeno.PriroNia.MonitoringClientControls
                                                                               new[]{BusinessModelAspects.UserData},
                                                                               new[]{UserDataAspects.Payments},
                                                                               new[]{UserDataAspects.PaymentStatistics},
-                                                                              new[]{PaymentPointAspects.Dealer, DealerAspects.Id},
-                                                                              new[]{PaymentPointAspects.Dealer, DealerAspects.Name},
-                                                                              new[]{PaymentAspects.Point, PaymentPointAspects.Id},
-                                                                              new[]{PaymentAspects.Point, PaymentPointAspects.Name},
+                                                                              new IDescription[]{PaymentPointAspects.Dealer, DealerAspects.Id},
+                                                                              new IDescription[]{PaymentPointAspects.Dealer, DealerAspects.Name},
+                                                                              new IDescription[]{PaymentAspects.Point, PaymentPointAspects.Id},
+                                                                              new IDescription[]{PaymentAspects.Point, PaymentPointAspects.Name},
                                                                               new[]{PaymentAspects.CreationDateTime},
                                                                               new[]{PaymentAspects.InitializeDateTime},
                                                                               new[]{PaymentAspects.ProcessingDateTime},
@@ -228,7 +228,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
             tableContainer.AddDependent(statisticsContainer);
             
             paymentDetailesContainer = new WFDetailsPanel(paymentDetailsPanel, new ToolTip(), UI.StatusStrip);
-            paymentDetailesContainer.ItemsStructure = new OrderedItemsStructure(new[]{
+            paymentDetailesContainer.ItemsStructure = new OrderedItemsStructure(new IDescription[][]{
                                                                                      new[]{PaymentAspects.Point},
                                                                                      new[]{PaymentAspects.SmartParams},
                                                                                      new[]{PaymentAspects.Status},

@@ -210,7 +210,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
                                                                                                                               			// so this string has to match the registered
                                                                                                                               			// command. The selected item is passed as a
                                                                                                                               			// one-element argument list.
-                                                                                                                              			NMagritte.Descriptions.ICommandDescription showPaymentsDescription = global::NMagritte.Helpers.Description.Of<Domain.PaymentPoint>("ShowPayments");
+                                                                                                                              			NMagritte.Descriptions.ICommandDescription showPaymentsDescription = (NMagritte.Descriptions.ICommandDescription)global::NMagritte.Helpers.Description.Of<Domain.PaymentPoint>("ShowPayments");
                                                                                                                               			Object command = showPaymentsDescription.CreateCommandWith(new System.Collections.ArrayList(new object[] { o }));
                                                                                                                               			showPaymentsDescription.ExecuteCommand(command);
                                                                                                                               		});

@@ -143,6 +143,12 @@ namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls.ReportContr
 			}
 			dataSourcePreview.Controls.Add(formatView);
 		}
+		void singleProviderInput_CheckedChanged(object sender, EventArgs e)
+		{
+			// The provider choice is offered only for a single provider.
+			providerFilterPanel.Visible = singleProviderInput.Checked;
+			UpdateDataSourcePreview();
+		}
 		void providerFilterSelectButton_Click(object sender, EventArgs e)
 		{
 			var panel = new NMagritte.WForms.WFEditorPanel(mainPanel, new ToolTip(), new StatusStrip());

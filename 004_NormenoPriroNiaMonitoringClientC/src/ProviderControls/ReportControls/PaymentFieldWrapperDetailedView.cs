@@ -101,42 +101,42 @@ namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls.ReportContr
                     var view = new DecimalPaymentFieldView();
                     // The editor is bound to this Field instance, so it must be rebuilt whenever
                     // Field is replaced.
-                    view.Model = Model.On(ft);
+                    view.Model = MVP.Observables.Model.On(ft);
                     extraParamsPanel.Controls.Add(view);
                 }
                 if (ff is FormattedDataField)
                 {
                     var ft = (ff as FormattedDataField);
                     var view = new FormattedDataFieldView();
-                    view.Model = Model.On(ft);
+                    view.Model = MVP.Observables.Model.On(ft);
                     extraParamsPanel.Controls.Add(view);
                 }
                 if (ff is FixedDataField)
                 {
                     var ft = (ff as FixedDataField);
                     var view = new FixedPaymentFieldView();
-                    view.Model = Model.On(ft);
+                    view.Model = MVP.Observables.Model.On(ft);
                     extraParamsPanel.Controls.Add(view);
                 }
                 if (ff is ExportDateField)
                 {
                     var ft = (ff as ExportDateField);
                     var view = new ExportDateFieldView();
-                    view.Model = Model.On(ft);
+                    view.Model = MVP.Observables.Model.On(ft);
                     extraParamsPanel.Controls.Add(view);
                 }
                 if (ff is ParamsPaymentField)
                 {
                     var ft = (ff as ParamsPaymentField);
                     var view = new ParamsPaymentFieldView();
-                    view.Model = Model.On(ft);
+                    view.Model = MVP.Observables.Model.On(ft);
                     extraParamsPanel.Controls.Add(view);
                 }
                 if (ff is RequisitePaymentField)
                 {
                     var ft = (ff as RequisitePaymentField);
                     var view = new RequisitePaymentFieldView();
-                    view.Model = Model.On(ft);
+                    view.Model = MVP.Observables.Model.On(ft);
                     extraParamsPanel.Controls.Add(view);
                 }
             });

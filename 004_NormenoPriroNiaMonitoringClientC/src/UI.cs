@@ -191,6 +191,13 @@ namespace Normeno.PriroNia.MonitoringClientControls
         {
             InitializeDescriptions();
             DescriptionsManager = NMagritte.Descriptions.DescriptionsManager.Default;
+            // Without dealer rewards the reward descriptions go, and with them the reward line of
+            // the point statistics and the commit-rewards button of the dealers tab.
+            if (!ShowDealerReward)
+            {
+                DescriptionsManager.Descriptions.Remove(DealerAspects.RewardsProfile);
+                DescriptionsManager.Descriptions.Remove(DealerAspects.TotalReward);
+            }
 
             ModelManager = new ModelManager();
             EntityLoader entityLoader = new EntityLoader

@@ -420,9 +420,11 @@ namespace Normeno.PriroNia.MonitoringClientControls
             // Keeps the list and the fields of its items, without their commands.
             selectionBuilder.Descriptions.RemoveAll(each => each != aspect &&
                 !(each.IsAbout(aspect.AspectClass) && !(each is ICommandDescription)));
+            // The list is shown as a table, whose selected rows are the answer.
+            selectionBuilder.Settings.AddStrategy(aspect.PreferredDetailsBuildStrategy());
             selectionBuilder.Settings.AddSettingsFor<T>(aspect, delegate(IViewController c, T m)
             {
-                c.NavigateBy(delegate { selection = c.Selection; });
+                c.NavigateBy(delegate { selection = new ArrayList(c.Selection); });
             });
 
             IForm form = container.CreateForm();
@@ -433,7 +435,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
             form.BasePanel.UnhookModel();
             if (!result)
                 return new ArrayList();
-            return new ArrayList(selection);
+            return selection;
         }
 
         /// <summary>

@@ -11,6 +11,7 @@ using Domain.Providers;
 using MVP.Observables;
 using MVP.TextPrinters;
 using MVP.Views;
+using View = MVP.Views.View;
 
 namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls
 {

@@ -1,7 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using BusinessLogic;
+using BusinessLogic.Commands.Dealers;
+using BusinessLogic.Commands.Points;
 using Domain;
+using Domain.Core;
 using Domain.Menus;
 using Domain.Payments;
 using Domain.Profiles;
@@ -71,32 +75,8 @@ namespace Tests
       using (var session = Factory.Value.OpenSession())
       {
         Assert.Equal("Resurrected", session.Get<PaymentStatus>(PaymentStatus.Resurrected.Id).Name);
-        Assert.Empty(session.CreateCriteria<PaymentPoint>().List());
         // The schema file may run again on a filled database.
         Execute(Factory.Value, File.ReadAllText(SchemaFile()));
-      }
-    }
-
-    [Fact]
-    public void CreateSubdealerRelationsMapsTheDealerToItselfAndItsAncestors()
-    {
-      using (var session = Factory.Value.OpenSession())
-      using (var transaction = session.BeginTransaction())
-      {
-        var admin = new Dealer { Name = "admin" };
-        session.Save(admin);
-        session.Flush();
-        DBPlatform.ExecuteProc(session, "CreateSubdealerRelations", admin.Id);
-        var dealer = new Dealer { Name = "dealer", ParentId = admin.Id };
-        session.Save(dealer);
-        session.Flush();
-
-        DBPlatform.ExecuteProc(session, "CreateSubdealerRelations", dealer.Id);
-
-        var parents = session.CreateSQLQuery("select ParentID from HierarchyMap where SubdealerID = :id order by ParentID")
-          .SetInt32("id", dealer.Id).List<int>();
-        Assert.Equal(new[] { admin.Id, dealer.Id }, parents.ToArray());
-        transaction.Commit();
       }
     }
 
@@ -147,6 +127,99 @@ namespace Tests
         Assert.IsType<AmountPaymentField>(format.Fields[1].Field);
         Assert.IsType<CreationDatePaymentField>(format.NameParts[0].Field);
       }
+    }
+
+    /// <summary>
+    /// The stand-in's storage for the commands: one session each, writes in a transaction.
+    /// </summary>
+    class Storage : IStorageManager
+    {
+      public void WithPaymentsStorageDoRead(Action<ISession> action)
+      {
+        using (var session = Factory.Value.OpenSession())
+          action(session);
+      }
+
+      public void WithPaymentsStorageDo(Action<ISession> action)
+      {
+        using (var session = Factory.Value.OpenSession())
+        using (var transaction = session.BeginTransaction())
+        {
+          action(session);
+          transaction.Commit();
+        }
+      }
+
+      public void WithBackStorageDo(Action<ISession> action)
+      {
+        WithPaymentsStorageDo(action);
+      }
+    }
+
+    [Fact]
+    public void LoadPaymentPointsCommandFindsThePointAsEditPointCommandLeftIt()
+    {
+      var storage = new Storage();
+      Dealer dealer = null;
+      PointProfile profile = null;
+      PaymentPoint point = null;
+      storage.WithPaymentsStorageDo(session =>
+      {
+        dealer = new Dealer { Name = "dealer" };
+        session.Save(dealer);
+        session.Flush();
+        DBPlatform.ExecuteProc(session, "CreateSubdealerRelations", dealer.Id);
+        profile = new PointProfile { Name = "profile", DealerId = dealer.Id };
+        session.Save(profile);
+        point = new PaymentPoint { Name = "old", Dealer = dealer, Profile = profile, Type = session.Load<PointType>(0) };
+        session.Save(point);
+      });
+
+      new EditPointCommand
+      {
+        PointId = point.Id, PointName = "new", PointAddress = "", PointComment = "", PointExternalCode = "",
+        PointAccount = "", PointTypeId = PointType.CashDesk.Id, PointProfileId = profile.Id
+      }.ExecuteBy(storage);
+      var points = new LoadPaymentPointsCommand { DealerId = dealer.Id }.ExecuteBy(storage).GetAll<PaymentPoint>();
+
+      var loaded = Assert.Single(points);
+      Assert.Equal("new", loaded.Name);
+      Assert.Equal(PointType.CashDesk.Id, loaded.Type.Id);
+    }
+
+    [Fact]
+    public void AddDealerCommandPutsTheNewDealerUnderItsParentInHierarchyMap()
+    {
+      var storage = new Storage();
+      Dealer parent = null;
+      RewardsProfile rewards = null;
+      ParamsFormat format = null;
+      storage.WithPaymentsStorageDo(session =>
+      {
+        parent = new Dealer { Name = "parent" };
+        session.Save(parent);
+        session.Flush();
+        DBPlatform.ExecuteProc(session, "CreateSubdealerRelations", parent.Id);
+        rewards = new RewardsProfile { Name = "rewards" };
+        session.Save(rewards);
+        format = new ParamsFormat { Name = "requisites" };
+        session.Save(format);
+      });
+      var dealer = new Dealer
+      {
+        Name = "dealer", ParentId = parent.Id, RewardsProfile = rewards,
+        BankRequisities = new SubjectRequisities { Format = format }
+      };
+
+      new AddDealerCommand { Dealer = dealer }.ExecuteBy(storage);
+
+      storage.WithPaymentsStorageDoRead(session =>
+      {
+        var parents = session.CreateSQLQuery("select ParentID from HierarchyMap where SubdealerID = :id order by ParentID")
+          .SetInt32("id", dealer.Id).List<int>();
+        Assert.Equal(new[] { parent.Id, dealer.Id }, parents.ToArray());
+        Assert.Equal(rewards.Id, session.Get<Dealer>(dealer.Id).RewardsProfile.Id);
+      });
     }
 
     [Fact]

@@ -220,6 +220,8 @@ namespace Tests
         Assert.Equal(new[] { parent.Id, dealer.Id }, parents.ToArray());
         Assert.Equal(rewards.Id, session.Get<Dealer>(dealer.Id).RewardsProfile.Id);
       });
+      var loaded = new LoadDealersCommand { DealerId = parent.Id }.ExecuteBy(storage);
+      Assert.Contains(loaded.GetAll<Dealer>(), each => each.Id == dealer.Id);
     }
 
     [Fact]

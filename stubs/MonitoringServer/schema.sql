@@ -256,3 +256,12 @@ create or replace function ConsolidatedPayments("PointId" bigint, "DateFrom" tim
     where pr.TerminalID = "PointId" and pr.InitializeDateTime >= "DateFrom" and pr.InitializeDateTime < "DateTo"
     group by t.TerminalID, t.Name, o.Name;
 $$ language sql;
+
+-- LoadDealersCommand binds the dealer id as a string parameter (text) against the integer HierarchyMap.ParentId;
+-- this operator lets PostgreSQL compare the two as numbers, as the given SQL expects.
+create or replace function int_eq_text(integer, text) returns boolean as 'select $1 = $2::integer' language sql immutable;
+do $$ begin
+    if not exists (select 1 from pg_operator where oprname = '=' and oprleft = 'integer'::regtype and oprright = 'text'::regtype) then
+        create operator = (leftarg = integer, rightarg = text, function = int_eq_text);
+    end if;
+end $$;

@@ -61,6 +61,13 @@ namespace Normeno.Remoting
             out ITransportHeaders responseHeaders, out Stream responseStream)
         {
             next.ProcessMessage(msg, requestHeaders, requestStream, out responseHeaders, out responseStream);
+            // The reply is read whole and its stream closed: Mono keeps an HTTP connection busy until
+            // then, and a client whose connections all stay busy waits for ever.
+            MemoryStream reply = new MemoryStream();
+            responseStream.CopyTo(reply);
+            responseStream.Close();
+            reply.Position = 0;
+            responseStream = reply;
         }
 
         public void AsyncProcessRequest(IClientChannelSinkStack sinkStack, IMessage msg, ITransportHeaders headers, Stream stream)

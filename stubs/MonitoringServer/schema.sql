@@ -88,6 +88,13 @@ insert into TaskStatuses (Id, Name) values (0, 'Waiting'), (1, 'Processed'), (7,
 insert into Devices (Id, Name) values (1, 'printer'), (2, 'notesAcceptor'), (4, 'softVersion'), (8, 'terminal')
     on conflict do nothing;
 
+-- The groups menu (PointMenu.MenuStructureId) that provider groups and profile menus are chosen from, with
+-- the two groups the client names (a new provider's default group and PointMenu.DefaultGroupId).
+insert into PointMenus (Id, Name, Body, AccessType) values (0, 'Groups',
+    '<root><menu title="Меню"><group id="101" image="" title="Мобильные операторы" />'
+    || '<group id="106" image="sv_bg_misc.png" title="Другие услуги" /></menu></root>', 0)
+    on conflict do nothing;
+
 -- Self rows for dealers stored without CreateSubdealerRelations (e.g. the first one).
 insert into HierarchyMap (SubdealerID, ParentID)
     select s.SubdealerID, s.SubdealerID from Subdealers s

@@ -15,6 +15,7 @@ using MVP.TextConverters;
 using MVP.TextPrinters;
 using MVP.Views;
 using Normeno.PriroNia.MonitoringClientRemoting;
+using Normeno.PriroNia.MonitoringClientControls.ProviderControls;
 using MultilingualSupport;
 using View=MVP.Views.View;
 using System.Collections;

@@ -9,6 +9,7 @@ using Normeno.PriroNia.MonitoringClientRemoting;
 using Domain;
 using MultilingualSupport;
 using Normeno.PriroNia.MonitoringClientControls.PreferencesControls;
+using Normeno.PriroNia.MonitoringClientReds.Dialogs;
 using Action = Normeno.PriroNia.MonitoringClientRemoting.Action;
 
 

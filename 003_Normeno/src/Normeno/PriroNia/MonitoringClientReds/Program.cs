@@ -3,13 +3,13 @@ using System.Windows.Forms;
 using System.Collections;
 
 using MultilingualSupport;
-using Normeno.MVP;
 using ComponentFactory.Krypton.Toolkit;
 using XPDataTable;
 using XPTable.Models;
 using XPTable.Events;
 
 using Normeno.PriroNia.MonitoringClientControls;
+using Normeno.PriroNia.MonitoringClientReds.Dialogs;
 
 namespace Normeno.PriroNia.MonitoringClientReds
 {

@@ -23,6 +23,7 @@ using BusinessLogic.Descriptions.Tasks;
 using BusinessLogic.Descriptions.Users;
 using Domain;
 using MultilingualSupport;
+using NMagritte.BuildStrategies;
 using NMagritte.Descriptions;
 using NMagritte.Helpers;
 using NMagritte.InputControllers;
@@ -494,7 +495,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
 
         /// <summary>
         /// A builder over the business model of the signed-in user, with every registered
-        /// description; each UI gets its own.
+        /// description and the user data shown in place, as every tab builds it; each UI gets its
+        /// own.
         /// </summary>
         public UI()
         {
@@ -504,6 +506,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
                 Context = new ModelContext { Model = new ValueHolder(businessModel) }
             };
             Builder.Descriptions.AddRange(DescriptionsManager.Descriptions);
+            Builder.Settings.AddStrategy(new InlineBuildStrategy { Description = BusinessModelAspects.UserData });
         }
 
         public ModelViewBuilder Builder { get; private set; }

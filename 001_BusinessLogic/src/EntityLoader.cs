@@ -145,6 +145,9 @@ namespace BusinessLogic
 		}
 
 		public virtual bool IsEntityHasValues(object entity) {
+			// A set is seen through NMagritte's view of it; whether it was loaded is the set's own.
+			if (entity is NMagritte.Descriptions.IItemsView)
+				entity = ((NMagritte.Descriptions.IItemsView)entity).Source;
 			return NHibernateUtil.IsInitialized(entity);
 		}
 

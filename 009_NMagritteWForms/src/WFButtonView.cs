@@ -139,7 +139,7 @@ namespace NMagritte.WForms
 	/// </summary>
 	public void Invoke (NMagritte.Views.Action action)
 	{
-		if (((NativeWindow) ownerPanel.WindowTarget).Handle == IntPtr.Zero)
+		if (!ownerPanel.IsHandleCreated)
 			action ();
 		else
 			ownerPanel.Invoke (action);

@@ -58,7 +58,8 @@ namespace NMagritte.Descriptions
 
 		/// <summary>
 		/// Sets are not non-generic ICollections, which list users cast the value to, so they are
-		/// handed out as a list of the same items.
+		/// handed out through a view of the same items. The view reads the set only when it is used,
+		/// so a set that came without its items (not loaded) is left for the loader to see.
 		/// </summary>
 		public override object ValueOf(object model)
 		{
@@ -67,7 +68,7 @@ namespace NMagritte.Descriptions
 			{
 				return items;
 			}
-			return new List<TAspect>(items);
+			return new ItemsView<TAspect>(items);
 		}
 
 		public override IModelAspect CreateAspectOf(object model, IModelManager manager)
@@ -115,6 +116,43 @@ namespace NMagritte.Descriptions
 		public override void LoadAspectBy(IModelLoader loader, IModelAspect aspect)
 		{
 			loader.LoadListAspect(aspect, this);
+		}
+	}
+
+	/// <summary>
+	/// A generic collection seen as a non-generic one; Source is the collection itself.
+	/// </summary>
+	public interface IItemsView
+	{
+		object Source { get; }
+	}
+
+	public class ItemsView<T> : IItemsView, ICollection
+	{
+		private readonly ICollection<T> items;
+
+		public ItemsView(ICollection<T> items)
+		{
+			this.items = items;
+		}
+
+		public object Source { get { return items; } }
+
+		public int Count { get { return items.Count; } }
+
+		public object SyncRoot { get { return this; } }
+
+		public bool IsSynchronized { get { return false; } }
+
+		public void CopyTo(System.Array array, int index)
+		{
+			foreach (T each in items)
+				array.SetValue(each, index++);
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			return items.GetEnumerator();
 		}
 	}
 }

@@ -1,0 +1,122 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BusinessLogic.Commands;
+using BusinessLogic.Commands.Dealers;
+using Domain;
+using Domain.Core;
+using Domain.Profiles;
+using Normeno.PriroNia.MonitoringClientControls;
+using Xunit;
+
+namespace Tests
+{
+  /// <summary>
+  /// The accounts and agents jobs through their tabs and dialogs against the stand-in server, their
+  /// buttons pressed by calling the handlers the designer hooks up.
+  /// </summary>
+  public class AgentJobsTests
+  {
+    static object Press(object control, string handler)
+    {
+      return control.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+        .Invoke(control, handler.EndsWith("_Click") ? new object[] { null, EventArgs.Empty } : new object[0]);
+    }
+
+    static T Field<T>(object control, string name)
+    {
+      return (T)control.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+    }
+
+    static void SetField(object control, string name, object value)
+    {
+      control.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, value);
+    }
+
+    static void SignIn()
+    {
+      InterfaceSettings.Default = new Normeno.PriroNia.MonitoringClientReds.InterfaceSettingsImpl();
+      UI.StatusStrip = new StatusStrip();
+      LiveServer.SignIn();
+      RemoteServiceProvider.GetUserData();
+    }
+
+    static Dealer AgentNamed(string name)
+    {
+      UI.LoadAllDealers();
+      return UI.userData.CurrentDealer.AllSubdealersWithYourself.FirstOrDefault(each => each.Name == name);
+    }
+
+    static void AddAgent(string name)
+    {
+      LiveServer.Execute("insert into RewardsProfiles (Name, SubdealerId, AccessType) values (@p0, 5, 0)", name);
+      var rewards = RemoteServiceProvider.Bridge.GetRewardProfiles(RemoteServiceProvider.ClientId, Dealer.AdminId);
+      CommandsManager.Default.ExecuteCommand(new AddDealerCommand
+      {
+        Dealer = new Dealer
+        {
+          Name = name, ParentId = Dealer.AdminId, BankRequisities = new SubjectRequisities { Format = new ParamsFormat() },
+          RewardsProfile = (RewardsProfile)rewards[0]
+        }
+      });
+    }
+
+    [Fact]
+    public void AnAccountAddedInTheAccountsTabIsListed()
+    {
+      SignIn();
+      var tab = new AccountsManagementTab();
+      Press(tab, "addAccountButton_Click");
+      var editor = Field<AccountEditControl>(tab, "accountEditControl");
+      editor.AccountName = "Ivan";
+      editor.AccountLogin = "ivan";
+      editor.AccountPassword = "first";
+      Press(editor, "okButton_Click");
+
+      tab.RunUpdate();
+      var added = UI.userData.Users.Single(each => each.Login == "ivan");
+      Assert.Equal("Ivan", added.Name);
+      Assert.Equal(Dealer.AdminId, added.Dealer.Id);
+      Assert.False(added.IsActivated);
+    }
+
+    [Fact]
+    public void AnAgentAddedInTheAgentsTabJoinsTheTreeUnderTheSelectedOne()
+    {
+      SignIn();
+      LiveServer.Execute("insert into RewardsProfiles (Name, SubdealerId, AccessType) values ('Base', 5, 0)");
+      var tab = new SubdealersManagementTab();
+      tab.UpdateTableIfFirstTime();
+      SetField(tab, "CurrentDealer", UI.userData.CurrentDealer);
+      Press(tab, "btnAddSubdealer_Click");
+      Field<Dealer>(tab, "savingDealer").Name = "North";
+      Press(tab, "CommitDealerChanges");
+
+      var north = UI.userData.CurrentDealer.AllSubdealersWithYourself.Single(each => each.Name == "North");
+      Assert.Equal(Dealer.AdminId, north.Parent.Id);
+    }
+
+    [Fact]
+    public void TransferMovesMoneyFromTheAgentToTheChosenOne()
+    {
+      SignIn();
+      AddAgent("Target");
+      LiveServer.Execute("update Subdealers set Balance = 1000 where SubdealerID = 5");
+      var tab = new SubdealersManagementTab();
+      var form = new AccountTransferForm
+      {
+        SourceSubdealer = AgentNamed("admin"), ViewsFactory = Field<NMagritte.Views.IViewContainer>(tab, "tableContainer")
+      };
+      form.UpdateData();
+      var targets = Field<ComboBox>(form, "targetComboBox");
+      targets.SelectedItem = targets.Items.Cast<Dealer>().Single(each => each.Name == "Target");
+      Field<TextBox>(form, "amountTextBox").Text = "250,5";
+      Press(form, "okButton_Click");
+
+      Assert.Equal(DialogResult.OK, form.DialogResult);
+      Assert.Equal(250.5, AgentNamed("Target").Account.Balance);
+      Assert.Equal(749.5, AgentNamed("admin").Account.Balance);
+    }
+  }
+}

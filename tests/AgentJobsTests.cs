@@ -48,6 +48,18 @@ namespace Tests
       return UI.userData.CurrentDealer.AllSubdealersWithYourself.FirstOrDefault(each => each.Name == name);
     }
 
+    static bool IsBlocked(string agent)
+    {
+      using (var connection = new Npgsql.NpgsqlConnection(Environment.GetEnvironmentVariable("MONITORING_SERVER_TEST_DB")
+        ?? "Server=127.0.0.1;Port=5432;Database=monitoring_server_test;User Id=postgres;Password=postgres"))
+      using (var command = new Npgsql.NpgsqlCommand("select IsBlocked from Subdealers where Name = @p0", connection))
+      {
+        command.Parameters.AddWithValue("p0", agent);
+        connection.Open();
+        return (bool)command.ExecuteScalar();
+      }
+    }
+
     static void AddAgent(string name)
     {
       LiveServer.Execute("insert into RewardsProfiles (Name, SubdealerId, AccessType) values (@p0, 5, 0)", name);
@@ -117,6 +129,21 @@ namespace Tests
       Assert.Equal(DialogResult.OK, form.DialogResult);
       Assert.Equal(250.5, AgentNamed("Target").Account.Balance);
       Assert.Equal(749.5, AgentNamed("admin").Account.Balance);
+    }
+
+    [Fact]
+    public void BlockAndUnblockInTheAgentsTabReachTheAgent()
+    {
+      SignIn();
+      AddAgent("Blocked");
+      var tab = new SubdealersManagementTab();
+      tab.UpdateTableIfFirstTime();
+      SetField(tab, "CurrentDealer", AgentNamed("Blocked"));
+      Press(tab, "blockButton_Click");
+      Assert.True(IsBlocked("Blocked"));
+
+      Press(tab, "unblockButton_Click");
+      Assert.False(IsBlocked("Blocked"));
     }
   }
 }

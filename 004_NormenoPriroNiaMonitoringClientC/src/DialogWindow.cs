@@ -28,7 +28,11 @@ namespace Normeno.PriroNia.MonitoringClientControls
 					dataPanel.Controls.Remove(dataView);
 				dataView = value;
 				if (dataView != null)
+				{
 					dataPanel.Controls.Add(dataView);
+					// Mono asks some controls (MonthCalendar) for a smaller preferred size than they draw.
+					dataPanel.MinimumSize = dataView.Size;
+				}
 			}
 		}
 
@@ -96,6 +100,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			this.buttonsPanel.Name = "buttonsPanel";
 			this.buttonsPanel.Size = new System.Drawing.Size(252, 31);
 			this.buttonsPanel.TabIndex = 1;
+			this.buttonsPanel.WrapContents = false;
 			// 
 			// okButton
 			// 

@@ -26,18 +26,41 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// A double of the monitoring server, hosted on a loopback TCP channel: the client reaches it
-    /// through its own remoting path (channel type 0). Only "secret" signs in; the user data is one
-    /// active user.
+    /// A double of the monitoring server, published in an application domain of its own (the URI
+    /// NormenoRemotingHost is one per domain, and the stand-in server of ServerTests takes it in
+    /// the tests' domain) on a loopback TCP channel: the client reaches it through its own remoting
+    /// path (channel type 0). Only "secret" signs in; the user data is one active user.
     /// </summary>
     public class MonitoringServerDouble : MarshalByRefObject, IRemoteServiceProvider
     {
-        public int Permissions;
-        public readonly List<string> SignIns = new List<string>();
+        private readonly List<string> signIns = new List<string>();
+
+        public int Permissions { get; set; }
+
+        public string[] SignIns
+        {
+            get { return signIns.ToArray(); }
+        }
+
+        public void ClearSignIns()
+        {
+            signIns.Clear();
+        }
+
+        /// <summary>
+        /// Runs in the double's own domain.
+        /// </summary>
+        public void Publish(int port)
+        {
+            Hashtable properties = new Hashtable { { "port", port }, { "name", "server-double" }, { "bindTo", "127.0.0.1" } };
+            ChannelServices.RegisterChannel(new TcpServerChannel(properties,
+                new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full }), false);
+            RemotingServices.Marshal(this, "NormenoRemotingHost");
+        }
 
         public object AuthorizeUser(string connectionID, string ip, string login, string password, out int permissions, out int subdealerID, out bool strongKeys)
         {
-            SignIns.Add(login + "/" + password);
+            signIns.Add(login + "/" + password);
             permissions = Permissions;
             subdealerID = 1;
             strongKeys = false;
@@ -84,11 +107,11 @@ namespace Tests
                 if (server != null)
                     return server;
                 port = FreePort();
-                Hashtable properties = new Hashtable { { "port", port }, { "name", "server-double" }, { "bindTo", "127.0.0.1" } };
-                ChannelServices.RegisterChannel(new TcpServerChannel(properties,
-                    new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full }), false);
-                server = new MonitoringServerDouble();
-                RemotingServices.Marshal(server, "NormenoRemotingHost");
+                AppDomain domain = AppDomain.CreateDomain("server-double", null, AppDomain.CurrentDomain.SetupInformation);
+                MonitoringServerDouble created = (MonitoringServerDouble)domain.CreateInstanceAndUnwrap(
+                    typeof(MonitoringServerDouble).Assembly.FullName, typeof(MonitoringServerDouble).FullName);
+                created.Publish(port);
+                server = created;
                 return server;
             }
         }
@@ -172,7 +195,7 @@ namespace Tests
         public void StartOpensTheLoginDialogWhichSignsInAndOpensTheMainWindow()
         {
             MonitoringServerDouble double_ = Server;
-            double_.SignIns.Clear();
+            double_.ClearSignIns();
             string lastUser = null;
             string caption = null;
             MethodInfo main = typeof(MainForm).Assembly.EntryPoint;
@@ -218,7 +241,7 @@ namespace Tests
                 Field<TextBox>(form, "passwordInput").Text = "wrong";
                 Assert.Equal(new[] { "Вход: Неверное имя пользователя или пароль" }, Answering(loginButton.PerformClick, null));
 
-                double_.SignIns.Clear();
+                double_.ClearSignIns();
                 Field<TextBox>(form, "loginInput").Text = " ";
                 Assert.Equal(new[] { "Вход: Введите имя пользователя" }, Answering(loginButton.PerformClick, null));
                 Assert.Empty(double_.SignIns);

@@ -6,7 +6,8 @@ namespace NMagritte.WForms
 {
     /// <summary>
     /// Content of a FormView: the panel the editor is built on, the tool tip its inputs use and
-    /// the status strip at the bottom.
+    /// the OK and Cancel buttons that close the form with their DialogResult, and the status strip
+    /// at the bottom.
     /// </summary>
     public class FormViewControl : UserControl
     {
@@ -14,6 +15,9 @@ namespace NMagritte.WForms
         public Panel mainPanel;
         public ToolTip toolTip;
         public StatusStrip statusStrip;
+        private FlowLayoutPanel buttonsPanel;
+        private Button okButton;
+        private Button cancelButton;
 
         public FormViewControl()
         {
@@ -33,6 +37,9 @@ namespace NMagritte.WForms
             mainPanel = new Panel();
             toolTip = new ToolTip(components);
             statusStrip = new StatusStrip();
+            buttonsPanel = new FlowLayoutPanel();
+            okButton = new Button();
+            cancelButton = new Button();
             SuspendLayout();
             // 
             // mainPanel
@@ -49,12 +56,31 @@ namespace NMagritte.WForms
             statusStrip.Size = new Size(400, 22);
             statusStrip.TabIndex = 1;
             // 
+            // okButton, cancelButton
+            // 
+            okButton.Name = "okButton";
+            okButton.Text = "OK";
+            okButton.DialogResult = DialogResult.OK;
+            cancelButton.Name = "cancelButton";
+            cancelButton.Text = "Отмена";
+            cancelButton.DialogResult = DialogResult.Cancel;
+            // 
+            // buttonsPanel
+            // 
+            buttonsPanel.Dock = DockStyle.Bottom;
+            buttonsPanel.FlowDirection = FlowDirection.RightToLeft;
+            buttonsPanel.Name = "buttonsPanel";
+            buttonsPanel.Size = new Size(400, 30);
+            buttonsPanel.Controls.Add(cancelButton);
+            buttonsPanel.Controls.Add(okButton);
+            // 
             // FormViewControl
             // 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.White;
             Controls.Add(mainPanel);
+            Controls.Add(buttonsPanel);
             Controls.Add(statusStrip);
             Name = "FormViewControl";
             Size = new Size(400, 350);

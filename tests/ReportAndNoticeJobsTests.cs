@@ -1,0 +1,152 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BusinessLogic.Commands;
+using BusinessLogic.Commands.News;
+using BusinessLogic.Commands.Notices;
+using BusinessLogic.Descriptions;
+using Domain;
+using Domain.News;
+using Normeno.PriroNia.MonitoringClientControls;
+using Normeno.PriroNia.MonitoringClientControls.PreferencesControls;
+using Normeno.PriroNia.MonitoringClientRemoting.Reports;
+using Normeno.PriroNia.MonitoringClientReds;
+using Xunit;
+
+namespace Tests
+{
+  /// <summary>
+  /// Finance reports, notices, news and tasks, through their tabs and editors against the stand-in server.
+  /// </summary>
+  public class ReportAndNoticeJobsTests
+  {
+    static ReportAndNoticeJobsTests()
+    {
+      // As Program does before the main window is built.
+      InterfaceSettings.Default = new InterfaceSettingsImpl();
+      LiveServer.SignIn();
+      RemoteServiceProvider.GetUserData();
+    }
+
+    static T Field<T>(object owner, string name)
+    {
+      return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    static void Call(object owner, string name)
+    {
+      owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)
+        .Invoke(owner, new object[] { null, EventArgs.Empty });
+    }
+
+    /// <summary>Lets the tab's background transaction end and its completion run on this thread.</summary>
+    static void Pump(AsyncTransactionControl control)
+    {
+      var worker = Field<System.ComponentModel.BackgroundWorker>(control, "transactionWorker");
+      for (int i = 0; i < 600 && (worker.IsBusy || i < 5); i++)
+      {
+        Application.DoEvents();
+        System.Threading.Thread.Sleep(50);
+      }
+      Application.DoEvents();
+    }
+
+    [Fact]
+    public void AFinanceReportLoadsItsCriteriaAndRunsOnTheServer()
+    {
+      using (var view = new FinanceReportsView())
+      {
+        var list = Field<ListBox>(view, "reportsListView");
+        list.SelectedItem = list.Items.OfType<Report>().First(each => each.GetType() == typeof(PointPaymentsReport));
+        Pump(view);
+        Assert.NotEmpty(Field<Control>(view, "extraCriteriaPanel").Controls);
+
+        view.GetReport();
+        Pump(view);
+
+        var table = Field<DataTable>(view, "tableCache");
+        Assert.NotNull(table);
+        Assert.Equal(7, table.Columns.Count);
+        Assert.True(Field<Control>(view, "exportButton").Enabled);
+      }
+    }
+
+    [Fact]
+    public void ANoticeIsAddedEditedAndSentToTheCheckedUsers()
+    {
+      LiveServer.Execute("insert into Accounts(Name, Login, SubdealerId, Permissions, RestrictedEntry, IsActivated, IsBlocked, MessageId) " +
+        "values ('Cashier', 'cashier', @p0, 0, false, true, false, 0)", Dealer.AdminId);
+      int confirmed = 0;
+      using (var editor = new NoticeEditControl { Message = "Сверка в пятницу" })
+      {
+        editor.OK += delegate { confirmed++; };
+        Call(editor, "okButton_Click");
+        Notice added = LoadNotices().Single(each => each.Message == "Сверка в пятницу");
+
+        editor.NoticeEditMode = NoticeEditMode.Edit;
+        editor.Id = added.Id;
+        editor.Message = "Сверка в субботу";
+        Call(editor, "okButton_Click");
+
+        editor.NoticeEditMode = NoticeEditMode.Notice;
+        var users = Field<CheckedListBox>(editor, "usersListBox");
+        Assert.Equal(new[] { "cashier" }, users.Items.OfType<User>().Select(each => each.Login));
+        users.SetItemChecked(0, true);
+        Call(editor, "okButton_Click");
+
+        Assert.Equal(3, confirmed);
+        Notice sent = LoadNotices().Single(each => each.Id == added.Id);
+        Assert.Equal("Сверка в субботу", sent.Message);
+        Assert.Equal(NoticeStatus.Sending, sent.NoticeStatus.Id);
+      }
+    }
+
+    static Notice[] LoadNotices()
+    {
+      var load = new LoadAllNoticesCommand
+      {
+        EntityClass = typeof(Notice),
+        Aspect = UI.ModelManager.GetAspect(UI.userData, UserDataAspects.Notices),
+        Description = UserDataAspects.Notices
+      };
+      return CommandsManager.Default.ExecuteCommand(load).OfType<Notice>().ToArray();
+    }
+
+    [Fact]
+    public void PostedNewsReachesTheNewsTab()
+    {
+      using (var view = new UserMessagesView())
+      {
+        CommandsManager.Default.ExecuteCommand(new CreateNewsCommand { UserData = UI.userData, Title = "Профилактика", Content = "Ночью сервер недоступен" });
+        view.UpdateData();
+
+        Assert.Contains(UI.userData.Messages, each => each.Title == "Профилактика");
+      }
+    }
+
+    [Fact]
+    public void ANewTaskConfirmedInItsFormIsSavedAndListed()
+    {
+      using (var view = new TasksView())
+      {
+        // Presses the form's OK as the user does, once the modal form is open.
+        var timer = new Timer { Interval = 500 };
+        timer.Tick += delegate
+        {
+          var form = Application.OpenForms.OfType<Form>().FirstOrDefault(each => each.Text == "Добавить задачу");
+          if (form == null) return;
+          timer.Stop();
+          form.Controls.Find("okButton", true).OfType<Button>().First().PerformClick();
+        };
+        timer.Start();
+        Call(view, "createTaskButton_Click");
+
+        // The client keeps only the described fields of a loaded task (not DealerId).
+        Assert.Single(UI.userData.Tasks, each => each.StartPeriod == DateTime.Today && each.Id > 0);
+      }
+    }
+  }
+}

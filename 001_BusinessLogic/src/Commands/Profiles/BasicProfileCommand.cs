@@ -82,10 +82,11 @@ namespace BusinessLogic.Commands.Profiles
             // up with none. The order matters: reversed, the new assignment would be wiped.
             session.CreateQuery("update PaymentPoint p set p.AdSettings=null").ExecuteUpdate();
             var query = session.CreateQuery("update PaymentPoint p set p.AdSettings=:settings where p.Id in (:points)");
-            // An empty PointIds leaves no point assigned, and NHibernate may reject an empty
-            // parameter list.
-            query.SetEntity("settings", profile).SetParameterList("points", PointIds);
-            query.ExecuteUpdate();
+            // An empty PointIds leaves no point assigned; NHibernate rejects an empty parameter
+            // list, so the update then does not run.
+            query.SetEntity("settings", profile);
+            if (PointIds.Count > 0)
+                query.SetParameterList("points", PointIds).ExecuteUpdate();
         }
 
         public override void ProceedResult(IModelManager manager, System.Collections.ArrayList result)

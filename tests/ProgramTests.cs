@@ -64,15 +64,30 @@ namespace Tests
             permissions = Permissions;
             subdealerID = 1;
             strongKeys = false;
-            return password == "secret" ? "0|session|" + login : "-1||";
+            return password == "secret" || password == NewPassword ? "0|session|" + login : "-1||";
         }
 
+        /// <summary>
+        /// "newcomer" is not active until it has sent its new password and public key.
+        /// </summary>
         public Response ExecuteCommand(object clientId, TransferObject transferCommand)
         {
             if (transferCommand.Clazz != typeof(LoadUserDataCommand))
                 return new Response();
+            string login = (string)transferCommand.Get("UserLogin");
             Dealer dealer = new Dealer { Id = 1, Name = "Агент" };
-            return new Response(new object[] { new User { Id = 1, Name = "Оператор", Login = "admin", Dealer = dealer, IsActivated = true } });
+            return new Response(new object[] { new User { Id = 1, Name = "Оператор", Login = login, Dealer = dealer,
+                IsActivated = login != "newcomer" || NewPassword != null } });
+        }
+
+        public string NewPassword { get; private set; }
+
+        public string PublicKey { get; private set; }
+
+        public void ActivateUserWithPassword(object clientId, string newPassword, string publicKey)
+        {
+            NewPassword = newPassword;
+            PublicKey = publicKey;
         }
 
         public override object InitializeLifetimeService() { return null; }
@@ -86,7 +101,6 @@ namespace Tests
         public Container GetProviderDataForCashDesk(object clientId, int providerId, int profileId) { throw new NotSupportedException(); }
         public Response GetProviderGroupsAndProcessings(object clientId) { throw new NotSupportedException(); }
         public QueryResult GetCriterionValues(object clientId, ValuesListCriterion aCriterion) { throw new NotSupportedException(); }
-        public void ActivateUserWithPassword(object clientId, string newPassword, string publicKey) { throw new NotSupportedException(); }
         public Container GetAdSettings(object clientId, int profileId) { throw new NotSupportedException(); }
         public List<GateProfileData> GetGateProfileData(object clientId, int gateProfileId) { throw new NotSupportedException(); }
         public void SaveGateProfileData(object clientId, int profileId, string profileName, List<GateProfileData> data) { throw new NotSupportedException(); }
@@ -196,8 +210,11 @@ namespace Tests
         {
             MonitoringServerDouble double_ = Server;
             double_.ClearSignIns();
+            Settings saved = new Settings();
+            saved.Load();
             string lastUser = null;
             string caption = null;
+            int quietTicks = 0;
             MethodInfo main = typeof(MainForm).Assembly.EntryPoint;
 
             List<string> messages = Answering(() => main.Invoke(null, null), form =>
@@ -206,6 +223,7 @@ namespace Tests
                 if (login != null && login.Visible && lastUser == null)
                 {
                     lastUser = Field<TextBox>(login, "loginInput").Text;
+                    Field<TextBox>(login, "loginInput").Text = "admin";
                     Field<TextBox>(login, "serverAddressInput").Text = "127.0.0.1";
                     Field<TextBox>(login, "serverPortInput").Text = port.ToString();
                     Field<ComboBox>(login, "channelTypeInput").SelectedIndex = 0;
@@ -213,8 +231,11 @@ namespace Tests
                     Field<Button>(login, "loginButton").PerformClick();
                 }
                 MainForm mainForm = form as MainForm;
-                // Closed again on every tick: a close while a progress window is up is lost.
-                if (mainForm != null && mainForm.Visible)
+                // Closed after a second in which no progress window was open over it: the tabs
+                // load in the background, and a load still running would wait for the closed
+                // window.
+                quietTicks = mainForm != null && OpenForms().Count == 1 ? quietTicks + 1 : 0;
+                if (mainForm != null && mainForm.Visible && quietTicks >= 10)
                 {
                     caption = caption ?? mainForm.Text;
                     MainForm.SilentExit = true;
@@ -223,7 +244,7 @@ namespace Tests
             });
 
             Assert.True(messages.Count == 0, string.Join("\n", messages));
-            Assert.Equal("admin", lastUser);
+            Assert.Equal(saved.LastUser, lastUser);
             Assert.Equal(new[] { "admin/secret" }, double_.SignIns);
             Assert.Contains("Агент - Оператор", caption);
         }
@@ -252,6 +273,35 @@ namespace Tests
 
                 Assert.True(form.Visible);
                 Assert.False(form.LoginSuccessful);
+            }
+        }
+
+        [Fact]
+        public void AnAccountNotYetActivatedSetsItsNewPasswordAndKeyAndSignsInWithThem()
+        {
+            MonitoringServerDouble double_ = Server;
+            ConnectToServer(0);
+            double_.ClearSignIns();
+            using (LoginForm form = new LoginForm())
+            {
+                form.Show();
+                Button loginButton = Field<Button>(form, "loginButton");
+                Field<TextBox>(form, "loginInput").Text = "newcomer";
+                Field<TextBox>(form, "passwordInput").Text = "secret";
+                Assert.Equal(new[] { "Активация: Учетная запись не активирована. Задайте новый пароль" }, Answering(loginButton.PerformClick, null));
+                Assert.False(form.LoginSuccessful);
+
+                Field<TextBox>(form, "newPasswordInput").Text = "fresh";
+                Field<TextBox>(form, "confirmPasswordInput").Text = "other";
+                Assert.Equal(new[] { "Активация: Пароли не совпадают" }, Answering(loginButton.PerformClick, null));
+                Assert.Null(double_.NewPassword);
+
+                Field<TextBox>(form, "confirmPasswordInput").Text = "fresh";
+                Assert.Empty(Answering(loginButton.PerformClick, null));
+                Assert.True(form.LoginSuccessful);
+                Assert.Equal("fresh", double_.NewPassword);
+                Assert.Contains("<RSAKeyValue>", double_.PublicKey);
+                Assert.Equal(new[] { "newcomer/secret", "newcomer/fresh" }, double_.SignIns);
             }
         }
 

@@ -49,6 +49,7 @@ namespace NMagritte.WForms
         bar = new FlowLayoutPanel
         {
           AutoSize = true,
+          WrapContents = false,
           Margin = new Padding(3, 0, 3, 0),
         };
 

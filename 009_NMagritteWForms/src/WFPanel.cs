@@ -31,6 +31,7 @@ namespace NMagritte.WForms
             FlowDirection = FlowDirection.TopDown,
             AutoSizeMode = AutoSizeMode.GrowAndShrink,
             AutoSize = true,
+            WrapContents = false,
             Margin = Padding.Empty
           };
 

@@ -106,7 +106,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			// 
 			this.nameLabel.Location = new System.Drawing.Point(0, 0);
 			this.nameLabel.Name = "nameLabel";
-			this.nameLabel.Size = new System.Drawing.Size(200, 18);
+			this.nameLabel.Size = new System.Drawing.Size(165, 18);
 			this.nameLabel.TabIndex = 0;
 			this.nameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
@@ -115,12 +115,12 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			this.valuesTextBox.Location = new System.Drawing.Point(0, 20);
 			this.valuesTextBox.Name = "valuesTextBox";
 			this.valuesTextBox.ReadOnly = true;
-			this.valuesTextBox.Size = new System.Drawing.Size(170, 20);
+			this.valuesTextBox.Size = new System.Drawing.Size(135, 20);
 			this.valuesTextBox.TabIndex = 1;
 			// 
 			// selectButton
 			// 
-			this.selectButton.Location = new System.Drawing.Point(173, 19);
+			this.selectButton.Location = new System.Drawing.Point(138, 19);
 			this.selectButton.Name = "selectButton";
 			this.selectButton.Size = new System.Drawing.Size(26, 22);
 			this.selectButton.TabIndex = 2;
@@ -137,7 +137,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			this.Controls.Add(this.valuesTextBox);
 			this.Controls.Add(this.selectButton);
 			this.Name = "ListCriterionView";
-			this.Size = new System.Drawing.Size(200, 44);
+			this.Size = new System.Drawing.Size(165, 44);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -72,6 +72,9 @@ namespace NMagritte.WForms
           // titles to the widest one.
           nameLabel.AutoSize = false;
           nameLabel.Width = value;
+          // Mono draws no text in a label lower than its font plus padding; the height it auto-sized
+          // to off the UI thread can be the bare font height.
+          nameLabel.Height = nameLabel.PreferredHeight;
         });
       }
     }

@@ -93,8 +93,10 @@ namespace Tests
 
         editor.NoticeEditMode = NoticeEditMode.Notice;
         var users = Field<CheckedListBox>(editor, "usersListBox");
-        Assert.Equal(new[] { "cashier" }, users.Items.OfType<User>().Select(each => each.Login));
-        users.SetItemChecked(0, true);
+        // The accounts of the dealer's hierarchy, other tests' accounts among them.
+        int cashier = users.Items.OfType<User>().ToList().FindIndex(each => each.Login == "cashier");
+        Assert.True(cashier >= 0);
+        users.SetItemChecked(cashier, true);
         Call(editor, "okButton_Click");
 
         Assert.Equal(3, confirmed);

@@ -4,8 +4,9 @@ using NMagritte.InputControllers;
 namespace NMagritte.BuildStrategies
 {
     /// <summary>
-    /// Date picked in a date view, or printed as text when read only, since an empty date prints
-    /// as its EmptyValueName; a date column in tables.
+    /// Date picked in a date view, or printed as text when read only or when it may be empty (it has
+    /// an EmptyValueName), since an empty date reads as null and prints as its EmptyValueName; a date
+    /// column in tables.
     /// </summary>
     public class DateViewBuildStrategy : ControllerBuildStrategy
     {
@@ -16,7 +17,7 @@ namespace NMagritte.BuildStrategies
 
         public override IViewController CreateInputController()
         {
-            return Description.IsReadOnly
+            return Description.IsReadOnly || Description.EmptyValueName != null
                        ? new TextInputController()
                        : (IViewController)new DateInputController();
         }

@@ -277,6 +277,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
             NoticeStatusAspects.Initialize();
             PaymentAspects.Initialize();
             NativePaymentStateAspects.Initialize();
+            PaymentStatusAspects.Initialize();
+            PaymentErrorAspects.Initialize();
             PaymentPointAspects.Initialize();
             BasicPointCommandAspects.Initialize();
             AddPointCommandAspects.Initialize();

@@ -69,6 +69,28 @@ namespace Tests
       Assert.Equal("106/0 field100=9990001111", State("Edit") + " " + Params("Edit"));
     }
 
+    [Fact]
+    public void TheIncassationsTabShowsTheIncassationsOfTheChosenTerminalsAndRecalculateClearsTheirSums()
+    {
+      SignIn();
+      LiveServer.Execute("insert into Incassations (TerminalID, EventDateTime, Amount, MonitoringAmount, FullMonitoringAmount, BadAmount) values (100, now(), 500, 450, 460, 50)");
+      var tab = new IncassationsViewTab();
+      using (var form = new Form())
+      {
+        form.Controls.Add(tab);
+        form.Show();
+        tab.UpdateIfFirstTime();
+        tab.SetFilteredTerminals(new[] { 100 }, "Point100");
+        tab.UpdateTable();
+
+        Assert.NotEmpty(WaitForRows(tab).TableModel.Rows);
+      }
+
+      var id = int.Parse(Query("select max(IncassID) from Incassations where TerminalID = @p0", 100));
+      CommandsManager.Default.ExecuteCommand(new BusinessLogic.Commands.Incassations.ResetIncassationsCommand { Ids = new[] { id } });
+      Assert.Equal("", Query("select coalesce(MonitoringAmount::text, '') || coalesce(FullMonitoringAmount::text, '') from Incassations where IncassID = @p0", id));
+    }
+
     /// <summary>
     /// Signs in as the login dialog does, with the painter the program sets at its start and
     /// the status strip of its main window; the terminal, provider and gateway of the payments.
@@ -99,13 +121,13 @@ namespace Tests
       return Query("select Params from PreprocessingPayments where InitialSessionNumber = @p0", session);
     }
 
-    static string Query(string sql, string session)
+    static string Query(string sql, object arg)
     {
       using (var connection = new NpgsqlConnection(Environment.GetEnvironmentVariable("MONITORING_SERVER_TEST_DB")
         ?? "Server=127.0.0.1;Port=5432;Database=monitoring_server_test;User Id=postgres;Password=postgres"))
       using (var command = new NpgsqlCommand(sql, connection))
       {
-        command.Parameters.AddWithValue("p0", session);
+        command.Parameters.AddWithValue("p0", arg);
         connection.Open();
         return command.ExecuteScalar().ToString();
       }

@@ -56,16 +56,10 @@ namespace Tests
         public void WithoutALicenceNoPointIsAdded()
         {
             var storage = new CountingStorage();
+            // The licence stays in force afterwards, as in the server, which the later tests run in.
             LicenseManager.Init();
-            try
-            {
-                Assert.Throws<LicenseFailed>(() => new AddPointCommand().ExecuteBy(storage));
-                Assert.Equal(0, storage.Requests);
-            }
-            finally
-            {
-                LicenseManager.Current = new NoneLicense();
-            }
+            Assert.Throws<LicenseFailed>(() => new AddPointCommand().ExecuteBy(storage));
+            Assert.Equal(0, storage.Requests);
         }
 
         [Fact]

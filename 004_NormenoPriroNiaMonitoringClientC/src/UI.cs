@@ -149,24 +149,25 @@ namespace Normeno.PriroNia.MonitoringClientControls
             });
 
         /// <summary>
-        /// Logs and profile are shown for the first selected point only.
+        /// Logs and profile are shown for the first selected point only. The command is the list,
+        /// as above: a PaymentPoint command would first open a details form of the point.
         /// </summary>
-        private static CommandDescription<PaymentPoint, PaymentPoint> ShowLogs =
-            Aspect.Of<CommandDescription<PaymentPoint, PaymentPoint>>("ShowLogs", d =>
+        private static CommandDescription<PaymentPoint, List<PaymentPoint>> ShowLogs =
+            Aspect.Of<CommandDescription<PaymentPoint, List<PaymentPoint>>>("ShowLogs", d =>
             {
-                d.ExecutionAction = point => LogsViewRequested?.Invoke(point);
+                d.ExecutionAction = points => LogsViewRequested?.Invoke(points[0]);
                 d.IsVirtual = true;
                 d.DisplayName = "Логи терминала";
-                d.Factory = o => o[0];
+                d.Factory = o => o;
             });
 
-        private static CommandDescription<PaymentPoint, PaymentPoint> ShowProfile =
-            Aspect.Of<CommandDescription<PaymentPoint, PaymentPoint>>("ShowProfile", d =>
+        private static CommandDescription<PaymentPoint, List<PaymentPoint>> ShowProfile =
+            Aspect.Of<CommandDescription<PaymentPoint, List<PaymentPoint>>>("ShowProfile", d =>
             {
-                d.ExecutionAction = point => ProfileEditorRequested?.Invoke(point);
+                d.ExecutionAction = points => ProfileEditorRequested?.Invoke(points[0]);
                 d.IsVirtual = true;
                 d.DisplayName = "Открыть профиль";
-                d.Factory = o => o[0];
+                d.Factory = o => o;
                 d.ActivePredicate = c => !c.Exists(each => each.Profile == null);
             });
 

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Linq;
 using BusinessLogic.Commands;
+using BusinessLogic.Descriptions;
 using BusinessLogic.Commands.Processings;
 using Domain;
 using Normeno.PriroNia.MonitoringClientControls;
@@ -23,7 +24,13 @@ namespace Tests
 
     static System.Collections.Generic.List<Processing> Processings()
     {
-      return CommandsManager.Default.Executor.Execute(new LoadProcessingsCommand()).GetAll<Processing>();
+      // As ProcessingsPreferences loads its list: the entity manager keeps the described fields.
+      var load = new LoadProcessingsCommand
+      {
+        Aspect = UI.ModelManager.GetAspect(UI.userData, UserDataAspects.Processings),
+        Description = UserDataAspects.Processings
+      };
+      return CommandsManager.Default.ExecuteCommand(load).Cast<Processing>().ToList();
     }
 
     static void OpenEditor(Processing processing)

@@ -32,5 +32,35 @@ namespace BusinessLogic.Descriptions
             d.Getter = o => o.Name;
             d.Setter = (o, v) => o.Name = v;
         });
+
+        // The fields the gateway editor reads from the listed processing; the entity manager
+        // keeps only described fields.
+        public static TextDescription<Processing> ClassName = Aspect.Of<TextDescription<Processing>>("ClassName", d =>
+        {
+            d.DisplayName = "Класс шлюза";
+            d.Getter = o => o.ClassName;
+            d.Setter = (o, v) => o.ClassName = v;
+        });
+
+        public static TextDescription<Processing> OnlineClassName = Aspect.Of<TextDescription<Processing>>("OnlineClassName", d =>
+        {
+            d.DisplayName = "Класс онлайн-шлюза";
+            d.Getter = o => o.OnlineClassName;
+            d.Setter = (o, v) => o.OnlineClassName = v;
+        });
+
+        public static TextDescription<Processing> Currency = Aspect.Of<TextDescription<Processing>>("currency", d =>
+        {
+            d.DisplayName = "Валюта";
+            d.Getter = o => o.currency;
+            d.Setter = (o, v) => o.currency = v;
+        });
+
+        public static IntDescription<Processing> BankRequisitiesId = Aspect.Of<IntDescription<Processing>>("BankRequisitiesId", d =>
+        {
+            d.DisplayName = "Реквизиты";
+            d.Getter = o => o.BankRequisitiesId;
+            d.Setter = (o, v) => o.BankRequisitiesId = v;
+        });
     }
 }

@@ -7,8 +7,11 @@ using BusinessLogic.Commands.Profiles;
 using BusinessLogic.Descriptions;
 using BusinessLogic.Commands.Processings;
 using Domain;
+using Domain.Menus;
 using Domain.Profiles;
+using Domain.Providers;
 using Normeno.PriroNia.MonitoringClientControls;
+using Storages.Base;
 using Normeno.PriroNia.MonitoringClientControls.PreferencesControls;
 using Xunit;
 
@@ -97,6 +100,53 @@ namespace Tests
       var saved = ComissionScheme("Night");
       Assert.Equal(500, saved.Comissions.Single().Amount);
       Assert.Equal(3, saved.Comissions.Single().PrimitiveValue);
+    }
+  
+    [Fact]
+    public void ATerminalTemplateOpensAndIsSavedAsTheTemplatesViewDoes()
+    {
+      // A template is edited over the gateways of the providers and the commission schemes.
+      LiveServer.Execute("insert into Gateways (Name) values ('Template gate')");
+      LiveServer.Execute("insert into Operators (OperatorID, Name) values (77, 'Template provider')");
+      LiveServer.Execute("insert into ProviderData (ProviderId, ProcessingId) select 77, max(Id) from Gateways");
+      LiveServer.Execute("insert into ComissionProfiles (Name, AccessType, SubdealerId) values ('Template scheme', 0, @p0)",
+        UI.userData.CurrentDealer.Id);
+      // No screen makes the first template: a menu copied from the groups menu, the template, its config.
+      LiveServer.Execute("insert into PointMenus (Name, SkinName, Body, AccessType) select 'Own', 'skin', Body, 0 from PointMenus where Id = 0");
+      LiveServer.Execute("insert into PointProfiles (AccessType, Processors, Name, SubdealerId, MenuId, IsCustom, version) "
+        + "select 0, '', 'Template', @p0, max(Id), false, 1 from PointMenus", UI.userData.CurrentDealer.Id);
+      LiveServer.Execute("insert into PointConfigs (TechnicalAddress1, ShowTitleScreen, ShowAdvSecondScreen, SkinName, ProfileId, PayAddresses) "
+        + "select 'addr', true, false, 'skin', max(Id), '' from PointProfiles");
+      var id = CommandsManager.Default.ExecuteCommand(UI.LoadProfilesCommand).Cast<PointProfile>().Single(each => each.Name == "Template").Id;
+
+      // What PointPreferencesView.UpdateProfileData and UpdateProfileDataControl do.
+      var result = RemoteServiceProvider.Bridge.GetSmartPointProfile(RemoteServiceProvider.ClientId, id);
+      var view = new PointProfileView();
+      var profile = result.GetOne<PointProfile>();
+      view.SetPointProfile(profile);
+      view.SetPointConfig(result.GetOne<PointConfig>());
+      view.SetProviders(result.GetAll<ProviderData>());
+      view.SetProviderProfiles(result.GetAll<ProviderProfile>());
+      view.SetComissions(result.GetAll<ComissionProfile>());
+      var menus = result.GetAll<PointMenu>();
+      menus.ForEach(each => each.Parse());
+      view.SetProfileMenu(menus[0]);
+      view.SetGroupsMenu(menus[1]);
+      view.RefreshView();
+
+      // What SaveProfile sends.
+      profile.Name = "Template saved";
+      var changes = view.Changes();
+      menus[0].BuildBodyXml();
+      menus[0].MainGroup = null;
+      var save = new SavePointProfileCommand
+      {
+        Profile = profile, Menu = menus[0], PointConfig = changes.GetExisted<PointConfig>()[0],
+        CreatedProviders = changes.GetCreated<ProviderProfile>(), UpdatedProviders = changes.GetExisted<ProviderProfile>(),
+        RemovedProviders = changes.GetRemoved<ProviderProfile>()
+      };
+      CommandsManager.Default.Executor.Execute(save);
+      Assert.Contains(CommandsManager.Default.ExecuteCommand(UI.LoadProfilesCommand).Cast<PointProfile>(), each => each.Name == "Template saved");
     }
   }
 }

@@ -148,5 +148,32 @@ namespace Tests
       CommandsManager.Default.Executor.Execute(save);
       Assert.Contains(CommandsManager.Default.ExecuteCommand(UI.LoadProfilesCommand).Cast<PointProfile>(), each => each.Name == "Template saved");
     }
+  
+    [Fact]
+    public void AGatewayProfileKeepsTheKeysEnteredAsTheGatewayProfilesViewSavesThem()
+    {
+      var gate = new Processing { Name = "Keyed gate", ClassName = "fs.Keyed" };
+      OpenEditor(gate);
+      gate.ParamsFormat.Contents.Add(new Domain.Core.ParameterDescription { Name = "login" });
+      gate.BuildFormatString();
+      CommandsManager.Default.ExecuteCommand(new AddProcessingCommand { UserData = UI.userData, Entity = gate });
+      // No screen makes a gateway profile.
+      LiveServer.Execute("insert into GateProfiles (Name, SubdealerId, AccessType) values ('Gates', @p0, 0)", UI.userData.CurrentDealer.Id);
+      LiveServer.Execute("insert into GateProfileData (ProfileId, ProcessingId, Content) select max(p.Id), max(g.Id), '' "
+        + "from GateProfiles p, Gateways g where g.Name = 'Keyed gate'");
+      var load = new LoadAllGateProfilesCommand { EntityClass = typeof(GateProfile), DealerId = UI.userData.CurrentDealer.Id };
+      var id = CommandsManager.Default.Executor.Execute(load).GetAll<GateProfile>().Single(each => each.Name == "Gates").Id;
+
+      // What GatewayPreferencesView.UpdateProfileData shows and SaveProfile sends; an edited cell sets its key.
+      var view = new GateProfileDataView();
+      view.SetData(RemoteServiceProvider.Bridge.GetGateProfileData(RemoteServiceProvider.ClientId, id));
+      view.GetData().Single().Keys.Single(each => each.Description.Name == "login").Content = "agent1";
+      RemoteServiceProvider.Bridge.SaveGateProfileData(RemoteServiceProvider.ClientId, id, "Gates saved", view.GetData());
+
+      var saved = RemoteServiceProvider.Bridge.GetGateProfileData(RemoteServiceProvider.ClientId, id).Single();
+      Assert.Equal("Gates saved", saved.Profile.Name);
+      Assert.Equal("agent1", saved.Keys.Single(each => each.Description.Name == "login").Content);
+      Assert.Equal("", RemoteServiceProvider.Bridge.CheckGateProfile(RemoteServiceProvider.ClientId, id));
+    }
   }
 }

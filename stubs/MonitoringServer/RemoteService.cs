@@ -264,7 +264,7 @@ namespace MonitoringServer
         }
 
         /// <summary>
-        /// Renames the profile and saves each entry under it.
+        /// Renames the profile and saves each entry under it, its content built from the edited keys.
         /// </summary>
         public void SaveGateProfileData(object clientId, int profileId, string profileName, List<GateProfileData> data)
         {
@@ -275,6 +275,7 @@ namespace MonitoringServer
                     foreach (GateProfileData each in data)
                     {
                         each.Profile = profile;
+                        each.BuildContent();
                         session.SaveOrUpdate(each);
                     }
                 });

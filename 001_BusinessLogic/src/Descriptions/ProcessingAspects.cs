@@ -56,6 +56,13 @@ namespace BusinessLogic.Descriptions
             d.Setter = (o, v) => o.currency = v;
         });
 
+        public static TextDescription<Processing> ParamsFormat = Aspect.Of<TextDescription<Processing>>("ParamsFormat", d =>
+        {
+            d.DisplayName = "Параметры шлюза";
+            d.Getter = o => ((Domain.Core.ParamsFormat)o.ParamsFormat).ContentsString;
+            d.Setter = (o, v) => ((Domain.Core.ParamsFormat)o.ParamsFormat).ContentsString = v;
+        });
+
         public static IntDescription<Processing> BankRequisitiesId = Aspect.Of<IntDescription<Processing>>("BankRequisitiesId", d =>
         {
             d.DisplayName = "Реквизиты";

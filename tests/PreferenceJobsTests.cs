@@ -175,5 +175,35 @@ namespace Tests
       Assert.Equal("agent1", saved.Keys.Single(each => each.Description.Name == "login").Content);
       Assert.Equal("", RemoteServiceProvider.Bridge.CheckGateProfile(RemoteServiceProvider.ClientId, id));
     }
+  
+    [Fact]
+    public void ARewardsProfileGetsItsAbsentProvidersAndSavesTheirPercentsAsTheRewardsViewDoes()
+    {
+      LiveServer.Execute("insert into Gateways (Name) values ('Reward gate')");
+      LiveServer.Execute("insert into Operators (OperatorID, Name) values (78, 'Reward provider')");
+      LiveServer.Execute("insert into ProviderData (ProviderId, ProcessingId) select 78, max(Id) from Gateways");
+      // No screen makes a rewards profile.
+      LiveServer.Execute("insert into RewardsProfiles (Name, SubdealerId, AccessType) values ('Rewards', @p0, 0)", UI.userData.CurrentDealer.Id);
+      var profile = CommandsManager.Default.ExecuteCommand(new LoadAllRewardProfilesCommand
+      {
+        EntityClass = typeof(RewardsProfile), DealerId = UI.userData.CurrentDealer.Id,
+        Aspect = UI.ModelManager.GetAspect(UI.userData, UserDataAspects.RewardProfiles), Description = UserDataAspects.RewardProfiles
+      })
+        .Cast<RewardsProfile>().Single(each => each.Name == "Rewards");
+      CommandsManager.Default.ExecuteCommand(new AddAbsentRewardsCommand { ProfileId = profile.Id });
+
+      // What UpdateProfileData loads and UpdateProfileDataControl shows, then what SaveProfile sends for an edited row.
+      var load = new LoadProcessingRewardsCommand { UserData = UI.userData, Profile = profile };
+      var reward = CommandsManager.Default.Executor.Execute(load).GetAll<ProcessingReward>().Single(each => each.ProviderData.Provider.Name == "Reward provider");
+      var save = new SaveRewardsProfileCommand { Profile = new RewardsProfile { Id = profile.Id, Name = "Rewards saved", DealerId = profile.DealerId } };
+      save.Rewards = new List<ProcessingReward>
+      {
+        new ProcessingReward { Profile = save.Profile, ProviderData = new ProviderData { Id = reward.ProviderData.Id }, Percent = 0.015 }
+      };
+      CommandsManager.Default.ExecuteCommand(save);
+
+      Assert.Equal(0.015, CommandsManager.Default.Executor.Execute(load).GetAll<ProcessingReward>()
+        .Single(each => each.ProviderData.Id == reward.ProviderData.Id).Percent, 6);
+    }
   }
 }

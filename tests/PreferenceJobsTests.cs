@@ -1,0 +1,209 @@
+using System.Collections;
+using System.Linq;
+using System.Collections.Generic;
+using BusinessLogic.Commands;
+using BusinessLogic.Commands.Core;
+using BusinessLogic.Commands.Profiles;
+using BusinessLogic.Descriptions;
+using BusinessLogic.Commands.Processings;
+using Domain;
+using Domain.Menus;
+using Domain.Profiles;
+using Domain.Providers;
+using Normeno.PriroNia.MonitoringClientControls;
+using Storages.Base;
+using Normeno.PriroNia.MonitoringClientControls.PreferencesControls;
+using Xunit;
+
+namespace Tests
+{
+  /// <summary>
+  /// The preferences jobs of the "Установки" menu against the stand-in server, through the commands
+  /// their views send.
+  /// </summary>
+  public class PreferenceJobsTests
+  {
+    public PreferenceJobsTests()
+    {
+      LiveServer.SignIn();
+      RemoteServiceProvider.GetUserData();
+    }
+
+    static System.Collections.Generic.List<Processing> Processings()
+    {
+      // As ProcessingsPreferences loads its list: the entity manager keeps the described fields.
+      var load = new LoadProcessingsCommand
+      {
+        Aspect = UI.ModelManager.GetAspect(UI.userData, UserDataAspects.Processings),
+        Description = UserDataAspects.Processings
+      };
+      return CommandsManager.Default.ExecuteCommand(load).Cast<Processing>().ToList();
+    }
+
+    static void OpenEditor(Processing processing)
+    {
+      var view = new ProcessingView();
+      Assert.True(view.LoadAvailableBankFormats());
+      view.Model = new MVP.Observables.ValueHolder<Processing>(processing);
+    }
+
+    [Fact]
+    public void AGatewayIsCreatedAndEditedAsTheProcessingsViewDoes()
+    {
+      // What createProcessingButton_Click sends once the dialog is confirmed.
+      var data = new Processing { Name = "Gate", ClassName = "fs.Gate", currency = "RUB" };
+      OpenEditor(data);
+      data.BuildFormatString();
+      CommandsManager.Default.ExecuteCommand(new AddProcessingCommand { UserData = UI.userData, Entity = data });
+
+      var stored = Processings().Single(each => each.Name == "Gate");
+      Assert.Equal("fs.Gate", stored.ClassName);
+
+      // What OpenProcessingEditor loads before the dialog and sends after it.
+      stored.BankRequisities = (Domain.Providers.ProviderBankRequisities)((ArrayList)CommandsManager.Default.ExecuteCommand(
+        new LoadEntityCommand
+        {
+          EntityClass = typeof(Domain.Providers.ProviderBankRequisities), Identity = stored.BankRequisitiesId
+        }))[0];
+      OpenEditor(stored);
+      stored.Name = "Gate edited";
+      stored.BuildFormatString();
+      CommandsManager.Default.ExecuteCommand(new EditProcessingCommand { Entity = stored });
+      Assert.Contains(Processings(), each => each.Name == "Gate edited" && each.BankRequisitiesId == stored.BankRequisitiesId);
+    }
+
+    static ComissionProfile ComissionScheme(string name)
+    {
+      var load = new LoadAllComissionProfilesCommand { EntityClass = typeof(ComissionProfile), DealerId = UI.userData.CurrentDealer.Id };
+      var profile = CommandsManager.Default.Executor.Execute(load).GetAll<ComissionProfile>().Single(each => each.Name.StartsWith(name));
+      // ComissionPreferencesView.UpdateProfileData loads the comissions of the chosen scheme.
+      var comissions = new LoadComissionProfileCommand { UserData = UI.userData, Profile = profile };
+      profile.Comissions = CommandsManager.Default.Executor.Execute(comissions).GetOne<ComissionProfile>().Comissions;
+      return profile;
+    }
+
+    [Fact]
+    public void ACommissionSchemeIsCopiedAndSavedAsTheCommissionsViewDoes()
+    {
+      // No screen makes the first scheme: the view only copies one.
+      LiveServer.Execute("insert into ComissionProfiles (Name, AccessType, SubdealerId) values ('Scheme', 0, @p0)",
+        UI.userData.CurrentDealer.Id);
+      var copy = new CopyComissionProfileCommand { UserData = UI.userData, Name = "Scheme copy", Profile = ComissionScheme("Scheme") };
+      CommandsManager.Default.Executor.Execute(copy);
+
+      // What PrepareSavingProfile and SaveProfile send.
+      var profile = ComissionScheme("Scheme copy");
+      profile.Name = "Night";
+      profile.Comissions = new HashSet<Comission> { new Comission { Dow = 1, Amount = 500, PrimitiveValue = 3, TimeMinutes = 60 } };
+      CommandsManager.Default.Executor.Execute(new EditEntityCommand { Entity = profile });
+
+      var saved = ComissionScheme("Night");
+      Assert.Equal(500, saved.Comissions.Single().Amount);
+      Assert.Equal(3, saved.Comissions.Single().PrimitiveValue);
+    }
+  
+    [Fact]
+    public void ATerminalTemplateOpensAndIsSavedAsTheTemplatesViewDoes()
+    {
+      // A template is edited over the gateways of the providers and the commission schemes.
+      LiveServer.Execute("insert into Gateways (Name) values ('Template gate')");
+      LiveServer.Execute("insert into Operators (OperatorID, Name) values (77, 'Template provider')");
+      LiveServer.Execute("insert into ProviderData (ProviderId, ProcessingId) select 77, max(Id) from Gateways");
+      LiveServer.Execute("insert into ComissionProfiles (Name, AccessType, SubdealerId) values ('Template scheme', 0, @p0)",
+        UI.userData.CurrentDealer.Id);
+      // No screen makes the first template: a menu copied from the groups menu, the template, its config.
+      LiveServer.Execute("insert into PointMenus (Name, SkinName, Body, AccessType) select 'Own', 'skin', Body, 0 from PointMenus where Id = 0");
+      LiveServer.Execute("insert into PointProfiles (AccessType, Processors, Name, SubdealerId, MenuId, IsCustom, version) "
+        + "select 0, '', 'Template', @p0, max(Id), false, 1 from PointMenus", UI.userData.CurrentDealer.Id);
+      LiveServer.Execute("insert into PointConfigs (TechnicalAddress1, ShowTitleScreen, ShowAdvSecondScreen, SkinName, ProfileId, PayAddresses) "
+        + "select 'addr', true, false, 'skin', max(Id), '' from PointProfiles");
+      var id = CommandsManager.Default.ExecuteCommand(UI.LoadProfilesCommand).Cast<PointProfile>().Single(each => each.Name == "Template").Id;
+
+      // What PointPreferencesView.UpdateProfileData and UpdateProfileDataControl do.
+      var result = RemoteServiceProvider.Bridge.GetSmartPointProfile(RemoteServiceProvider.ClientId, id);
+      var view = new PointProfileView();
+      var profile = result.GetOne<PointProfile>();
+      view.SetPointProfile(profile);
+      view.SetPointConfig(result.GetOne<PointConfig>());
+      view.SetProviders(result.GetAll<ProviderData>());
+      view.SetProviderProfiles(result.GetAll<ProviderProfile>());
+      view.SetComissions(result.GetAll<ComissionProfile>());
+      var menus = result.GetAll<PointMenu>();
+      menus.ForEach(each => each.Parse());
+      view.SetProfileMenu(menus[0]);
+      view.SetGroupsMenu(menus[1]);
+      view.RefreshView();
+
+      // What SaveProfile sends.
+      profile.Name = "Template saved";
+      var changes = view.Changes();
+      menus[0].BuildBodyXml();
+      menus[0].MainGroup = null;
+      var save = new SavePointProfileCommand
+      {
+        Profile = profile, Menu = menus[0], PointConfig = changes.GetExisted<PointConfig>()[0],
+        CreatedProviders = changes.GetCreated<ProviderProfile>(), UpdatedProviders = changes.GetExisted<ProviderProfile>(),
+        RemovedProviders = changes.GetRemoved<ProviderProfile>()
+      };
+      CommandsManager.Default.Executor.Execute(save);
+      Assert.Contains(CommandsManager.Default.ExecuteCommand(UI.LoadProfilesCommand).Cast<PointProfile>(), each => each.Name == "Template saved");
+    }
+  
+    [Fact]
+    public void AGatewayProfileKeepsTheKeysEnteredAsTheGatewayProfilesViewSavesThem()
+    {
+      var gate = new Processing { Name = "Keyed gate", ClassName = "fs.Keyed" };
+      OpenEditor(gate);
+      gate.ParamsFormat.Contents.Add(new Domain.Core.ParameterDescription { Name = "login" });
+      gate.BuildFormatString();
+      CommandsManager.Default.ExecuteCommand(new AddProcessingCommand { UserData = UI.userData, Entity = gate });
+      // No screen makes a gateway profile.
+      LiveServer.Execute("insert into GateProfiles (Name, SubdealerId, AccessType) values ('Gates', @p0, 0)", UI.userData.CurrentDealer.Id);
+      LiveServer.Execute("insert into GateProfileData (ProfileId, ProcessingId, Content) select max(p.Id), max(g.Id), '' "
+        + "from GateProfiles p, Gateways g where g.Name = 'Keyed gate'");
+      var load = new LoadAllGateProfilesCommand { EntityClass = typeof(GateProfile), DealerId = UI.userData.CurrentDealer.Id };
+      var id = CommandsManager.Default.Executor.Execute(load).GetAll<GateProfile>().Single(each => each.Name == "Gates").Id;
+
+      // What GatewayPreferencesView.UpdateProfileData shows and SaveProfile sends; an edited cell sets its key.
+      var view = new GateProfileDataView();
+      view.SetData(RemoteServiceProvider.Bridge.GetGateProfileData(RemoteServiceProvider.ClientId, id));
+      view.GetData().Single().Keys.Single(each => each.Description.Name == "login").Content = "agent1";
+      RemoteServiceProvider.Bridge.SaveGateProfileData(RemoteServiceProvider.ClientId, id, "Gates saved", view.GetData());
+
+      var saved = RemoteServiceProvider.Bridge.GetGateProfileData(RemoteServiceProvider.ClientId, id).Single();
+      Assert.Equal("Gates saved", saved.Profile.Name);
+      Assert.Equal("agent1", saved.Keys.Single(each => each.Description.Name == "login").Content);
+      Assert.Equal("", RemoteServiceProvider.Bridge.CheckGateProfile(RemoteServiceProvider.ClientId, id));
+    }
+  
+    [Fact]
+    public void ARewardsProfileGetsItsAbsentProvidersAndSavesTheirPercentsAsTheRewardsViewDoes()
+    {
+      LiveServer.Execute("insert into Gateways (Name) values ('Reward gate')");
+      LiveServer.Execute("insert into Operators (OperatorID, Name) values (78, 'Reward provider')");
+      LiveServer.Execute("insert into ProviderData (ProviderId, ProcessingId) select 78, max(Id) from Gateways");
+      // No screen makes a rewards profile.
+      LiveServer.Execute("insert into RewardsProfiles (Name, SubdealerId, AccessType) values ('Rewards', @p0, 0)", UI.userData.CurrentDealer.Id);
+      var profile = CommandsManager.Default.ExecuteCommand(new LoadAllRewardProfilesCommand
+      {
+        EntityClass = typeof(RewardsProfile), DealerId = UI.userData.CurrentDealer.Id,
+        Aspect = UI.ModelManager.GetAspect(UI.userData, UserDataAspects.RewardProfiles), Description = UserDataAspects.RewardProfiles
+      })
+        .Cast<RewardsProfile>().Single(each => each.Name == "Rewards");
+      CommandsManager.Default.ExecuteCommand(new AddAbsentRewardsCommand { ProfileId = profile.Id });
+
+      // What UpdateProfileData loads and UpdateProfileDataControl shows, then what SaveProfile sends for an edited row.
+      var load = new LoadProcessingRewardsCommand { UserData = UI.userData, Profile = profile };
+      var reward = CommandsManager.Default.Executor.Execute(load).GetAll<ProcessingReward>().Single(each => each.ProviderData.Provider.Name == "Reward provider");
+      var save = new SaveRewardsProfileCommand { Profile = new RewardsProfile { Id = profile.Id, Name = "Rewards saved", DealerId = profile.DealerId } };
+      save.Rewards = new List<ProcessingReward>
+      {
+        new ProcessingReward { Profile = save.Profile, ProviderData = new ProviderData { Id = reward.ProviderData.Id }, Percent = 0.015 }
+      };
+      CommandsManager.Default.ExecuteCommand(save);
+
+      Assert.Equal(0.015, CommandsManager.Default.Executor.Execute(load).GetAll<ProcessingReward>()
+        .Single(each => each.ProviderData.Id == reward.ProviderData.Id).Percent, 6);
+    }
+  }
+}

@@ -45,13 +45,15 @@ namespace MVP.Views
         }
 
         /// <summary>
-        /// A required input is invalid while its text is empty.
+        /// A required input is invalid while its model holds nothing (its text, without a model). A
+        /// value the owner puts into the model in code counts, though the text shows it only after
+        /// the next UpdateInterface.
         /// </summary>
         public bool IsRequired { get; set; }
 
         public override bool HasValidValue()
         {
-            if (IsRequired && inputField.Text.Length == 0)
+            if (IsRequired && String.IsNullOrEmpty(model == null ? inputField.Text : PrintModelValue()))
                 return false;
 
             return isTextValid;

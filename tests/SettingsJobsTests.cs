@@ -14,7 +14,9 @@ using Domain.Providers;
 using Domain.Providers.Reports;
 using Domain.Tasks;
 using NMagritte.Observables;
+using BusinessLogic.Descriptions.Dealers;
 using Normeno.PriroNia.MonitoringClientControls;
+using Normeno.PriroNia.MonitoringClientReds;
 using Xunit;
 
 namespace Tests
@@ -122,6 +124,27 @@ namespace Tests
       };
       CommandsManager.Default.ExecuteCommand(loadFormat);
       Assert.Equal(format.Id, ((TextDataSourceFormat)loadFormat.Entity).Id);
+    }
+
+    [Fact]
+    public void TheCaptionShowsVersionAgentUserAndBalanceAndFollowsTheBalance()
+    {
+      LiveServer.SignIn();
+      LiveServer.Execute("update subdealers set balance = 150 where subdealerid = @p0", RemoteServiceProvider.SubdealerID);
+      RemoteServiceProvider.GetUserData();
+      // As Program.Main sets up before the main window (Program is internal to the exe).
+      InterfaceSettings.Default = new InterfaceSettingsImpl();
+      typeof(MainForm).Assembly.GetType("Normeno.PriroNia.MonitoringClientReds.Program")
+        .GetField("AppSettings").SetValue(null, new Settings());
+      using (var form = new MainForm())
+      {
+        form.UpdateCaptionInfo();
+        UI.WhenDealerBalanceChanged(form.UpdateCaptionInfo);
+        Assert.StartsWith(SystemUpdater.PrintCurrentVersionString() + ": admin - admin (Остаток на счете: 150)", form.Text);
+
+        UI.ModelManager.GetAspect(UI.userData.CurrentDealer.Account, DealerAccountAspects.Balance).Value = 90.0;
+        Assert.Contains("(Остаток на счете: 90)", form.Text);
+      }
     }
   }
 }

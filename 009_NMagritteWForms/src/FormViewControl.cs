@@ -5,8 +5,9 @@ using System.Windows.Forms;
 namespace NMagritte.WForms
 {
     /// <summary>
-    /// Content of a FormView: the panel the editor is built on, the tool tip its inputs use and
-    /// the status strip at the bottom.
+    /// Content of a FormView: the panel the editor is built on, the tool tip its inputs use, the
+    /// OK and cancel buttons that close the form with their DialogResult (ShowModal is true only
+    /// for OK) and the status strip at the bottom.
     /// </summary>
     public class FormViewControl : UserControl
     {
@@ -14,6 +15,9 @@ namespace NMagritte.WForms
         public Panel mainPanel;
         public ToolTip toolTip;
         public StatusStrip statusStrip;
+        private FlowLayoutPanel buttonsPanel;
+        private Button okButton;
+        private Button cancelButton;
 
         public FormViewControl()
         {
@@ -33,6 +37,9 @@ namespace NMagritte.WForms
             mainPanel = new Panel();
             toolTip = new ToolTip(components);
             statusStrip = new StatusStrip();
+            buttonsPanel = new FlowLayoutPanel();
+            okButton = new Button();
+            cancelButton = new Button();
             SuspendLayout();
             // 
             // mainPanel
@@ -49,12 +56,34 @@ namespace NMagritte.WForms
             statusStrip.Size = new Size(400, 22);
             statusStrip.TabIndex = 1;
             // 
+            // buttonsPanel
+            // 
+            buttonsPanel.Dock = DockStyle.Bottom;
+            buttonsPanel.FlowDirection = FlowDirection.RightToLeft;
+            buttonsPanel.Name = "buttonsPanel";
+            buttonsPanel.Size = new Size(400, 30);
+            buttonsPanel.Controls.Add(cancelButton);
+            buttonsPanel.Controls.Add(okButton);
+            // 
+            // okButton
+            // 
+            okButton.DialogResult = DialogResult.OK;
+            okButton.Name = "okButton";
+            okButton.Text = "OK";
+            // 
+            // cancelButton
+            // 
+            cancelButton.DialogResult = DialogResult.Cancel;
+            cancelButton.Name = "cancelButton";
+            cancelButton.Text = "Отмена";
+            // 
             // FormViewControl
             // 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.White;
             Controls.Add(mainPanel);
+            Controls.Add(buttonsPanel);
             Controls.Add(statusStrip);
             Name = "FormViewControl";
             Size = new Size(400, 350);

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using BusinessLogic;
 using BusinessLogic.Commands;
+using BusinessLogic.Commands.Ads;
 using BusinessLogic.Commands.Core;
 using BusinessLogic.Commands.Profiles;
 using BusinessLogic.Commands.Providers;
@@ -145,6 +147,23 @@ namespace Tests
         UI.ModelManager.GetAspect(UI.userData.CurrentDealer.Account, DealerAccountAspects.Balance).Value = 90.0;
         Assert.Contains("(Остаток на счете: 90)", form.Text);
       }
+    }
+
+    [Fact]
+    public void ANewAdIsSavedWithItsFileNamedAfterItsIdAndJoinsTheAdsList()
+    {
+      LiveServer.SignIn();
+      RemoteServiceProvider.GetUserData();
+      var ads = (IListAspect)UI.ModelManager.GetAspect(UI.userData, UserDataAspects.Ads);
+
+      // As the "Новая реклама" form of AdsPreferences runs its command.
+      CommandsManager.Default.ExecuteCommand(new CreateAdCommand
+      {
+        UserData = UI.userData, AdName = "Summer", PreviewContent = new NMagritte.Descriptions.FileContent { Name = "s.jpg", Bytes = new byte[] { 1, 2 } }
+      });
+
+      Ad created = ((System.Collections.IEnumerable)ads.Value).Cast<Ad>().Single(each => each.Name == "Summer");
+      Assert.Equal(new byte[] { 1, 2 }, File.ReadAllBytes(Path.Combine("ads", created.Id + ".s.jpg")));
     }
   }
 }

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace NMagritte.WForms
 {
     /// <summary>
-    /// Content of a FormView: the panel the editor is built on, the tool tip its inputs use, the
-    /// OK and cancel buttons that close the form with their DialogResult (ShowModal is true only
-    /// for OK) and the status strip at the bottom.
+    /// Content of a FormView: the panel the editor is built on, the tool tip its inputs use and
+    /// the OK and Cancel buttons that close the form with their DialogResult, and the status strip
+    /// at the bottom.
     /// </summary>
     public class FormViewControl : UserControl
     {
@@ -56,6 +56,15 @@ namespace NMagritte.WForms
             statusStrip.Size = new Size(400, 22);
             statusStrip.TabIndex = 1;
             // 
+            // okButton, cancelButton
+            // 
+            okButton.Name = "okButton";
+            okButton.Text = "OK";
+            okButton.DialogResult = DialogResult.OK;
+            cancelButton.Name = "cancelButton";
+            cancelButton.Text = "Отмена";
+            cancelButton.DialogResult = DialogResult.Cancel;
+            // 
             // buttonsPanel
             // 
             buttonsPanel.Dock = DockStyle.Bottom;
@@ -64,18 +73,6 @@ namespace NMagritte.WForms
             buttonsPanel.Size = new Size(400, 30);
             buttonsPanel.Controls.Add(cancelButton);
             buttonsPanel.Controls.Add(okButton);
-            // 
-            // okButton
-            // 
-            okButton.DialogResult = DialogResult.OK;
-            okButton.Name = "okButton";
-            okButton.Text = "OK";
-            // 
-            // cancelButton
-            // 
-            cancelButton.DialogResult = DialogResult.Cancel;
-            cancelButton.Name = "cancelButton";
-            cancelButton.Text = "Отмена";
             // 
             // FormViewControl
             // 

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using BusinessLogic;
 using BusinessLogic.Commands;
+using BusinessLogic.Commands.Ads;
 using BusinessLogic.Commands.Core;
 using BusinessLogic.Commands.Profiles;
 using BusinessLogic.Commands.Providers;
@@ -14,7 +16,9 @@ using Domain.Providers;
 using Domain.Providers.Reports;
 using Domain.Tasks;
 using NMagritte.Observables;
+using BusinessLogic.Descriptions.Dealers;
 using Normeno.PriroNia.MonitoringClientControls;
+using Normeno.PriroNia.MonitoringClientReds;
 using Xunit;
 
 namespace Tests
@@ -122,6 +126,44 @@ namespace Tests
       };
       CommandsManager.Default.ExecuteCommand(loadFormat);
       Assert.Equal(format.Id, ((TextDataSourceFormat)loadFormat.Entity).Id);
+    }
+
+    [Fact]
+    public void TheCaptionShowsVersionAgentUserAndBalanceAndFollowsTheBalance()
+    {
+      LiveServer.SignIn();
+      LiveServer.Execute("update subdealers set balance = 150 where subdealerid = @p0", RemoteServiceProvider.SubdealerID);
+      RemoteServiceProvider.GetUserData();
+      // As Program.Main sets up before the main window (Program is internal to the exe).
+      InterfaceSettings.Default = new InterfaceSettingsImpl();
+      typeof(MainForm).Assembly.GetType("Normeno.PriroNia.MonitoringClientReds.Program")
+        .GetField("AppSettings").SetValue(null, new Settings());
+      using (var form = new MainForm())
+      {
+        form.UpdateCaptionInfo();
+        UI.WhenDealerBalanceChanged(form.UpdateCaptionInfo);
+        Assert.StartsWith(SystemUpdater.PrintCurrentVersionString() + ": admin - admin (Остаток на счете: 150)", form.Text);
+
+        UI.ModelManager.GetAspect(UI.userData.CurrentDealer.Account, DealerAccountAspects.Balance).Value = 90.0;
+        Assert.Contains("(Остаток на счете: 90)", form.Text);
+      }
+    }
+
+    [Fact]
+    public void ANewAdIsSavedWithItsFileNamedAfterItsIdAndJoinsTheAdsList()
+    {
+      LiveServer.SignIn();
+      RemoteServiceProvider.GetUserData();
+      var ads = (IListAspect)UI.ModelManager.GetAspect(UI.userData, UserDataAspects.Ads);
+
+      // As the "Новая реклама" form of AdsPreferences runs its command.
+      CommandsManager.Default.ExecuteCommand(new CreateAdCommand
+      {
+        UserData = UI.userData, AdName = "Summer", PreviewContent = new NMagritte.Descriptions.FileContent { Name = "s.jpg", Bytes = new byte[] { 1, 2 } }
+      });
+
+      Ad created = ((System.Collections.IEnumerable)ads.Value).Cast<Ad>().Single(each => each.Name == "Summer");
+      Assert.Equal(new byte[] { 1, 2 }, File.ReadAllBytes(Path.Combine("ads", created.Id + ".s.jpg")));
     }
   }
 }

@@ -113,40 +113,16 @@ namespace Normeno.PriroNia.MonitoringClientControls
         // the terminals tab, which runs them off the UI thread. Each acts on the selected points.
 
         private static CommandDescription<PaymentPoint, List<PaymentPoint>> ShowPayments =
-            Aspect.Of<CommandDescription<PaymentPoint, List<PaymentPoint>>>("ShowPayments", d =>
-            {
-                d.ExecutionAction = points => RequestView(PaymentsViewRequested, points);
-                d.IsVirtual = true;
-                d.DisplayName = "Платежи";
-                d.Factory = o => o;
-            });
+            ViewRequestCommand("ShowPayments", "Платежи", points => RequestView(PaymentsViewRequested, points));
 
         private static CommandDescription<PaymentPoint, List<PaymentPoint>> ShowIncassations =
-            Aspect.Of<CommandDescription<PaymentPoint, List<PaymentPoint>>>("ShowIncassations", d =>
-            {
-                d.ExecutionAction = points => RequestView(IncassationsViewRequested, points);
-                d.IsVirtual = true;
-                d.DisplayName = "Инкассации";
-                d.Factory = o => o;
-            });
+            ViewRequestCommand("ShowIncassations", "Инкассации", points => RequestView(IncassationsViewRequested, points));
 
         private static CommandDescription<PaymentPoint, List<PaymentPoint>> ShowCommands =
-            Aspect.Of<CommandDescription<PaymentPoint, List<PaymentPoint>>>("ShowCommands", d =>
-            {
-                d.ExecutionAction = points => RequestView(CommandsViewRequested, points);
-                d.IsVirtual = true;
-                d.DisplayName = "Журнал команд";
-                d.Factory = o => o;
-            });
+            ViewRequestCommand("ShowCommands", "Журнал команд", points => RequestView(CommandsViewRequested, points));
 
         private static CommandDescription<PaymentPoint, List<PaymentPoint>> ShowUnconfirmedCommands =
-            Aspect.Of<CommandDescription<PaymentPoint, List<PaymentPoint>>>("ShowUnconfirmedCommands", d =>
-            {
-                d.ExecutionAction = points => RequestView(UnconfirmedCommandsViewRequested, points);
-                d.IsVirtual = true;
-                d.DisplayName = "Неподтвержденные команды";
-                d.Factory = o => o;
-            });
+            ViewRequestCommand("ShowUnconfirmedCommands", "Неподтвержденные команды", points => RequestView(UnconfirmedCommandsViewRequested, points));
 
         /// <summary>
         /// Logs and profile are shown for the first selected point only. The command is the list,
@@ -174,6 +150,20 @@ namespace Normeno.PriroNia.MonitoringClientControls
         /// <summary>
         /// The period is today, from midnight to its last millisecond.
         /// </summary>
+        /// <summary>
+        /// A command of the selected points that only asks for another view.
+        /// </summary>
+        private static CommandDescription<PaymentPoint, List<PaymentPoint>> ViewRequestCommand(string name, string displayName, Action<List<PaymentPoint>> request)
+        {
+            return Aspect.Of<CommandDescription<PaymentPoint, List<PaymentPoint>>>(name, d =>
+            {
+                d.ExecutionAction = request;
+                d.IsVirtual = true;
+                d.DisplayName = displayName;
+                d.Factory = o => o;
+            });
+        }
+
         private static void RequestView(ViewRequestDelegate request, List<PaymentPoint> points)
         {
             if (request == null)

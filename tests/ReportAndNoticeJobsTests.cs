@@ -150,5 +150,24 @@ namespace Tests
         Assert.Single(UI.userData.Tasks, each => each.StartPeriod == DateTime.Today && each.Id > 0);
       }
     }
+
+    [Fact]
+    public void ADetailedReportShowsItsCaptionsAndBoldHeaderAndTotalRows()
+    {
+      using (var view = new FinanceReportsView())
+      {
+        view.dateFromFilterBox.Value = DateTime.Today.AddDays(-1);
+        var list = Field<ListBox>(view, "reportsListView");
+        list.SelectedItem = list.Items.OfType<Report>().First(each => each is TimePivotComplexReport<PointPaymentsReport>);
+        Pump(view);
+        view.GetReport();
+        Pump(view);
+
+        var table = Field<XPDataTable.XPDataTable>(view, "dataTable");
+        Assert.Equal("Кол-во", table.ColumnModel.Columns[3].Text);
+        Assert.True(table.TableModel.Rows[0].Font.Bold);
+        Assert.True(table.TableModel.Rows[table.TableModel.Rows.Count - 1].Font.Bold);
+      }
+    }
   }
 }

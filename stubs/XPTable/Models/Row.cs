@@ -68,7 +68,7 @@ namespace XPTable.Models
 
         public Font Font
         {
-            get { return font; }
+            get { return font ?? (Table == null ? null : Table.Font); }
             set { font = value; Changed(); }
         }
 

@@ -169,5 +169,33 @@ namespace Tests
         Assert.True(table.TableModel.Rows[table.TableModel.Rows.Count - 1].Font.Bold);
       }
     }
+
+    /// <summary>Runs the terminals' payments report over today with two payments of a terminal.</summary>
+    static FinanceReportsView PaymentsReportOfToday()
+    {
+      LiveServer.Execute("insert into Operators (OperatorID, Name) values (30, 'Beeline') on conflict do nothing");
+      LiveServer.Execute("insert into Gateways (Id, Name) values (1, 'Gate1') on conflict do nothing");
+      LiveServer.Execute("insert into Terminals (TerminalID, Name, SubdealerID, IsActive, TypeId) values (300, 'Point300', @p0, true, 0) on conflict do nothing", Dealer.AdminId);
+      LiveServer.Execute("delete from PreprocessingPayments where TerminalID = 300");
+      for (int session = 1; session <= 2; session++)
+        LiveServer.Execute("insert into PreprocessingPayments (Amount, AmountAll, InitializeDateTime, TerminalID, InitialSessionNumber, ProviderID, StatusID, errorcode, Params, ProcessingType, Original) values (100, 105, now(), 300, @p0, 30, 0, 0, '', 1, true)", "s300-" + session);
+      var view = new FinanceReportsView();
+      var list = Field<ListBox>(view, "reportsListView");
+      list.SelectedItem = list.Items.OfType<Report>().First(each => each.GetType() == typeof(PointPaymentsReport));
+      Pump(view);
+      view.GetReport();
+      Pump(view);
+      return view;
+    }
+
+    [Fact]
+    public void TheTotalOfAPaymentsReportCountsItsPayments()
+    {
+      using (var view = PaymentsReportOfToday())
+      {
+        var table = Field<DataTable>(view, "tableCache");
+        Assert.Equal(2, Convert.ToInt32(table.Rows[table.Rows.Count - 1]["paymentsCount"]));
+      }
+    }
   }
 }

@@ -124,7 +124,13 @@ namespace MonitoringServer
                             table.Load(reader);
                     }
                 });
-                return table;
+                // The real server's database answers COUNT as int, PostgreSQL as bigint: the client gets int.
+                DataTable result = table.Clone();
+                foreach (DataColumn column in result.Columns)
+                    if (column.DataType == typeof(long)) column.DataType = typeof(int);
+                foreach (DataRow row in table.Rows)
+                    result.ImportRow(row);
+                return result;
             });
         }
 

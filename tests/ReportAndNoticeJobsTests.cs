@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -195,6 +196,28 @@ namespace Tests
       {
         var table = Field<DataTable>(view, "tableCache");
         Assert.Equal(2, Convert.ToInt32(table.Rows[table.Rows.Count - 1]["paymentsCount"]));
+      }
+    }
+
+    [Fact]
+    public void APrintedReportLandsAsAPdfWithItsTitleHeaderAndRows()
+    {
+      string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+      DateTime start = DateTime.Now.AddSeconds(-1);
+      using (var view = PaymentsReportOfToday())
+      {
+        Call(view, "printButton_Click");
+        string text = "";
+        for (int i = 0; i < 60 && !text.Contains("Point300"); i++)
+        {
+          System.Threading.Thread.Sleep(500);
+          var pdf = Directory.Exists(folder) ? new DirectoryInfo(folder).GetFiles("*.pdf").FirstOrDefault(each => each.LastWriteTime >= start) : null;
+          if (pdf != null)
+            text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf.FullName + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd();
+        }
+        Assert.Contains(Field<Report>(view, "currentReport").Description, text);
+        Assert.Contains("Кол-во", text);
+        Assert.Contains("Point300", text);
       }
     }
   }

@@ -8,6 +8,7 @@ using Domain;
 using Domain.Core;
 using Domain.Profiles;
 using Normeno.PriroNia.MonitoringClientControls;
+using Normeno.PriroNia.MonitoringClientReds;
 using Xunit;
 
 namespace Tests
@@ -144,6 +145,56 @@ namespace Tests
 
       Press(tab, "unblockButton_Click");
       Assert.False(IsBlocked("Blocked"));
+    }
+
+    [Fact]
+    public void AnAgentsUsersCommandListsThatAgentsUsersAfterThePersonsTabWasOpened()
+    {
+      SignIn();
+      AddAgent("Staffed");
+      var agent = AgentNamed("Staffed");
+      LiveServer.Execute("insert into Accounts (Name, Login, SubdealerId, Permissions, RestrictedEntry, IsActivated, IsBlocked, UserGroupId) "
+        + "values ('Top', 'top', 5, 0, false, true, false, 1), ('Staff', 'staff', @p0, 0, false, true, false, 1)", agent.Id);
+      typeof(MainForm).Assembly.GetType("Normeno.PriroNia.MonitoringClientReds.Program").GetField("AppSettings").SetValue(null, new Settings());
+      using (var form = new MainForm())
+      {
+        Field<ComponentFactory.Krypton.Toolkit.KryptonCheckButton>(form, "manageAccountsButton").Checked = true;
+        Assert.Contains(UI.userData.Users, each => each.Login == "top");
+
+        var agents = Field<SubdealersManagementTab>(form, "subdealersManagementTab");
+        SetField(agents, "CurrentDealer", agent);
+        Press(agents, "btnShowAccounts_Click");
+        // The reload runs on a worker of its own.
+        for (int i = 0; i < 100 && UI.userData.Users.Any(each => each.Login == "top"); i++)
+        {
+          Application.DoEvents();
+          System.Threading.Thread.Sleep(50);
+        }
+        Assert.Equal(new[] { "staff" }, UI.userData.Users.Select(each => each.Login));
+      }
+    }
+
+    [Fact]
+    public void TheAccountFormKeepsOKDisabledUntilNameLoginAndPasswordAreFilled()
+    {
+      SignIn();
+      var tab = new AccountsManagementTab();
+      Press(tab, "addAccountButton_Click");
+      var editor = Field<AccountEditControl>(tab, "accountEditControl");
+      var ok = Field<Control>(editor, "okButton");
+      Assert.False(ok.Enabled);
+      editor.AccountName = "Petr";
+      editor.AccountLogin = "petr";
+      Assert.False(ok.Enabled);
+      editor.AccountPassword = "first";
+      Assert.True(ok.Enabled);
+
+      // An edit keeps the stored password, so its empty box does not hold OK back.
+      Press(editor, "okButton_Click");
+      tab.RunUpdate();
+      SetField(tab, "selected", UI.userData.Users.Single(each => each.Login == "petr"));
+      Press(tab, "editAccountButton_Click");
+      Assert.True(ok.Enabled);
     }
   }
 }

@@ -345,5 +345,56 @@ namespace Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void MainFormOpensOnTheSavedDefaultTabWhenItIsOfferedAndElseOnTheFixedOrder()
+        {
+            Settings settings = ConnectToServer((int)(AgentSecurityFlags.ViewPayments | AgentSecurityFlags.ViewIncassations));
+            RemoteServiceProvider.UserLogin = "admin";
+            RemoteServiceProvider.Password = "secret";
+            RemoteServiceProvider.VerifyConnection();
+            RemoteServiceProvider.GetUserData();
+            typeof(MainForm).Assembly.GetType("Normeno.PriroNia.MonitoringClientReds.Program").GetField("AppSettings").SetValue(null, settings);
+            InterfaceSettings.Default = new InterfaceSettingsImpl();
+            InterfaceSettings.DefaultTabName = "Инкассации";
+
+            MainForm form = new MainForm();
+            try
+            {
+                Assert.Empty(Answering(() => { form.Show(); Application.DoEvents(); }, null));
+                Assert.EndsWith(": Инкассации", form.Text);
+
+                InterfaceSettings.DefaultTabName = "Агенты";
+                form.SwitchToAnyTab();
+                Assert.EndsWith(": Платежи", form.Text);
+            }
+            finally
+            {
+                MainForm.SilentExit = true;
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void PreferencesMenuOffersTheAdsItemsToTheSuperAdminOnly()
+        {
+            Settings settings = ConnectToServer((int)AgentSecurityFlags.ManageProfiles);
+            RemoteServiceProvider.UserLogin = "operator";
+            RemoteServiceProvider.Password = "secret";
+            RemoteServiceProvider.VerifyConnection();
+            RemoteServiceProvider.GetUserData();
+            typeof(MainForm).Assembly.GetType("Normeno.PriroNia.MonitoringClientReds.Program").GetField("AppSettings").SetValue(null, settings);
+            InterfaceSettings.Default = new InterfaceSettingsImpl();
+
+            using (MainForm form = new MainForm())
+            {
+                ContextMenuStrip menu = Field<ContextMenuStrip>(form, "preferencesMenu");
+                menu.Show(form, System.Drawing.Point.Empty);
+                Assert.False(Field<ToolStripItem>(form, "adsPreferencesMenuItem").Available);
+                Assert.False(Field<ToolStripItem>(form, "adProfilePreferencesMenuItem").Available);
+                Assert.True(Field<ToolStripItem>(form, "pointPreferencesMenuItem").Available);
+                menu.Close();
+            }
+        }
     }
 }

@@ -422,6 +422,9 @@ namespace Normeno.PriroNia.MonitoringClientControls
 
 		public void HandleControlBlocking()
 		{
+			// OK waits for name and login, and for the password only when adding: an edit keeps
+			// the stored password.
+			okButton.Enabled = nameTextBox.Text != "" && loginTextBox.Text != "" && (!AdditionMode || passwordTextBox.Text != "");
         }
 
         private void cancelButton_Click(object sender, EventArgs e)

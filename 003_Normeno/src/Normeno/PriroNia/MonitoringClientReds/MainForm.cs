@@ -327,10 +327,18 @@ namespace Normeno.PriroNia.MonitoringClientReds
         }
         public void SwitchToAnyTab()
         {
-            // Fallback order when choosing the first tab: terminals, payments, incassations,
-            // accounts, then subdealers. The last branch is taken whatever the rights, so some
-            // button is always checked before NavigationText reads it.
-            if (RemoteServiceProvider.AllowViewTerminals)
+            // The tab saved by "открывать по умолчанию" opens first when its button is offered
+            // (terminals through SwitchToTerminals below). Otherwise the fallback order:
+            // terminals, payments, incassations, accounts, then subdealers. The last branch is
+            // taken whatever the rights, so some button is always checked before NavigationText
+            // reads it.
+            handleVisibility();
+            KryptonCheckButton saved = null;
+            foreach (KryptonCheckButton each in viewModeCheckSet.CheckButtons)
+                if (each.Visible && each.Text == InterfaceSettings.DefaultTabName && each != terminalMonitoringButton) saved = each;
+            if (saved != null)
+                saved.Checked = true;
+            else if (RemoteServiceProvider.AllowViewTerminals)
                 SwitchToTerminals();
             else if(RemoteServiceProvider.AllowViewPayments || RemoteServiceProvider.AllowViewPreprocessing)
                 SwitchToPaymentsView();
@@ -457,9 +465,11 @@ namespace Normeno.PriroNia.MonitoringClientReds
         public void SwitchToAccounts(int subdealerID)
         {
             // Set before Checked because checking the button runs the check-set handler, which may
-            // load the tab at once through UpdateIfFirstTime. SwitchToAnyTab passes 0.
+            // load the tab at once through UpdateIfFirstTime; the table is then reloaded, so an
+            // agent's users replace a list loaded before. SwitchToAnyTab passes 0.
             accountsManagementTab.SubdealerID = subdealerID;
             manageAccountsButton.Checked = true;
+            accountsManagementTab.UpdateTable();
 
             handleVisibility();
         }
@@ -917,8 +927,8 @@ namespace Normeno.PriroNia.MonitoringClientReds
             gatewayPreferencesMenuItem.Visible = (RemoteServiceProvider.IsMainSubdealer || RemoteServiceProvider.IsSuperAdmin) && RemoteServiceProvider.AllowSetGateProfiles;
             providerPreferencesMenuItem.Visible = RemoteServiceProvider.IsSuperAdmin;
             rewardPreferencesMenuItem.Visible = RemoteServiceProvider.AllowManageDealerRewards;
-            adsPreferencesTab.Visible = RemoteServiceProvider.IsSuperAdmin;
-            adProfilePreferencesTab.Visible = RemoteServiceProvider.IsSuperAdmin;
+            adsPreferencesMenuItem.Visible = RemoteServiceProvider.IsSuperAdmin;
+            adProfilePreferencesMenuItem.Visible = RemoteServiceProvider.IsSuperAdmin;
         }
 
         private void pointPreferencesMenuItem_Click(object sender, EventArgs e)

@@ -13,6 +13,8 @@ using Domain.Providers;
 using Normeno.PriroNia.MonitoringClientControls;
 using Storages.Base;
 using Normeno.PriroNia.MonitoringClientControls.PreferencesControls;
+using Normeno.PriroNia.MonitoringClientControls.ProviderControls.ReportControls;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Tests
@@ -204,6 +206,65 @@ namespace Tests
 
       Assert.Equal(0.015, CommandsManager.Default.Executor.Execute(load).GetAll<ProcessingReward>()
         .Single(each => each.ProviderData.Id == reward.ProviderData.Id).Percent, 6);
+    }
+
+    static T Field<T>(object owner, string name)
+    {
+      return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    static void TypeIn(DataGridView grid, int row, string text)
+    {
+      // As a user clicks a cell of the row, types, and leaves it with Tab.
+      grid.CurrentCell = grid[0, row];
+      grid.BeginEdit(true);
+      grid.EditingControl.Text = text;
+      grid.CurrentCell = grid[1, row];
+    }
+
+    [Fact]
+    public void GatewayParametersAddedEditedAndRemovedInTheGatewayEditorAreStored()
+    {
+      var gate = new Processing { Name = "Grid gate", ClassName = "fs.Grid" };
+      var view = new ProcessingView();
+      Assert.True(view.LoadAvailableBankFormats());
+      view.Model = new MVP.Observables.ValueHolder<Processing>(gate);
+      using (var form = new Form { Width = view.Width + 20, Height = view.Height + 50 })
+      {
+        form.Controls.Add(view);
+        view.Dock = DockStyle.Fill;
+        form.Show();
+        var grid = Field<DataGridView>(view, "paramsGrid");
+        TypeIn(grid, 0, "login");
+        TypeIn(grid, 1, "password");
+        TypeIn(grid, 2, "tmp");
+        TypeIn(grid, 0, "user");
+        grid.Rows[2].Selected = true;
+        typeof(DataGridView).GetMethod("ProcessDeleteKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+          .Invoke(grid, new object[] { Keys.Delete });
+        typeof(ProcessingView).GetMethod("okButton_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+          .Invoke(view, new object[] { null, System.EventArgs.Empty });
+      }
+      gate.BuildFormatString();
+      CommandsManager.Default.ExecuteCommand(new AddProcessingCommand { UserData = UI.userData, Entity = gate });
+      Assert.Equal(new[] { "user", "password" }, Processings().Single(each => each.Name == "Grid gate").ParamsFormat.Contents.Select(each => each.Name));
+    }
+
+    [Fact]
+    public void TheExportFormatSettingsLieUnderTheDataSourceInTheFormatEditor()
+    {
+      // As TaskTypeView.OpenExportFormatEditorOn opens it for a new format.
+      var view = new ExportSettingsView();
+      using (var form = new Form { Size = new System.Drawing.Size(view.Width + 20, view.Height + 100) })
+      {
+        form.Controls.Add(view);
+        view.Dock = DockStyle.Fill;
+        view.Model = new MVP.Observables.ValueHolder<Domain.Providers.Reports.TextDataSourceFormat>(new Domain.Providers.Reports.TextDataSourceFormat());
+        form.Show();
+        Control preview = Field<Control>(view, "dataSourcePreview");
+        Assert.Equal(Field<Control>(view, "dataSourceSelectionPanel").Left, preview.Left);
+        Assert.True(view.RectangleToClient(preview.RectangleToScreen(preview.ClientRectangle)).Right <= view.ClientSize.Width);
+      }
     }
   }
 }

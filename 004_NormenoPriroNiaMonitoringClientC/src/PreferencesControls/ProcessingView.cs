@@ -46,9 +46,11 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
 				classNameInput.Model = m.Aspect("className", o => o.ClassName, (o, v) => o.ClassName = v);
 				onlineClassNameInput.Model = m.Aspect("onlineClassName", o => o.OnlineClassName, (o, v) => o.OnlineClassName = v);
 				currencyInput.Model = m.Aspect("currency", o => o.currency, (o, v) => o.currency = v);
-				// The grid edits the format's own list, so added and removed rows are the
-				// processing's parameters.
-				paramsGrid.DataSource = new BindingList<ParameterDescription>(m.Value.ParamsFormat.Contents);
+				// The grid holds copies of the parameters and OK writes its rows back as the
+				// processing's parameters: on Mono a grid bound to the list ends the program when
+				// its new-row line adds a row.
+				paramsGrid.Rows.Clear();
+				m.Value.ParamsFormat.Contents.ForEach(each => paramsGrid.Rows.Add(each.Name, each.DisplayName, each.DefaultValue, each.IsSecrete, each.IsFileContent, each.Comment));
 				bankRequisitiesView.Model = m.Aspect("bankRequisities", o => o.BankRequisities, (o, v) => o.BankRequisities = v);
 			});
 		}
@@ -61,6 +63,14 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
 				MultilingualManager.ShowMessage("Не все поля заполнены верно");
 				return;
 			}
+			WithModel<Processing>(m =>
+			{
+				m.Value.ParamsFormat.Contents.Clear();
+				foreach (DataGridViewRow row in paramsGrid.Rows)
+					if (!row.IsNewRow)
+						m.Value.ParamsFormat.Contents.Add(new ParameterDescription { Name = (string)row.Cells[0].Value, DisplayName = (string)row.Cells[1].Value,
+							DefaultValue = (string)row.Cells[2].Value, IsSecrete = true.Equals(row.Cells[3].Value), IsFileContent = true.Equals(row.Cells[4].Value), Comment = (string)row.Cells[5].Value });
+			});
 			CloseWindow(DialogResult.OK);
 		}
 

@@ -226,6 +226,7 @@ namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls.ReportContr
 			flowLayoutPanel1.Name = "flowLayoutPanel1";
 			flowLayoutPanel1.Size = new Size(453, 546);
 			flowLayoutPanel1.TabIndex = 0;
+			flowLayoutPanel1.WrapContents = false;
 			// 
 			// dataSourceSelectionPanel
 			// 

@@ -33,9 +33,9 @@ namespace Normeno.PriroNia.MonitoringClientControls
 				nameInput.Model = m.Aspect("name", o => o.Name, (o, v) => o.Name = v);
 				classNameInput.Model = m.Aspect("className", o => o.ClassName, (o, v) => o.ClassName = v);
 				isFileTransportInput.Model = m.Aspect("isFileTransport", o => o.IsFileTransport, (o, v) => o.IsFileTransport = v);
-				// The grid edits the format's own list, so added and removed rows are the
-				// transport's parameters.
-				paramsGrid.DataSource = new BindingList<ParameterDescription>(m.Value.ParamsFormat.Contents);
+				// Copies in an unbound grid, written back on OK, as in ProcessingView (Mono ends the
+				// program when a bound grid's new-row line adds a row).
+				PreferencesControls.ProcessingView.FillParameters(paramsGrid, m.Value.ParamsFormat.Contents);
 			});
 		}
 
@@ -47,6 +47,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 				MultilingualManager.ShowMessage("Не все поля заполнены верно");
 				return;
 			}
+			WithModel<TransportType>(m => PreferencesControls.ProcessingView.StoreParameters(paramsGrid, m.Value.ParamsFormat.Contents));
 			CloseWindow(DialogResult.OK);
 		}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -49,8 +50,7 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
 				// The grid holds copies of the parameters and OK writes its rows back as the
 				// processing's parameters: on Mono a grid bound to the list ends the program when
 				// its new-row line adds a row.
-				paramsGrid.Rows.Clear();
-				m.Value.ParamsFormat.Contents.ForEach(each => paramsGrid.Rows.Add(each.Name, each.DisplayName, each.DefaultValue, each.IsSecrete, each.IsFileContent, each.Comment));
+				FillParameters(paramsGrid, m.Value.ParamsFormat.Contents);
 				bankRequisitiesView.Model = m.Aspect("bankRequisities", o => o.BankRequisities, (o, v) => o.BankRequisities = v);
 			});
 		}
@@ -63,15 +63,25 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
 				MultilingualManager.ShowMessage("Не все поля заполнены верно");
 				return;
 			}
-			WithModel<Processing>(m =>
-			{
-				m.Value.ParamsFormat.Contents.Clear();
-				foreach (DataGridViewRow row in paramsGrid.Rows)
-					if (!row.IsNewRow)
-						m.Value.ParamsFormat.Contents.Add(new ParameterDescription { Name = (string)row.Cells[0].Value, DisplayName = (string)row.Cells[1].Value,
-							DefaultValue = (string)row.Cells[2].Value, IsSecrete = true.Equals(row.Cells[3].Value), IsFileContent = true.Equals(row.Cells[4].Value), Comment = (string)row.Cells[5].Value });
-			});
+			WithModel<Processing>(m => StoreParameters(paramsGrid, m.Value.ParamsFormat.Contents));
 			CloseWindow(DialogResult.OK);
+		}
+
+		/// <summary>Puts copies of the parameters in the grid's rows (the grid is not bound, see above).</summary>
+		internal static void FillParameters(DataGridView grid, List<ParameterDescription> parameters)
+		{
+			grid.Rows.Clear();
+			parameters.ForEach(each => grid.Rows.Add(each.Name, each.DisplayName, each.DefaultValue, each.IsSecrete, each.IsFileContent, each.Comment));
+		}
+
+		/// <summary>Makes the grid's rows, but for its new-row line, the parameters.</summary>
+		internal static void StoreParameters(DataGridView grid, List<ParameterDescription> parameters)
+		{
+			parameters.Clear();
+			foreach (DataGridViewRow row in grid.Rows)
+				if (!row.IsNewRow)
+					parameters.Add(new ParameterDescription { Name = (string)row.Cells[0].Value, DisplayName = (string)row.Cells[1].Value,
+						DefaultValue = (string)row.Cells[2].Value, IsSecrete = true.Equals(row.Cells[3].Value), IsFileContent = true.Equals(row.Cells[4].Value), Comment = (string)row.Cells[5].Value });
 		}
 
 		private void cancelButton_Click(object sender, EventArgs e)

@@ -110,5 +110,20 @@ namespace Tests
         Application.DoEvents();
       Assert.True(condition());
     }
+
+    [Fact]
+    public void AMouseMoveOverATableTakenOffItsFormShowsNoTooltip()
+    {
+      var host = new Panel();
+      var builder = BuilderOn(new Shop { Tills = { new Till { Code = "A1" } } }, Tills, TillCode);
+      builder.Settings.AddStrategy(Tills.PreferredDetailsBuildStrategy());
+      builder.BuildViewOn(new WFSingleItemPanel(host, new ToolTip(), new StatusStrip()));
+      var table = All<XPDataTable.XPDataTable>(host).Single();
+      WaitFor(() => table.TableModel.Rows.Count == 1);
+
+      // A pending mouse move over the first cell, as it reaches the table after the switch.
+      typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+        .Invoke(table, new object[] { new MouseEventArgs(MouseButtons.None, 0, table.ColumnRect(0).Left + 2, table.RowRect(0).Top + 2, 0) });
+    }
   }
 }

@@ -299,7 +299,8 @@ namespace NMagritte.WForms.Tables
 		{
 			var x = table.ColumnRect(e.Column).Left;
 			var y = table.RowRect(e.Row).Bottom;
-			tooltip.Show(e.Cell.ToolTipText, table, x, y, 5000);
+			if (table.FindForm() != null)
+				tooltip.Show(e.Cell.ToolTipText, table, x, y, 5000);
 		}
 
 		public static Color GetLighterColor(Color source, int delta)

@@ -216,6 +216,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 						out SubdealerID,
 						out StrongKeys));
 					loggedClientId.Login = UserLogin;
+					UserData.CurrentUser = UserLogin;
 				}
 				// Reached also after a successful call if the server itself answers with a -1
 				// counter.

@@ -56,6 +56,7 @@ namespace BusinessLogic.Commands.Points
                 criteria.SetFetchMode("LastEventsSet.Device", FetchMode.Join);
                 criteria.SetFetchMode("LastEventsSet.State", FetchMode.Join);
                 criteria.SetFetchMode("ActiveCommandsSet", FetchMode.Join);
+                criteria.SetFetchMode("NotesSet", FetchMode.Join);
                 IList points = criteria.GetExecutableCriteria(session).List();
                 response.AddAll(points);
                 session.Clear();

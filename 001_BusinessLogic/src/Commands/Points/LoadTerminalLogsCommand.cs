@@ -31,7 +31,7 @@ namespace BusinessLogic.Commands.Points
             List<TerminalLogFile> loadedLogs = new List<TerminalLogFile>();
             string location = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             // First scans cfgs\<Identity>\logs beside the executing assembly.
-            string dirPath = Path.Combine(location, "cfgs\\" + Identity + "\\logs");
+            string dirPath = Path.Combine(location, "cfgs", Identity.ToString(), "logs");
             if (Directory.Exists(dirPath))
             {
                 DirectoryInfo directioryInfo = new DirectoryInfo(dirPath);
@@ -49,12 +49,9 @@ namespace BusinessLogic.Commands.Points
                         loadedLogs.Add(item);
                     }
                 }
-                // loadedLogs is cumulative and is added here and again after the second scan, so
-                // files from this folder appear twice in the response when both folders exist.
-                result.AddAll(loadedLogs);
             }
 
-            dirPath = Path.Combine(location, "cfgs\\" + Identity);
+            dirPath = Path.Combine(location, "cfgs", Identity.ToString());
             if (Directory.Exists(dirPath))
             {
                 DirectoryInfo directioryInfo = new DirectoryInfo(dirPath);
@@ -115,7 +112,7 @@ namespace BusinessLogic.Commands.Points
         {
             base.ProceedResult(manager, result);
             string location = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            string dirPath = Path.Combine(location, "cfgs\\" + Identity + "\\logs");
+            string dirPath = Path.Combine(location, "cfgs", Identity.ToString(), "logs");
             foreach (TerminalLogFile info in result)
             {
                 // Only files in the logs subfolder count as delivered; those get status 3, while

@@ -55,6 +55,10 @@ namespace BusinessLogic.Commands.Points {
             if(dealerRequisites == null) {
                 throw new Exception("There's no dealer requisites");
             }
+            // The format is not stored with the requisites: an empty one reads every stored value by its name.
+            if(dealerRequisites.Format == null) {
+                dealerRequisites.Format = new ParamsFormat();
+            }
             string xml = config.BuildXmlWith(dealerRequisites);
             folder.Put("config_update.xml", xml);
         }

@@ -284,7 +284,10 @@ namespace Normeno.PriroNia.MonitoringClientControls
 
                 command = DownloadFilesPointCommand.ForLogs2(Point.Id, selected.Name);
                 CommandsManager.Default.ExecuteCommand(command);
+                // Reloaded, so the file now beside the client is marked downloaded.
+                CommandsManager.Default.ExecuteCommand(UI.LoadPointLogsCommand);
             }));
+            SelectionChanged();
         }
 
         private void getFromServerButton_Click(object sender, EventArgs e)

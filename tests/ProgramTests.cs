@@ -305,18 +305,25 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void MainFormShowsTheTabsThePermissionsAllowAndSwitchesThroughItsCheckSet()
+        /// <summary>
+        /// Signs in as Program does with the given rights, then makes the main window.
+        /// </summary>
+        private static MainForm SignedInMainForm(int permissions, string login)
         {
-            Settings settings = ConnectToServer((int)(AgentSecurityFlags.ViewPayments | AgentSecurityFlags.ViewIncassations));
-            RemoteServiceProvider.UserLogin = "admin";
+            Settings settings = ConnectToServer(permissions);
+            RemoteServiceProvider.UserLogin = login;
             RemoteServiceProvider.Password = "secret";
             RemoteServiceProvider.VerifyConnection();
             RemoteServiceProvider.GetUserData();
             typeof(MainForm).Assembly.GetType("Normeno.PriroNia.MonitoringClientReds.Program").GetField("AppSettings").SetValue(null, settings);
             InterfaceSettings.Default = new InterfaceSettingsImpl();
+            return new MainForm();
+        }
 
-            MainForm form = new MainForm();
+        [Fact]
+        public void MainFormShowsTheTabsThePermissionsAllowAndSwitchesThroughItsCheckSet()
+        {
+            MainForm form = SignedInMainForm((int)(AgentSecurityFlags.ViewPayments | AgentSecurityFlags.ViewIncassations), "admin");
             try
             {
                 List<string> messages = Answering(() =>
@@ -349,16 +356,8 @@ namespace Tests
         [Fact]
         public void MainFormOpensOnTheSavedDefaultTabWhenItIsOfferedAndElseOnTheFixedOrder()
         {
-            Settings settings = ConnectToServer((int)(AgentSecurityFlags.ViewPayments | AgentSecurityFlags.ViewIncassations));
-            RemoteServiceProvider.UserLogin = "admin";
-            RemoteServiceProvider.Password = "secret";
-            RemoteServiceProvider.VerifyConnection();
-            RemoteServiceProvider.GetUserData();
-            typeof(MainForm).Assembly.GetType("Normeno.PriroNia.MonitoringClientReds.Program").GetField("AppSettings").SetValue(null, settings);
-            InterfaceSettings.Default = new InterfaceSettingsImpl();
+            MainForm form = SignedInMainForm((int)(AgentSecurityFlags.ViewPayments | AgentSecurityFlags.ViewIncassations), "admin");
             InterfaceSettings.DefaultTabName = "Инкассации";
-
-            MainForm form = new MainForm();
             try
             {
                 Assert.Empty(Answering(() => { form.Show(); Application.DoEvents(); }, null));
@@ -378,15 +377,7 @@ namespace Tests
         [Fact]
         public void PreferencesMenuOffersTheAdsItemsToTheSuperAdminOnly()
         {
-            Settings settings = ConnectToServer((int)AgentSecurityFlags.ManageProfiles);
-            RemoteServiceProvider.UserLogin = "operator";
-            RemoteServiceProvider.Password = "secret";
-            RemoteServiceProvider.VerifyConnection();
-            RemoteServiceProvider.GetUserData();
-            typeof(MainForm).Assembly.GetType("Normeno.PriroNia.MonitoringClientReds.Program").GetField("AppSettings").SetValue(null, settings);
-            InterfaceSettings.Default = new InterfaceSettingsImpl();
-
-            using (MainForm form = new MainForm())
+            using (MainForm form = SignedInMainForm((int)AgentSecurityFlags.ManageProfiles, "operator"))
             {
                 ContextMenuStrip menu = Field<ContextMenuStrip>(form, "preferencesMenu");
                 menu.Show(form, System.Drawing.Point.Empty);

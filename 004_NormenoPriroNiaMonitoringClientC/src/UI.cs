@@ -500,6 +500,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
             };
             Builder.Descriptions.AddRange(DescriptionsManager.Descriptions);
             Builder.Settings.AddStrategy(new InlineBuildStrategy { Description = BusinessModelAspects.UserData });
+            Builder.CommandsContext.Contents = new ArrayList { userData };
         }
 
         public ModelViewBuilder Builder { get; private set; }

@@ -125,7 +125,7 @@ namespace NMagritte.WForms
     {
       // Control.Invoke cannot marshal before the owner has a window handle, so until then the
       // action runs directly on the calling thread.
-      if (((NativeWindow)ownerPanel.WindowTarget).Handle == System.IntPtr.Zero)
+      if (!ownerPanel.IsHandleCreated)
         action();
       else ownerPanel.Invoke(action);
     }

@@ -152,7 +152,8 @@ namespace NMagritte.WForms
     {
       Invoke(() =>
       {
-        detailesButton = new Button { Text = "...", Height = 20, Width = 30 };
+        // Mono draws no text in a button 20 high; 22 is the least that shows the dots.
+        detailesButton = new Button { Text = "...", Height = 22, Width = 30 };
         detailesButton.Click += detailesButton_Click;
         bar.Controls.Add(detailesButton);
       });

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using NMagritte.Descriptions;
 using NMagritte.Observables;
@@ -76,6 +77,35 @@ namespace Tests
       Assert.Equal(2, shop.Floor);
       boxes[1].Text = "3";
       Assert.Equal(3, shop.Floor);
+    }
+
+    [Fact]
+    public void OkKeepsTheFormOpenWithTheFieldsMessageUntilARequiredFieldIsFilled()
+    {
+      var shop = new Shop();
+      var name = (TextDescription<Shop>)ShopName.Copy();
+      name.IsRequired = true;
+      var form = new FormView(false);
+      BuilderOn(shop, name, Floor).BuildViewOn(form.BasePanel);
+      var content = (FormViewControl)form.MainPanel.Parent;
+      var ok = All<Button>(content).Single(each => each.Text == "OK");
+      var answers = new List<string>();
+      var timer = new Timer { Interval = 200 };
+      timer.Tick += delegate
+      {
+        timer.Stop();
+        ok.PerformClick();
+        // The window in which Mono's ToolTip shows a tip.
+        var tip = typeof(ToolTip).GetField("tooltip_window", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(content.toolTip);
+        answers.Add(ok.FindForm().DialogResult + " " + ((Control)tip).Text);
+        All<TextBox>(content).First().Text = "Arcade";
+        ok.PerformClick();
+      };
+      timer.Start();
+
+      Assert.True(form.ShowModal());
+      Assert.Equal(new[] { "None Значение не может быть пустым" }, answers);
+      Assert.Equal("Arcade", shop.Name);
     }
 
     [Fact]

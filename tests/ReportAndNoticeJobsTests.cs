@@ -132,6 +132,8 @@ namespace Tests
     [Fact]
     public void ANewTaskConfirmedInItsFormIsSavedAndListed()
     {
+      // The form's task type is required; no screen of this test makes one.
+      LiveServer.Execute("insert into TaskTypes (Name, PeriodMinutes) values ('Register', 60)");
       using (var view = new TasksView())
       {
         // Presses the form's OK as the user does, once the modal form is open.

@@ -50,6 +50,7 @@ namespace NMagritte.WForms
                 basePanel = new WFEditorPanel
                     (formControl.mainPanel, formControl.toolTip, formControl.statusStrip) { NeedExtraWidth = true };
             }
+            formControl.basePanel = basePanel;
         }
 
         public Control MainPanel { get { return formControl.mainPanel; }}

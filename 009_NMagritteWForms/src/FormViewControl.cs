@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace NMagritte.WForms
 {
     /// <summary>
-    /// Content of a FormView: the panel the editor is built on, the tool tip its inputs use and
-    /// the OK and Cancel buttons that close the form with their DialogResult, and the status strip
-    /// at the bottom.
+    /// Content of a FormView: the panel the editor is built on, the tool tip its inputs use, the
+    /// OK and Cancel buttons and the status strip at the bottom. Cancel closes the form with its
+    /// DialogResult; OK closes it only when the fields of basePanel are valid.
     /// </summary>
     public class FormViewControl : UserControl
     {
@@ -15,6 +15,7 @@ namespace NMagritte.WForms
         public Panel mainPanel;
         public ToolTip toolTip;
         public StatusStrip statusStrip;
+        public WFPanel basePanel;
         private FlowLayoutPanel buttonsPanel;
         private Button okButton;
         private Button cancelButton;
@@ -29,6 +30,13 @@ namespace NMagritte.WForms
             if (disposing && components != null)
                 components.Dispose();
             base.Dispose(disposing);
+        }
+
+        private void okButton_Click(object sender, System.EventArgs e)
+        {
+            // As the first commit's own dialogs check their inputs before they submit.
+            if (basePanel.HasValidValue())
+                ParentForm.DialogResult = DialogResult.OK;
         }
 
         private void InitializeComponent()
@@ -60,7 +68,7 @@ namespace NMagritte.WForms
             // 
             okButton.Name = "okButton";
             okButton.Text = "OK";
-            okButton.DialogResult = DialogResult.OK;
+            okButton.Click += okButton_Click;
             cancelButton.Name = "cancelButton";
             cancelButton.Text = "Отмена";
             cancelButton.DialogResult = DialogResult.Cancel;

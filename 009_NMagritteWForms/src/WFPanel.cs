@@ -1,6 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
 using MultilingualSupport;
+using NMagritte.Descriptions;
+using NMagritte.InputControllers;
+using NMagritte.Validation;
 using NMagritte.Views;
 using NMagritte.WForms.Tables;
 using XPDataTable;
@@ -117,6 +120,35 @@ namespace NMagritte.WForms
     }
 
     protected abstract void AlignPanel();
+
+    /// <summary>
+    /// Checks each editable field, and those of its dynamic panel, against what its description
+    /// asks (the required mark, the conditions); the first field that fails shows why as its tip.
+    /// </summary>
+    public bool HasValidValue()
+    {
+      foreach (var each in Items)
+      {
+        var description = each.Context.Path;
+        if (description.IsReadOnly)
+          continue;
+        var primitive = description as IPrimitiveDescription;
+        ValidationState state = new ValidationSuccess();
+        if (primitive != null)
+          state = primitive.ValidateValue(each.Context.Model.Value);
+        else if (description.IsRequired && each.Context.Model.Value == null)
+          state = new ValidationFailure(new ValueRequired());
+        if (!state.IsSuccessful())
+        {
+          each.GetView().ShowTip(((ValidationFailure)state).DisplayString());
+          return false;
+        }
+        var dynamicController = each as IDynamicViewController;
+        if (dynamicController != null && !((WFPanel)dynamicController.DynamicContainer).HasValidValue())
+          return false;
+      }
+      return true;
+    }
 
     public void Invoke(Action action)
     {

@@ -130,9 +130,10 @@ namespace NMagritte.WForms
       foreach (var each in Items)
       {
         var description = each.Context.Path;
-        if (description.IsReadOnly)
-          continue;
         var primitive = description as IPrimitiveDescription;
+        // A read-only reference (a file chosen by its button) still has to be chosen when required.
+        if (description.IsReadOnly && (primitive != null || !description.IsRequired))
+          continue;
         ValidationState state = new ValidationSuccess();
         if (primitive != null)
           state = primitive.ValidateValue(each.Context.Model.Value);

@@ -22,6 +22,7 @@ namespace BusinessLogic.Descriptions.Points {
                           d.DisplayName = "Отправить";
                           // Marked read-only although a setter is supplied.
                           d.IsReadOnly = true;
+                          d.IsRequired = true;
                           d.Getter = o => o.FileContent;
                           d.Setter = (o, v) => o.FileContent = v;
                       });

@@ -157,5 +157,34 @@ namespace Tests
       }
       return null;
     }
+
+    [Fact]
+    public void EveryReloadOfThePaymentsTabShowsEachPaymentOnce()
+    {
+      SignIn();
+      for (int i = 0; i < 5; i++)
+        AddPayment("Reload" + i, 8);
+      var tab = new PaymentsViewTab();
+      using (var form = new Form())
+      {
+        form.Controls.Add(tab);
+        form.Show();
+        tab.UpdateIfFirstTime();
+        tab.SetFilteredTerminals(new[] { 100 }, "Point100");
+        var table = Find<XPTable.Models.Table>(tab);
+        // The filter's go button, as the user presses it again and again.
+        var go = Find<ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup>(tab, "Фильтр").ButtonSpecs[0];
+        for (int click = 0; click < 6; click++)
+        {
+          go.GetType().GetMethod("PerformClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(go, null);
+          for (int i = 0; i < 40; i++)
+          {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(50);
+          }
+          Assert.Equal(UI.userData.Payments.Count, table.TableModel.Rows.Count);
+        }
+      }
+    }
   }
 }

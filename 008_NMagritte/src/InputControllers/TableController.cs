@@ -167,24 +167,27 @@ namespace NMagritte.InputControllers
                 Header.ItemsStructure = ViewContainer.ItemsStructure;
                 HeaderBuilder.BuildViewOn(Header);
             }
-            // Stops an unfinished build before rows are cleared, waiting up to 100 ms for it to
-            // end.
-            if (worker != null)
+            // Reloads on other threads wait here, and an unfinished build is stopped and waited
+            // for before rows are cleared, so no row it handed to the view arrives after the clear.
+            lock (Rows)
             {
-                worker.Abort();
-                worker.Join(100);
+                if (worker != null)
+                {
+                    worker.Abort();
+                    worker.Join();
+                }
+                View.ClearRows();
+                UnhookRows();
+                Rows.Clear();
+                var items = (ICollection)Model.Value;
+                View.ItemsCount = items.Count;
+                // With no items no worker is started, so worker keeps the old finished thread.
+                if (items.Count == 0)
+                {
+                    return;
+                }
+                RebuildRowsInBackground();
             }
-            View.ClearRows();
-            UnhookRows();
-            Rows.Clear();
-            var items = (ICollection)Model.Value;
-            View.ItemsCount = items.Count;
-            // With no items no worker is started, so worker keeps the old finished thread.
-            if (items.Count == 0)
-            {
-                return;
-            }
-            RebuildRowsInBackground();
         }
 
         /// <summary>

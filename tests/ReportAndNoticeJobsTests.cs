@@ -150,5 +150,33 @@ namespace Tests
         Assert.Single(UI.userData.Tasks, each => each.StartPeriod == DateTime.Today && each.Id > 0);
       }
     }
+
+    [Fact]
+    public void ATaskNotYetProcessedIsListedWithAnEmptyProcessingDate()
+    {
+      LiveServer.Execute("insert into TaskTypes (Id, Name) values (1, 'Export') on conflict do nothing");
+      LiveServer.Execute("insert into Tasks (SubdealerId, StatusId, Progress, ChildsCount, CreationDateTime, StartPeriod, EndPeriod, TaskTypeId) " +
+        "values (@p0, 0, 0, 0, now(), current_date, current_date, 1)", Dealer.AdminId);
+      // The main window's status strip, where the table shows its build progress.
+      UI.StatusStrip = new StatusStrip();
+      using (var form = new Form())
+      using (var view = new TasksView { Dock = DockStyle.Fill })
+      {
+        form.Controls.Add(view);
+        form.Show();
+        view.RunUpdate();
+
+        Func<Control, XPTable.Models.Table> find = null;
+        find = each => each as XPTable.Models.Table ?? each.Controls.Cast<Control>().Select(find).FirstOrDefault(table => table != null);
+        var rows = find(view).TableModel.Rows;
+        // The rows are built on a worker; the fourth column is the processing date.
+        for (int i = 0; i < 100 && !rows.Cast<XPTable.Models.Row>().Any(row => row.Cells[3].Text == "---"); i++)
+        {
+          Application.DoEvents();
+          System.Threading.Thread.Sleep(50);
+        }
+        Assert.Contains(rows.Cast<XPTable.Models.Row>(), row => row.Cells[3].Text == "---");
+      }
+    }
   }
 }

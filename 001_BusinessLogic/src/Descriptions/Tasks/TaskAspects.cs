@@ -88,9 +88,10 @@ namespace BusinessLogic.Descriptions.Tasks
 		{
 			d.DisplayName = "Обработана";
 			d.PrintFormat = "RRR HH:mm";
-			// Null ProcessingDateTime counts as empty; the getter reads .Value, so it throws if
-			// reached on a null value.
+			// A task that hasn't been processed yet shows "---" here, and the .Value read in the
+			// getter is skipped.
 			d.EmptyValuePredicate = o => o.ProcessingDateTime == null;
+			d.EmptyValueName = "---";
 			d.Getter = o => o.ProcessingDateTime.Value;
 			d.Setter = (o, v) => o.ProcessingDateTime = v;
 		});

@@ -157,26 +157,27 @@ namespace Tests
       LiveServer.Execute("insert into TaskTypes (Id, Name) values (1, 'Export') on conflict do nothing");
       LiveServer.Execute("insert into Tasks (SubdealerId, StatusId, Progress, ChildsCount, CreationDateTime, StartPeriod, EndPeriod, TaskTypeId) " +
         "values (@p0, 0, 0, 0, now(), current_date, current_date, 1)", Dealer.AdminId);
-      // The main window's status strip, where the table shows its build progress.
+      // The main window's status strip, where the table shows its build progress; the tab stays
+      // open, as in the main window, since it keeps following the tasks list of other tests.
       UI.StatusStrip = new StatusStrip();
-      using (var form = new Form())
-      using (var view = new TasksView { Dock = DockStyle.Fill })
-      {
-        form.Controls.Add(view);
-        form.Show();
-        view.RunUpdate();
+      var view = new TasksView { Dock = DockStyle.Fill };
+      var form = new Form();
+      form.Controls.Add(view);
+      form.Show();
+      // The tab's own load, here on this thread, then the build of its first showing.
+      CommandsManager.Default.ExecuteCommand(Field<BusinessLogic.ICommand>(view, "loadCommand"));
+      view.UpdateIfFirstTime();
 
-        Func<Control, XPTable.Models.Table> find = null;
-        find = each => each as XPTable.Models.Table ?? each.Controls.Cast<Control>().Select(find).FirstOrDefault(table => table != null);
-        var rows = find(view).TableModel.Rows;
-        // The rows are built on a worker; the fourth column is the processing date.
-        for (int i = 0; i < 100 && !rows.Cast<XPTable.Models.Row>().Any(row => row.Cells[3].Text == "---"); i++)
-        {
-          Application.DoEvents();
-          System.Threading.Thread.Sleep(50);
-        }
-        Assert.Contains(rows.Cast<XPTable.Models.Row>(), row => row.Cells[3].Text == "---");
+      Func<Control, XPTable.Models.Table> find = null;
+      find = each => each as XPTable.Models.Table ?? each.Controls.Cast<Control>().Select(find).FirstOrDefault(table => table != null);
+      var rows = find(view).TableModel.Rows;
+      // The rows are built on a worker; the fourth column is the processing date.
+      for (int i = 0; i < 100 && !rows.Cast<XPTable.Models.Row>().Any(row => row.Cells[3].Text == "---"); i++)
+      {
+        Application.DoEvents();
+        System.Threading.Thread.Sleep(50);
       }
+      Assert.Contains(rows.Cast<XPTable.Models.Row>(), row => row.Cells[3].Text == "---");
     }
   }
 }

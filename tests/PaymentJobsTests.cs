@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using BusinessLogic.Commands;
 using BusinessLogic.Commands.Payments;
@@ -185,6 +186,36 @@ namespace Tests
           Assert.Equal(UI.userData.Payments.Count, table.TableModel.Rows.Count);
         }
       }
+    }
+
+    [Fact]
+    public void TheReportTaskOfThePaymentsAndIncassationsTabsIsStoredFromItsPeriodForm()
+    {
+      SignIn();
+      LiveServer.Execute("insert into TaskTypes (Id, Name) values (2, 'Payments'), (3, 'Incassations') on conflict do nothing");
+      var payments = new PaymentsViewTab();
+      var incassations = new IncassationsViewTab();
+      using (var form = new Form())
+      {
+        form.Controls.Add(payments);
+        form.Controls.Add(incassations);
+        form.Show();
+        payments.UpdateIfFirstTime();
+        // Presses the period form's OK as the user does, once the modal form is open.
+        var timer = new Timer { Interval = 500 };
+        timer.Tick += delegate
+        {
+          var period = Application.OpenForms.OfType<Form>().FirstOrDefault(each => each.Text == "Отправить отчет за период");
+          if (period != null)
+            period.Controls.Find("okButton", true).OfType<Button>().First().PerformClick();
+        };
+        timer.Start();
+        // The payments table's context menu, and the button of the incassations' actions.
+        Find<XPTable.Models.Table>(payments).ContextMenuStrip.Items.OfType<ToolStripItem>().First(each => each.Text == "Отправить отчет за период").PerformClick();
+        Find<ComponentFactory.Krypton.Toolkit.KryptonButton>(incassations, "Отправить отчет за период").PerformClick();
+        timer.Stop();
+      }
+      Assert.Equal("1 1", Query("select count(*) filter (where TaskTypeId = 2) || ' ' || count(*) filter (where TaskTypeId = 3) from Tasks where SubdealerId = @p0", Dealer.AdminId));
     }
   }
 }

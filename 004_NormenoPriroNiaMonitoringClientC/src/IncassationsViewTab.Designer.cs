@@ -20,6 +20,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 		private global::ComponentFactory.Krypton.Toolkit.KryptonButton viewPaymentsButton;
 		private global::System.Windows.Forms.TextBox noteDataTextBox;
 		private global::ComponentFactory.Krypton.Toolkit.KryptonButton recalculateButton;
+		private global::ComponentFactory.Krypton.Toolkit.KryptonButton exportButton;
 		private global::ComponentFactory.Krypton.Toolkit.KryptonCheckButton viewProblemIncassationsCheck;
 		private global::System.Windows.Forms.Panel fillPanel;
 		private global::System.Windows.Forms.FlowLayoutPanel dateFiltersPanel;
@@ -47,6 +48,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			this.actionsHeaderGroup = new global::ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup();
 			this.recalculateButton = new global::ComponentFactory.Krypton.Toolkit.KryptonButton();
 			this.viewPaymentsButton = new global::ComponentFactory.Krypton.Toolkit.KryptonButton();
+			this.exportButton = new global::ComponentFactory.Krypton.Toolkit.KryptonButton();
 			this.fillPanel = new global::System.Windows.Forms.Panel();
 			this.incassationInfoHeaderGroup = new global::ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup();
 			this.noteDataTextBox = new global::System.Windows.Forms.TextBox();
@@ -80,6 +82,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			this.actionsHeaderGroup.SuspendLayout();
 			((global::System.ComponentModel.ISupportInitialize)(this.recalculateButton)).BeginInit();
 			((global::System.ComponentModel.ISupportInitialize)(this.viewPaymentsButton)).BeginInit();
+			((global::System.ComponentModel.ISupportInitialize)(this.exportButton)).BeginInit();
 			((global::System.ComponentModel.ISupportInitialize)(this.incassationInfoHeaderGroup)).BeginInit();
 			this.incassationInfoHeaderGroup.SuspendLayout();
 			((global::System.ComponentModel.ISupportInitialize)(this.filterHeaderGroup)).BeginInit();
@@ -153,6 +156,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			// 
 			this.actionsHeaderGroup.Controls.Add(this.recalculateButton);
 			this.actionsHeaderGroup.Controls.Add(this.viewPaymentsButton);
+			this.actionsHeaderGroup.Controls.Add(this.exportButton);
 			this.actionsHeaderGroup.Dock = global::System.Windows.Forms.DockStyle.Top;
 			
 			this.actionsHeaderGroup.GroupBackStyle = global::ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelRibbonTab;
@@ -191,6 +195,15 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			this.viewPaymentsButton.Values.Text = "Просмотреть платежи";
 			this.viewPaymentsButton.Visible = false;
 			this.viewPaymentsButton.Click += new global::System.EventHandler(this.viewPaymentsButton_Click);
+			// 
+			// exportButton
+			// 
+			this.exportButton.Location = new global::System.Drawing.Point(12, 9);
+			this.exportButton.Name = "exportButton";
+			this.exportButton.Size = new global::System.Drawing.Size(168, 25);
+			this.exportButton.TabIndex = 2;
+			this.exportButton.Values.Text = "Отправить отчет за период";
+			this.exportButton.Click += new global::System.EventHandler(this.exportButton_Click);
 			// 
 			// fillPanel
 			// 
@@ -456,6 +469,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			this.actionsHeaderGroup.ResumeLayout(false);
 			((global::System.ComponentModel.ISupportInitialize)(this.recalculateButton)).EndInit();
 			((global::System.ComponentModel.ISupportInitialize)(this.viewPaymentsButton)).EndInit();
+			((global::System.ComponentModel.ISupportInitialize)(this.exportButton)).EndInit();
 			((global::System.ComponentModel.ISupportInitialize)(this.incassationInfoHeaderGroup)).EndInit();
 			this.incassationInfoHeaderGroup.ResumeLayout(false);
 			this.incassationInfoHeaderGroup.PerformLayout();

@@ -24,6 +24,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem exportToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exportAllToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sendReportToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem copyAllToolStripMenuItem;
         private System.Windows.Forms.Panel fillPanel;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
@@ -146,6 +147,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.exportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exportAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sendReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bottomMostPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
             this.submitLabel = new System.Windows.Forms.Label();
             label1234 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -837,7 +839,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
             this.copyCellToolStripMenuItem,
             this.toolStripSeparator1,
             this.exportToolStripMenuItem,
-            this.exportAllToolStripMenuItem});
+            this.exportAllToolStripMenuItem,
+            this.sendReportToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(226, 120);
             this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
@@ -881,6 +884,13 @@ namespace Normeno.PriroNia.MonitoringClientControls
             this.exportAllToolStripMenuItem.Size = new System.Drawing.Size(225, 22);
             this.exportAllToolStripMenuItem.Text = "Сохранить все в xls";
             this.exportAllToolStripMenuItem.Click += new System.EventHandler(this.exportAllToolStripMenuItem_Click);
+            // 
+            // sendReportToolStripMenuItem
+            // 
+            this.sendReportToolStripMenuItem.Name = "sendReportToolStripMenuItem";
+            this.sendReportToolStripMenuItem.Size = new System.Drawing.Size(225, 22);
+            this.sendReportToolStripMenuItem.Text = "Отправить отчет за период";
+            this.sendReportToolStripMenuItem.Click += new System.EventHandler(this.exportButton_Click);
             // 
             // bottomMostPanel
             // 

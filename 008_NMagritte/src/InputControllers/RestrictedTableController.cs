@@ -139,24 +139,28 @@ namespace NMagritte.InputControllers
 				HeaderBuilder.BuildViewOn(Header);
 			}
 
-			// A rebuild still running from an earlier refresh is stopped before rows are cleared,
-			// waiting at most 100 ms for it to end.
-			if (worker != null)
+			// Reloads on other threads wait here, and a rebuild still running from an earlier
+			// refresh is stopped and waited for before rows are cleared, so no row it handed to the
+			// view arrives after the clear.
+			lock (Rows)
 			{
-				worker.Abort();
-				worker.Join(100);
+				if (worker != null)
+				{
+					worker.Abort();
+					worker.Join();
+				}
+
+				View.ClearRows();
+				UnhookRows();
+				Rows.Clear();
+
+				// The view learns the full count before any row exists, so progress can be measured
+				// against it.
+				View.ItemsCount = ((System.Collections.ICollection)Model.Value).Count;
+				// An empty list starts no worker thread.
+				if (((System.Collections.ICollection)Model.Value).Count == 0) return;
+				RebuildRowsInBackground();
 			}
-
-			View.ClearRows();
-			UnhookRows();
-			Rows.Clear();
-
-			// The view learns the full count before any row exists, so progress can be measured
-			// against it.
-			View.ItemsCount = ((System.Collections.ICollection)Model.Value).Count;
-			// An empty list starts no worker thread.
-			if (((System.Collections.ICollection)Model.Value).Count == 0) return;
-			RebuildRowsInBackground();
 		}
 
 		public virtual void RebuildRowsInBackground()

@@ -220,7 +220,8 @@ namespace XPTable.Models
             switch (DateTimeFormat)
             {
                 case DateTimePickerFormat.Custom:
-                    return value.ToString(CustomDateTimeFormat);
+                    // The callers' formats write the date as "RRR" ("RRR HH:mm"): it prints as dd.MM.yy, as their other columns.
+                    return value.ToString(CustomDateTimeFormat.Replace("RRR", "dd.MM.yy"));
                 case DateTimePickerFormat.Short:
                     return value.ToShortDateString();
                 case DateTimePickerFormat.Time:

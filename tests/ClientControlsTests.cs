@@ -63,6 +63,7 @@ namespace Tests
 
         settings.ServerPort = 10200;
         settings.LastUser = "admin";
+        settings.FirstUsage = false;
         settings.Save();
 
         var saved = Open(file).AppSettings.Settings;
@@ -70,8 +71,10 @@ namespace Tests
         Assert.Equal("admin", saved["lastUser"].Value);
         Assert.Equal("monitoring.local", saved["serverAddress"].Value);
         Assert.Equal("True", saved["proxyUseDefaults"].Value);
-        // Save writes back only the keys the program knows.
+        // Save writes back only the keys the program knows, under the names Load reads.
         Assert.Null(saved["serverPort2"]);
+        settings.Load();
+        Assert.False(settings.FirstUsage);
       }
       finally
       {

@@ -399,10 +399,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
             config.AppSettings.Settings.Add("proxyPassword", proxyPassword.ToString());
             config.AppSettings.Settings.Add("proxyUseDefaults", proxyUseDefaults.ToString());
             config.AppSettings.Settings.Add("proxyBaypass", proxyBaypass.ToString());
-            // This key is written as "FirstUsage", but Load reads "firstUsage". appSettings keys
-            // are case-sensitive, so after a save Load does not find the value and falls back to
-            // true.
-            config.AppSettings.Settings.Add("FirstUsage", FirstUsage.ToString());
+            config.AppSettings.Settings.Add("firstUsage", FirstUsage.ToString());
             config.AppSettings.Settings.Add("FtpUpdateUrl", FtpUpdateUrl);
             config.AppSettings.Settings.Add("CheckUpdates", CheckUpdates ? "1" : "0");
             config.AppSettings.Settings.Add("SystemName", SystemName);

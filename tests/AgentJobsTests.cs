@@ -138,13 +138,50 @@ namespace Tests
       SignIn();
       AddAgent("Blocked");
       var tab = new SubdealersManagementTab();
-      tab.UpdateTableIfFirstTime();
-      SetField(tab, "CurrentDealer", AgentNamed("Blocked"));
-      Press(tab, "blockButton_Click");
-      Assert.True(IsBlocked("Blocked"));
+      using (var form = new Form())
+      {
+        form.Controls.Add(tab);
+        form.Show();
+        tab.UpdateTableIfFirstTime();
+        SetField(tab, "CurrentDealer", AgentNamed("Blocked"));
+        Press(tab, "blockButton_Click");
+        Assert.True(IsBlocked("Blocked"));
+        // The agent stays selected: its unblock is offered now.
+        Assert.True(Field<Control>(tab, "unblockButton").Visible);
+        Assert.False(Field<Control>(tab, "blockButton").Visible);
 
-      Press(tab, "unblockButton_Click");
-      Assert.False(IsBlocked("Blocked"));
+        Press(tab, "unblockButton_Click");
+        Assert.False(IsBlocked("Blocked"));
+      }
+    }
+
+    [Fact]
+    public void AfterBlockingAnAccountItsTabOffersUnblock()
+    {
+      SignIn();
+      LiveServer.Execute("insert into Accounts (Name, Login, SubdealerId, Permissions, RestrictedEntry, IsActivated, IsBlocked, UserGroupId) values ('Held', 'held', 5, 0, false, true, false, 1)");
+      var tab = new AccountsManagementTab();
+      using (var form = new Form())
+      {
+        form.Controls.Add(tab);
+        form.Show();
+        tab.RunUpdate();
+        SetField(tab, "selected", UI.userData.Users.Single(each => each.Login == "held"));
+        Press(tab, "SelectionChanged");
+        // Agrees to the confirmation as the user does.
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += delegate
+        {
+          foreach (Form each in Application.OpenForms.Cast<Form>().Where(each => each.GetType().Name == "MessageBoxForm").ToList())
+            each.Controls.OfType<Button>().First(button => button.Text == "OK").PerformClick();
+        };
+        timer.Start();
+        Press(tab, "blockButton_Click");
+        timer.Stop();
+
+        Assert.True(Field<Control>(tab, "unblockButton").Enabled);
+        Assert.False(Field<Control>(tab, "blockButton").Enabled);
+      }
     }
 
     [Fact]

@@ -445,6 +445,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
                 command.Block = true;
                 CommandsManager.Default.ExecuteCommand(command);
             });
+            // The row stays selected, so its buttons follow the new state here.
+            SelectionChanged();
         }
 
         /// <summary>
@@ -463,6 +465,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
                 command.Block = false;
                 CommandsManager.Default.ExecuteCommand(command);
             });
+            // The row stays selected, so its buttons follow the new state here.
+            SelectionChanged();
         }
 
         /// <summary>

@@ -872,7 +872,12 @@ namespace Normeno.PriroNia.MonitoringClientControls
                                      UserLogin = RemoteServiceProvider.UserLogin,
                                      Dealer = new Dealer {Id = CurrentDealer.Id}
                                  };
-            ExecuteCurrentCommand();
+            // The row stays selected, so the offered action follows the new state here.
+            if (ExecuteCurrentCommand())
+            {
+                blockButton.Visible = false;
+                unblockButton.Visible = true;
+            }
         }
 
         private void unblockButton_Click(object sender, EventArgs e)
@@ -884,7 +889,12 @@ namespace Normeno.PriroNia.MonitoringClientControls
                     UserLogin = RemoteServiceProvider.UserLogin,
                     Dealer = new Dealer {Id = CurrentDealer.Id}
                 };
-            ExecuteCurrentCommand();
+            // The row stays selected, so the offered action follows the new state here.
+            if (ExecuteCurrentCommand())
+            {
+                blockButton.Visible = true;
+                unblockButton.Visible = false;
+            }
         }
 
         private void splitterButton_Click(object sender, EventArgs e)

@@ -9,6 +9,10 @@ using System.Runtime.Remoting.Channels.Tcp;
 using System.Runtime.Serialization.Formatters;
 using BusinessLogic.LicenseSupport;
 using Domain;
+using Domain.Advertisement;
+using Domain.Core;
+using Domain.Menus;
+using Domain.Profiles;
 using Normeno.PriroNia.MonitoringClientRemoting;
 using NHibernate;
 using NHibernate.Cfg;
@@ -110,7 +114,7 @@ namespace MonitoringServer
 
         /// <summary>
         /// The administrator gets every permission bit, a group with them all and its own dealer at the
-        /// top of the dealer tree.
+        /// top of the dealer tree; the dealer gets the first profiles, which no screen creates.
         /// </summary>
         private static void AddAdministrator(ISession session, string login, string password)
         {
@@ -140,6 +144,21 @@ namespace MonitoringServer
                 Permissions = permissions,
                 IsActivated = true
             });
+
+            // One of each in its plainest form: a terminal template with its config and own (empty)
+            // menu, a commission scheme, rewards, gateway and ad profiles, an ad type and a bank
+            // requisites format.
+            PointMenu menu = new PointMenu { Name = "Основное", SkinName = "default", Body = "<root><menu title=\"Меню\" /></root>" };
+            session.Save(menu);
+            PointProfile profile = new PointProfile { Name = "Основной", DealerId = dealer.Id, MenuId = menu.Id };
+            session.Save(profile);
+            session.Save(new PointConfig { ProfileId = profile.Id, SkinName = "default" });
+            session.Save(new ComissionProfile { Name = "Основная", DealerId = dealer.Id });
+            session.Save(new RewardsProfile { Name = "Основной", DealerId = dealer.Id });
+            session.Save(new GateProfile { Name = "Основной", DealerId = dealer.Id });
+            session.Save(new AdSettings { Name = "Основной", DealerId = dealer.Id });
+            session.Save(new AdType { Name = "main", Title = "Основная" });
+            session.Save(new ParamsFormat { Name = "Банковские реквизиты", ContentsString = "<params><param name=\"inn\" displayName=\"ИНН\" /></params>" });
         }
     }
 }

@@ -169,15 +169,42 @@ namespace Tests
       // What GatewayPreferencesView.UpdateProfileData shows and SaveProfile sends; an edited cell sets its key.
       var view = new GateProfileDataView();
       view.SetData(RemoteServiceProvider.Bridge.GetGateProfileData(RemoteServiceProvider.ClientId, id));
-      view.GetData().Single().Keys.Single(each => each.Description.Name == "login").Content = "agent1";
+      view.GetData().Single(each => each.Processing.Name == "Keyed gate").Keys.Single(each => each.Description.Name == "login").Content = "agent1";
       RemoteServiceProvider.Bridge.SaveGateProfileData(RemoteServiceProvider.ClientId, id, "Gates saved", view.GetData());
 
-      var saved = RemoteServiceProvider.Bridge.GetGateProfileData(RemoteServiceProvider.ClientId, id).Single();
+      var saved = RemoteServiceProvider.Bridge.GetGateProfileData(RemoteServiceProvider.ClientId, id).Single(each => each.Processing.Name == "Keyed gate");
       Assert.Equal("Gates saved", saved.Profile.Name);
       Assert.Equal("agent1", saved.Keys.Single(each => each.Description.Name == "login").Content);
       Assert.Equal("", RemoteServiceProvider.Bridge.CheckGateProfile(RemoteServiceProvider.ClientId, id));
     }
   
+    [Fact]
+    public void EachGatewayCreatedShowsInAGatewayProfileAndKeepsTheKeyTypedForIt()
+    {
+      var names = new[] { "First gate", "Second gate" };
+      foreach (var name in names)
+      {
+        var gate = new Processing { Name = name, ClassName = "fs.Gate" };
+        OpenEditor(gate);
+        gate.ParamsFormat.Contents.Add(new Domain.Core.ParameterDescription { Name = "key" });
+        gate.BuildFormatString();
+        CommandsManager.Default.ExecuteCommand(new AddProcessingCommand { UserData = UI.userData, Entity = gate });
+      }
+      LiveServer.Execute("insert into GateProfiles (Name, SubdealerId, AccessType) values ('Two gates', @p0, 0)", UI.userData.CurrentDealer.Id);
+      var load = new LoadAllGateProfilesCommand { EntityClass = typeof(GateProfile), DealerId = UI.userData.CurrentDealer.Id };
+      var id = CommandsManager.Default.Executor.Execute(load).GetAll<GateProfile>().Single(each => each.Name == "Two gates").Id;
+
+      // What GatewayPreferencesView.UpdateProfileData shows and SaveProfile sends, a key typed for each gateway.
+      var data = RemoteServiceProvider.Bridge.GetGateProfileData(RemoteServiceProvider.ClientId, id);
+      foreach (var name in names)
+        data.Single(each => each.Processing.Name == name).Keys.Single().Content = name + " key";
+      RemoteServiceProvider.Bridge.SaveGateProfileData(RemoteServiceProvider.ClientId, id, "Two gates", data);
+
+      var saved = RemoteServiceProvider.Bridge.GetGateProfileData(RemoteServiceProvider.ClientId, id);
+      foreach (var name in names)
+        Assert.Equal(name + " key", saved.Single(each => each.Processing.Name == name).Keys.Single().Content);
+    }
+
     [Fact]
     public void ARewardsProfileGetsItsAbsentProvidersAndSavesTheirPercentsAsTheRewardsViewDoes()
     {

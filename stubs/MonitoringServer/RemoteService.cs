@@ -257,6 +257,9 @@ namespace MonitoringServer
             });
         }
 
+        /// <summary>
+        /// One entry per gateway: the stored one, or an empty one that SaveGateProfileData stores.
+        /// </summary>
         public List<GateProfileData> GetGateProfileData(object clientId, int gateProfileId)
         {
             return Call(clientId, () => {
@@ -264,6 +267,9 @@ namespace MonitoringServer
                 storage.WithPaymentsStorageDoRead(session => {
                     result = new List<GateProfileData>(session.CreateCriteria<GateProfileData>().Add(Restrictions.Eq("Profile.Id", gateProfileId))
                         .SetFetchMode("Profile", FetchMode.Join).SetFetchMode("Processing", FetchMode.Join).List<GateProfileData>());
+                    foreach (Processing each in session.CreateCriteria<Processing>().List<Processing>())
+                        if (!result.Exists(data => data.Processing == each))
+                            result.Add(new GateProfileData { Profile = session.Get<GateProfile>(gateProfileId), Processing = each });
                 });
                 return result;
             });

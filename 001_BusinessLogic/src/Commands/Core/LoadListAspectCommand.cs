@@ -22,7 +22,7 @@ namespace BusinessLogic.Commands.Core
 
     /// <summary>
     /// Loads the owner entity and reads the collection property named by AspectName through
-    /// reflection; the property must hold an ICollection.
+    /// reflection; the property must hold an IEnumerable (the domain's sets are ISet&lt;T&gt;).
     /// </summary>
     public override Response ExecuteBy(IStorageManager manager)
     {
@@ -32,7 +32,7 @@ namespace BusinessLogic.Commands.Core
                      var entity = session.Load(EntityClass, Identity);
                      var propertyInfo = entity.GetType().GetProperty(AspectName);
                      object collec = propertyInfo.GetValue(entity, new object[]{});
-                     response.AddAll((ICollection) collec);
+                     response.AddAll((IEnumerable) collec);
                    }
         );
       return response;

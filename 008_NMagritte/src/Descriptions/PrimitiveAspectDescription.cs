@@ -46,7 +46,8 @@ namespace NMagritte.Descriptions
             var formattable = value as IFormattable;
             if (PrintFormat != null && formattable != null)
             {
-                return formattable.ToString(PrintFormat, null);
+                // "RRR" in the descriptions' formats ("RRR HH:mm") is the date, printed as the tables print it: dd.MM.yy.
+                return formattable.ToString(PrintFormat.Replace("RRR", "dd.MM.yy"), null);
             }
             return value.ToString();
         }

@@ -245,6 +245,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
                     tableContainer.Reset();
                     builder.BuildViewInBackgroundOn(tableContainer);
                     tableView.GetTable().Controls.Add(setupFilterGag);
+                    tableView.GetTable().ContextMenuStrip = contextMenuStrip;
+                    tableView.GetTable().CellGotFocus += dataTable_CellGotFocus;
                     setupFilterGag.BringToFront();
                     firstTime = false;
                 }
@@ -347,6 +349,9 @@ namespace Normeno.PriroNia.MonitoringClientControls
 
         private void copyToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // Clipboard.SetText throws on an empty string, so nothing is copied without a selection.
+            if (tableView.GetTable().SelectedItems.Length > 0)
+                Clipboard.SetText(PaymentsViewTab.getSelectedText(tableView.GetTable().SelectedItems, ";"));
         }
 
         private void dataTable_CellGotFocus(object sender, XPTable.Events.CellFocusEventArgs e)

@@ -585,7 +585,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
         /// CRLF. For example, cells "A" and "B" with ";" give "A;B;\r\n". Cell.Text is preferred,
         /// and Data is used when Text is null.
         /// </summary>
-        private string getSelectedText(Row[] rows, string delimiter)
+        internal static string getSelectedText(Row[] rows, string delimiter)
         {
             StringBuilder builder = new StringBuilder();
 

@@ -10,6 +10,7 @@ using Domain;
 using Domain.Menus;
 using Domain.Profiles;
 using Domain.Providers;
+using Domain.Tasks;
 using Normeno.PriroNia.MonitoringClientControls;
 using Storages.Base;
 using Normeno.PriroNia.MonitoringClientControls.PreferencesControls;
@@ -248,6 +249,26 @@ namespace Tests
       gate.BuildFormatString();
       CommandsManager.Default.ExecuteCommand(new AddProcessingCommand { UserData = UI.userData, Entity = gate });
       Assert.Equal(new[] { "user", "password" }, Processings().Single(each => each.Name == "Grid gate").ParamsFormat.Contents.Select(each => each.Name));
+    }
+
+    static TransportType LoadTransportType(string name)
+    {
+      // As TaskPreferences loads the transport types for the task type editor.
+      return CommandsManager.Default.ExecuteCommand(new LoadAllEntitiesCommand { EntityClass = typeof(TransportType) })
+        .Cast<TransportType>().Single(each => each.Name == name);
+    }
+
+    [Fact]
+    public void ATransportTypeKeepsItsParametersAsTheTaskTypeViewSavesIt()
+    {
+      // What TaskTypeView.OpenEditorOn sends for a new type once its editor is confirmed.
+      var transport = new TransportType { Name = "Kept ftp", ClassName = "fs.Ftp" };
+      transport.ParamsFormat.Contents.Add(new Domain.Core.ParameterDescription { Name = "host" });
+      transport.ParamsFormat.Contents.Add(new Domain.Core.ParameterDescription { Name = "port", DefaultValue = "21" });
+      transport.ParamsFormat.BuildContentsString();
+      CommandsManager.Default.ExecuteCommand(new AddEntityCommand { Entity = transport });
+
+      Assert.Equal(new[] { "host", "port" }, LoadTransportType("Kept ftp").ParamsFormat.Contents.Select(each => each.Name));
     }
 
     [Fact]

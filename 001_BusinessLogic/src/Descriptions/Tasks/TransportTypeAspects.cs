@@ -60,5 +60,16 @@ namespace BusinessLogic.Descriptions.Tasks
             d.Getter = o => o.ParamsFormat;
             d.Setter = (o, v) => o.ParamsFormat = v;
         });
+
+        /// <summary>
+        /// The parameters as stored, described as the gateways' are: the entity manager copies
+        /// nothing of a ParamsFormat through the reference above.
+        /// </summary>
+        public static TextDescription<TransportType> ParamsFormatContents = Aspect.Of<TextDescription<TransportType>>("ParamsFormatContents", d =>
+        {
+            d.DisplayName = "Параметры транспорта";
+            d.Getter = o => o.ParamsFormat.ContentsString;
+            d.Setter = (o, v) => o.ParamsFormat.ContentsString = v;
+        });
     }
 }

@@ -6,6 +6,7 @@ using BusinessLogic.Commands.Core;
 using BusinessLogic.Commands.Profiles;
 using BusinessLogic.Descriptions;
 using BusinessLogic.Commands.Processings;
+using BusinessLogic.Commands.Tasks;
 using Domain;
 using Domain.Menus;
 using Domain.Profiles;
@@ -269,6 +270,26 @@ namespace Tests
       CommandsManager.Default.ExecuteCommand(new AddEntityCommand { Entity = transport });
 
       Assert.Equal(new[] { "host", "port" }, LoadTransportType("Kept ftp").ParamsFormat.Contents.Select(each => each.Name));
+    }
+
+    [Fact]
+    public void ATaskTypeForOneProviderComesBackForOneProvider()
+    {
+      LiveServer.Execute("insert into TransportTypes (Name, IsFileTransport) values ('One provider ftp', true)");
+      // What TaskPreferences saves once the format editor has set one provider.
+      var taskType = new TaskType { Name = "One provider", TransportType = LoadTransportType("One provider ftp"), PeriodMinutes = 60 };
+      taskType.SetInternalExporter();
+      taskType.IsSingleProvider = true;
+      taskType.SetSingleProviderFilter(77);
+      taskType.BuildStrings();
+      CommandsManager.Default.ExecuteCommand(new AddEntityCommand { Entity = taskType });
+
+      var load = new LoadTaskTypesCommand
+      {
+        Aspect = UI.ModelManager.GetAspect(UI.userData, UserDataAspects.TaskTypes), Description = UserDataAspects.TaskTypes
+      };
+      CommandsManager.Default.ExecuteCommand(load);
+      Assert.True(((IEnumerable)load.Aspect.Value).Cast<TaskType>().Single(each => each.Name == "One provider").IsSingleProvider);
     }
 
     [Fact]

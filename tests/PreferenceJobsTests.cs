@@ -292,6 +292,64 @@ namespace Tests
       Assert.True(((IEnumerable)load.Aspect.Value).Cast<TaskType>().Single(each => each.Name == "One provider").IsSingleProvider);
     }
 
+    static IEnumerable<Control> AllControls(Control owner)
+    {
+      return owner.Controls.Cast<Control>().SelectMany(each => new[] { each }.Concat(AllControls(each)));
+    }
+
+    [Fact]
+    public void TheTransportTypeEditorHasOneOkThatKeepsANamelessTypeOpenAndStoresTheParameters()
+    {
+      // The lists the task type editor offers, as the gateways and providers tabs load them.
+      Processings();
+      CommandsManager.Default.ExecuteCommand(new BusinessLogic.Commands.Providers.LoadProvidersCommand
+      {
+        Aspect = UI.ModelManager.GetAspect(UI.userData, UserDataAspects.Providers), Description = UserDataAspects.Providers
+      });
+      var view = new TaskTypeView();
+      view.SetTransportTypes(new ArrayList());
+      view.Model = new MVP.Observables.ValueHolder<TaskType>(new TaskType());
+      var transport = new TransportType();
+      int step = 0, okButtons = 0;
+      bool warned = false;
+      var timer = new Timer { Interval = 200 };
+      timer.Tick += delegate
+      {
+        // As a user fills the grid and presses OK, is told the name is missing, enters it and presses OK again.
+        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(each => each.GetType().Name == "MessageBoxForm");
+        if (box != null)
+        {
+          warned = true;
+          box.Controls.OfType<Button>().First(button => button.Text == "OK").PerformClick();
+          return;
+        }
+        Form editor = Application.OpenForms.Cast<Form>().FirstOrDefault(each => each.Text == "Редактор типа транспорта");
+        if (editor == null || step == 2) return;
+        var controls = AllControls(editor).ToList();
+        okButtons = controls.OfType<Button>().Count(each => each.Text == "OK");
+        if (step++ == 0)
+        {
+          var grid = controls.OfType<DataGridView>().Single();
+          TypeIn(grid, 0, "host");
+          TypeIn(grid, 1, "port");
+        }
+        else
+        {
+          controls.Single(each => each.Name == "nameInput").Controls[0].Text = "Editor ftp";
+          controls.Single(each => each.Name == "classNameInput").Controls[0].Text = "fs.Ftp";
+        }
+        // Pressed after this tick, so that the message it may raise meets the next one.
+        editor.BeginInvoke(new MethodInvoker(controls.OfType<Button>().First(each => each.Text == "OK").PerformClick));
+      };
+      timer.Start();
+      Assert.True(view.OpenEditorOn(transport));
+      timer.Stop();
+
+      Assert.Equal(1, okButtons);
+      Assert.True(warned);
+      Assert.Equal(new[] { "host", "port" }, LoadTransportType("Editor ftp").ParamsFormat.Contents.Select(each => each.Name));
+    }
+
     [Fact]
     public void TheExportFormatSettingsLieUnderTheDataSourceInTheFormatEditor()
     {

@@ -13,8 +13,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
 {
 	/// <summary>
 	/// Редактор типа транспорта: name, class, whether it carries files, and the parameters each
-	/// task of this transport fills in. It sits in a window made by the caller; OK closes the
-	/// window with OK when the data is valid, Cancel with Cancel.
+	/// task of this transport fills in. It sits in a window made by the caller, whose OK and
+	/// Отмена close it; OK is kept open here unless the data is valid.
 	/// </summary>
 	public class TransportTypeView : MVP.Views.View
 	{
@@ -39,28 +39,23 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			});
 		}
 
-		private void okButton_Click(object sender, EventArgs e)
+		protected override void OnLoad(EventArgs e)
 		{
+			base.OnLoad(e);
+			FindForm().FormClosing += form_FormClosing;
+		}
+
+		private void form_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			if (((Form)sender).DialogResult != DialogResult.OK) return;
 			paramsGrid.EndEdit();
 			if (!HasValidValue())
 			{
 				MultilingualManager.ShowMessage("Не все поля заполнены верно");
+				e.Cancel = true;
 				return;
 			}
 			WithModel<TransportType>(m => PreferencesControls.ProcessingView.StoreParameters(paramsGrid, m.Value.ParamsFormat.Contents));
-			CloseWindow(DialogResult.OK);
-		}
-
-		private void cancelButton_Click(object sender, EventArgs e)
-		{
-			CloseWindow(DialogResult.Cancel);
-		}
-
-		private void CloseWindow(DialogResult result)
-		{
-			var form = FindForm();
-			if (form != null)
-				form.DialogResult = result;
 		}
 
 		#region Component Designer generated code
@@ -81,9 +76,6 @@ namespace Normeno.PriroNia.MonitoringClientControls
 		private System.Windows.Forms.DataGridViewCheckBoxColumn paramSecreteColumn;
 		private System.Windows.Forms.DataGridViewCheckBoxColumn paramFileColumn;
 		private System.Windows.Forms.DataGridViewTextBoxColumn paramCommentColumn;
-		private System.Windows.Forms.FlowLayoutPanel buttonsPanel;
-		private ComponentFactory.Krypton.Toolkit.KryptonButton okButton;
-		private ComponentFactory.Krypton.Toolkit.KryptonButton cancelButton;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -111,16 +103,10 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			this.paramSecreteColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 			this.paramFileColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 			this.paramCommentColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-			this.buttonsPanel = new System.Windows.Forms.FlowLayoutPanel();
-			this.okButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-			this.cancelButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
 			this.mainPanel.SuspendLayout();
 			this.fieldsPanel.SuspendLayout();
 			this.paramsGroup.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.paramsGrid)).BeginInit();
-			this.buttonsPanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.okButton)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.cancelButton)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// mainPanel
@@ -273,51 +259,18 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			this.paramCommentColumn.HeaderText = "Комментарий";
 			this.paramCommentColumn.Name = "paramCommentColumn";
 			// 
-			// buttonsPanel
-			// 
-			this.buttonsPanel.Controls.Add(this.okButton);
-			this.buttonsPanel.Controls.Add(this.cancelButton);
-			this.buttonsPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.buttonsPanel.FlowDirection = System.Windows.Forms.FlowDirection.RightToLeft;
-			this.buttonsPanel.Location = new System.Drawing.Point(0, 315);
-			this.buttonsPanel.Name = "buttonsPanel";
-			this.buttonsPanel.Size = new System.Drawing.Size(600, 35);
-			this.buttonsPanel.TabIndex = 1;
-			// 
-			// okButton
-			// 
-			this.okButton.Location = new System.Drawing.Point(351, 3);
-			this.okButton.Name = "okButton";
-			this.okButton.Size = new System.Drawing.Size(120, 25);
-			this.okButton.TabIndex = 0;
-			this.okButton.Values.Text = "OK";
-			this.okButton.Click += new System.EventHandler(this.okButton_Click);
-			// 
-			// cancelButton
-			// 
-			this.cancelButton.Location = new System.Drawing.Point(477, 3);
-			this.cancelButton.Name = "cancelButton";
-			this.cancelButton.Size = new System.Drawing.Size(120, 25);
-			this.cancelButton.TabIndex = 1;
-			this.cancelButton.Values.Text = "Отмена";
-			this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
-			// 
 			// TransportTypeView
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.White;
 			this.Controls.Add(this.mainPanel);
-			this.Controls.Add(this.buttonsPanel);
 			this.Name = "TransportTypeView";
 			this.Size = new System.Drawing.Size(600, 350);
 			this.mainPanel.ResumeLayout(false);
 			this.fieldsPanel.ResumeLayout(false);
 			this.paramsGroup.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.paramsGrid)).EndInit();
-			this.buttonsPanel.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.okButton)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.cancelButton)).EndInit();
 			this.ResumeLayout(false);
 		}
 

@@ -319,6 +319,24 @@ namespace Tests
       Assert.True(((IEnumerable)load.Aspect.Value).Cast<TaskType>().Single(each => each.Name == "One provider").IsSingleProvider);
     }
 
+    [Fact]
+    public void AStoredTaskTypeComesWithItsWholeTransport()
+    {
+      // Stored before the client's start: no transport type has reached the client yet.
+      LiveServer.Execute("insert into TransportTypes (Name, IsFileTransport, ClassName, ParamsFormat) values ('Stored ftp', true, 'fs.Ftp', @p0)",
+        "<params><param name=\"host\" /><param name=\"port\" /></params>");
+      LiveServer.Execute("insert into TaskTypes (Name, ClassName, IsSingleProvider, Mode, TransportTypeId) select 'Stored export', 'fs.Export', false, 0, Id from TransportTypes where Name = 'Stored ftp'");
+
+      var load = new LoadTaskTypesCommand
+      {
+        Aspect = UI.ModelManager.GetAspect(UI.userData, UserDataAspects.TaskTypes), Description = UserDataAspects.TaskTypes
+      };
+      CommandsManager.Default.ExecuteCommand(load);
+      var taskType = ((IEnumerable)load.Aspect.Value).Cast<TaskType>().Single(each => each.Name == "Stored export");
+      Assert.Equal("fs.Ftp", taskType.TransportType.ClassName);
+      Assert.Equal(new[] { "host", "port" }, taskType.TransportParams.Select(each => each.Description.Name));
+    }
+
     static IEnumerable<Control> AllControls(Control owner)
     {
       return owner.Controls.Cast<Control>().SelectMany(each => new[] { each }.Concat(AllControls(each)));

@@ -24,6 +24,8 @@ namespace BusinessLogic.Commands.Tasks
                                 // Keeps only ids of zero or above, so rows with negative ids never
                                 // reach the list.
                                 query.Add(Restrictions.Ge(Projections.Id(), 0));
+                                // The editor shows the transport's name and parameters.
+                                query.SetFetchMode("TransportType", FetchMode.Join);
                                 var result = query.List();
                                 either.AddAll(result);
                             });

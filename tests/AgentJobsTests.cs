@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BusinessLogic.Commands;
 using BusinessLogic.Commands.Dealers;
+using BusinessLogic.Descriptions.Dealers;
 using Domain;
 using Domain.Core;
 using Domain.Profiles;
@@ -108,6 +109,22 @@ namespace Tests
 
       var north = UI.userData.CurrentDealer.AllSubdealersWithYourself.Single(each => each.Name == "North");
       Assert.Equal(Dealer.AdminId, north.Parent.Id);
+    }
+
+    [Fact]
+    public void AnAgentAddedUnderTheAdministratorGetsItsOwnCopyOfEachTemplate()
+    {
+      SignIn();
+      AddAgent("West");
+      Dealer west = AgentNamed("West");
+
+      // As the terminal form's "Групповая настройка" loads the agent's templates.
+      var templates = CommandsManager.Default.ModelManager.GetAspect(west, DealerAspects.PointProfiles);
+      CommandsManager.Default.ExecuteCommand(CommandsManager.Default.ListLoadCommandFor(templates, DealerAspects.PointProfiles));
+
+      PointProfile copy = Assert.Single(west.PointProfilesSet);
+      Assert.Equal("Основной", copy.Name);
+      Assert.Equal(west.Id, copy.DealerId);
     }
 
     [Fact]

@@ -237,13 +237,23 @@ begin
 end;
 $$ language plpgsql;
 
--- AddDealerCommand, for a dealer right under the admin: it gets its own copy of the chosen rewards profile.
+-- AddDealerCommand, for a dealer right under the admin: it gets its own copy of the chosen rewards profile
+-- and of each of its parent's terminal templates.
 create or replace function GenerateMainSubdealerProfiles(aDealerId integer, aRewardsProfileId integer)
     returns void as $$
+declare template record;
+declare newId integer;
+begin
     update Subdealers set RewardsProfileId = CopyRewardsProfile(aRewardsProfileId, Name) where SubdealerID = aDealerId;
     update RewardsProfiles set SubdealerId = aDealerId
     where Id = (select RewardsProfileId from Subdealers where SubdealerID = aDealerId);
-$$ language sql;
+    for template in select p.Id, p.Name from PointProfiles p inner join Subdealers s on p.SubdealerId = s.ParentId
+                    where s.SubdealerID = aDealerId and not p.IsCustom loop
+        newId := CopyPointProfile(template.Id, template.Name);
+        update PointProfiles set SubdealerId = aDealerId where Id = newId;
+    end loop;
+end;
+$$ language plpgsql;
 
 -- AddDealerCommand, for any other dealer: it works with the chosen rewards profile itself.
 create or replace function GenerateBasicSubdealerProfiles(aDealerId integer, aRewardsProfileId integer)

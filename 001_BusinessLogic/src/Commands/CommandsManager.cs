@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using BusinessLogic.Commands.News;
 using BusinessLogic.Commands.Points;
 using BusinessLogic.Commands.Processings;
+using BusinessLogic.Commands.Profiles;
 using BusinessLogic.Commands.Tasks;
 using BusinessLogic.Commands.Users;
 using BusinessLogic.Descriptions;
@@ -70,6 +71,13 @@ namespace BusinessLogic.Commands
         public virtual ICommand CreateListLoadCommandFor(IModelAspect aspect, IDescription description)
         {
             var identity = DescriptionsManager.GetIdentityOf(aspect.Model.GetType()).ValueOf(aspect.Model);
+            // A dealer's point profiles are offered as templates: only its shared ones.
+            if (description.IsSameAs(Descriptions.Dealers.DealerAspects.PointProfiles))
+                return new LoadPointProfilesCommand
+                       {
+                           DealerId = (int) identity, Description = description, AspectName = aspect.Name,
+                           EntityClass = aspect.Model.GetType(), Identity = identity, Aspect = aspect
+                       };
             return new LoadListAspectCommand
                    {
                        Description = description, AspectName = aspect.Name, EntityClass = aspect.Model.GetType(),

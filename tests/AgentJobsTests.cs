@@ -62,7 +62,7 @@ namespace Tests
       }
     }
 
-    static void AddAgent(string name)
+    static void AddAgent(string name, int? parentId = null)
     {
       LiveServer.Execute("insert into RewardsProfiles (Name, SubdealerId, AccessType) values (@p0, 5, 0)", name);
       var rewards = RemoteServiceProvider.Bridge.GetRewardProfiles(RemoteServiceProvider.ClientId, Dealer.AdminId);
@@ -70,7 +70,7 @@ namespace Tests
       {
         Dealer = new Dealer
         {
-          Name = name, ParentId = Dealer.AdminId, BankRequisities = new SubjectRequisities { Format = new ParamsFormat() },
+          Name = name, ParentId = parentId ?? Dealer.AdminId, BankRequisities = new SubjectRequisities { Format = new ParamsFormat() },
           RewardsProfile = (RewardsProfile)rewards[0]
         }
       });
@@ -112,19 +112,25 @@ namespace Tests
     }
 
     [Fact]
-    public void AnAgentAddedUnderTheAdministratorGetsItsOwnCopyOfEachTemplate()
+    public void AnAddedAgentGetsItsOwnCopyOfEachOfItsParentsTemplates()
     {
       SignIn();
       AddAgent("West");
       Dealer west = AgentNamed("West");
+      // Under another agent, the basic profiles are generated instead of the main ones.
+      AddAgent("WestKid", west.Id);
+      Dealer kid = AgentNamed("WestKid");
 
-      // As the terminal form's "Групповая настройка" loads the agent's templates.
-      var templates = CommandsManager.Default.ModelManager.GetAspect(west, DealerAspects.PointProfiles);
-      CommandsManager.Default.ExecuteCommand(CommandsManager.Default.ListLoadCommandFor(templates, DealerAspects.PointProfiles));
+      foreach (Dealer agent in new[] { west, kid })
+      {
+        // As the terminal form's "Групповая настройка" loads the agent's templates.
+        var templates = CommandsManager.Default.ModelManager.GetAspect(agent, DealerAspects.PointProfiles);
+        CommandsManager.Default.ExecuteCommand(CommandsManager.Default.ListLoadCommandFor(templates, DealerAspects.PointProfiles));
 
-      PointProfile copy = Assert.Single(west.PointProfilesSet);
-      Assert.Equal("Основной", copy.Name);
-      Assert.Equal(west.Id, copy.DealerId);
+        PointProfile copy = Assert.Single(agent.PointProfilesSet);
+        Assert.Equal("Основной", copy.Name);
+        Assert.Equal(agent.Id, copy.DealerId);
+      }
     }
 
     [Fact]

@@ -237,16 +237,11 @@ begin
 end;
 $$ language plpgsql;
 
--- AddDealerCommand, for a dealer right under the admin: it gets its own copy of the chosen rewards profile
--- and of each of its parent's terminal templates.
-create or replace function GenerateMainSubdealerProfiles(aDealerId integer, aRewardsProfileId integer)
-    returns void as $$
+-- AddDealerCommand's profiles: a new dealer gets its own copy of each of its parent's terminal templates.
+create or replace function CopyParentPointProfiles(aDealerId integer) returns void as $$
 declare template record;
 declare newId integer;
 begin
-    update Subdealers set RewardsProfileId = CopyRewardsProfile(aRewardsProfileId, Name) where SubdealerID = aDealerId;
-    update RewardsProfiles set SubdealerId = aDealerId
-    where Id = (select RewardsProfileId from Subdealers where SubdealerID = aDealerId);
     for template in select p.Id, p.Name from PointProfiles p inner join Subdealers s on p.SubdealerId = s.ParentId
                     where s.SubdealerID = aDealerId and not p.IsCustom loop
         newId := CopyPointProfile(template.Id, template.Name);
@@ -255,10 +250,20 @@ begin
 end;
 $$ language plpgsql;
 
+-- AddDealerCommand, for a dealer right under the admin: it also gets its own copy of the chosen rewards profile.
+create or replace function GenerateMainSubdealerProfiles(aDealerId integer, aRewardsProfileId integer)
+    returns void as $$
+    update Subdealers set RewardsProfileId = CopyRewardsProfile(aRewardsProfileId, Name) where SubdealerID = aDealerId;
+    update RewardsProfiles set SubdealerId = aDealerId
+    where Id = (select RewardsProfileId from Subdealers where SubdealerID = aDealerId);
+    select CopyParentPointProfiles(aDealerId);
+$$ language sql;
+
 -- AddDealerCommand, for any other dealer: it works with the chosen rewards profile itself.
 create or replace function GenerateBasicSubdealerProfiles(aDealerId integer, aRewardsProfileId integer)
     returns void as $$
     update Subdealers set RewardsProfileId = aRewardsProfileId where SubdealerID = aDealerId;
+    select CopyParentPointProfiles(aDealerId);
 $$ language sql;
 
 -- Payments report of one terminal by provider (PrimitivePointPaymentsReport runs it as a stored procedure

@@ -134,8 +134,9 @@ namespace NMagritte.WForms
     {
       // Marshals to the owner panel's thread when needed; on that thread the action runs inline
       // and synchronously.
-      if (ownerPanel.InvokeRequired)
-        ownerPanel.Invoke(action);
+      Control owner = HandleOwner.Of(ownerPanel);
+      if (owner.InvokeRequired)
+        owner.Invoke(action);
       else
         action();
     }

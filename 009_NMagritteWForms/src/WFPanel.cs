@@ -158,8 +158,9 @@ namespace NMagritte.WForms
 
     public void InvokeBy(Control control, Action action)
     {
-      if (control.InvokeRequired)
-        control.Invoke(action);
+      Control owner = HandleOwner.Of(control);
+      if (owner.InvokeRequired)
+        owner.Invoke(action);
       else
         action();
     }

@@ -502,12 +502,13 @@ namespace NMagritte.WForms.Tables
 		/// </summary>
 		private void Invoke(NMagritte.Views.Action action)
 		{
-			if (!ownerPanel.InvokeRequired)
+			Control owner = HandleOwner.Of(ownerPanel);
+			if (!owner.InvokeRequired)
 			{
 				action();
 				return;
 			}
-			ownerPanel.Invoke(action);
+			owner.Invoke(action);
 		}
 	}
 }

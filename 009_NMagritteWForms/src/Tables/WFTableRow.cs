@@ -172,10 +172,11 @@ namespace NMagritte.WForms.Tables
     private void Invoke(Action action)
     {
       // When xpTable needs no marshalling, the action runs inline on the calling thread.
-      if (!xpTable.InvokeRequired)
+      System.Windows.Forms.Control owner = HandleOwner.Of(xpTable);
+      if (!owner.InvokeRequired)
         action();
       else
-        xpTable.Invoke(action);
+        owner.Invoke(action);
     }
   }
 }

@@ -120,7 +120,7 @@ namespace NMagritte.WForms.Tables.Columns
 
 			// Adds the column on the grid's UI thread; the int argument exists only to match
 			// Action<int>.
-			table.Invoke(new Action<int>(i =>
+			HandleOwner.Of(table).Invoke(new Action<int>(i =>
 				{
 					table.ColumnModel.Columns.Add(column);
 				}), 0);

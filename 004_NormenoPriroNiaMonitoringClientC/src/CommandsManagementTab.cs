@@ -312,6 +312,13 @@ namespace Normeno.PriroNia.MonitoringClientControls
 
         private void SelectionChanged()
         {
+            // The table's build also navigates, on its own thread; the buttons change on theirs.
+            Control owner = HandleOwner.Of(deleteButton);
+            if (owner.InvokeRequired)
+            {
+                owner.Invoke(new MethodInvoker(SelectionChanged));
+                return;
+            }
             // Cancel depends on the command's own CanBeCancelled rule. Confirm is offered only for
             // a NotConfirmed command.
             this.deleteButton.Enabled =

@@ -482,8 +482,11 @@ namespace NMagritte.WForms.Tables
 			// Without a text column, the search bar is hidden and its row collapsed.
 			if (!isTextColumn)
 			{
-				searchPanel.Visible = false;
-				tablePanel.RowStyles[0].Height = 0;
+				Invoke(() =>
+				{
+					searchPanel.Visible = false;
+					tablePanel.RowStyles[0].Height = 0;
+				});
 			}
 
 			Invoke(() =>

@@ -44,6 +44,18 @@ namespace Tests
       RemoteServiceProvider.GetUserData();
     }
 
+    /// <summary>
+    /// The tab in a shown window, as the main window holds a tab while it is built: the build then
+    /// makes the tab's controls on the window's thread.
+    /// </summary>
+    static T Shown<T>(T tab) where T : Control
+    {
+      var form = new Form();
+      form.Controls.Add(tab);
+      form.Show();
+      return tab;
+    }
+
     static Dealer AgentNamed(string name)
     {
       UI.LoadAllDealers();
@@ -80,7 +92,7 @@ namespace Tests
     public void AnAccountAddedInTheAccountsTabIsListed()
     {
       SignIn();
-      var tab = new AccountsManagementTab();
+      var tab = Shown(new AccountsManagementTab());
       Press(tab, "addAccountButton_Click");
       var editor = Field<AccountEditControl>(tab, "accountEditControl");
       editor.AccountName = "Ivan";
@@ -100,7 +112,7 @@ namespace Tests
     {
       SignIn();
       LiveServer.Execute("insert into RewardsProfiles (Name, SubdealerId, AccessType) values ('Base', 5, 0)");
-      var tab = new SubdealersManagementTab();
+      var tab = Shown(new SubdealersManagementTab());
       tab.UpdateTableIfFirstTime();
       SetField(tab, "CurrentDealer", UI.userData.CurrentDealer);
       Press(tab, "btnAddSubdealer_Click");
@@ -238,7 +250,7 @@ namespace Tests
     public void TheAccountFormKeepsOKDisabledUntilNameLoginAndPasswordAreFilled()
     {
       SignIn();
-      var tab = new AccountsManagementTab();
+      var tab = Shown(new AccountsManagementTab());
       Press(tab, "addAccountButton_Click");
       var editor = Field<AccountEditControl>(tab, "accountEditControl");
       var ok = Field<Control>(editor, "okButton");

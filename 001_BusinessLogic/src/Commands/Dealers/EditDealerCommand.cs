@@ -20,7 +20,9 @@ namespace BusinessLogic.Commands.Dealers
                                             session.SaveOrUpdate(Dealer.BankRequisities);
                                             var s = "" +
                                                     "update Dealer d \r\n" +
-                                                    "set d.Name = :name, d.Account.Limit = :limit, d.RewardsProfile = :rewardsProfile\r\n" +
+                                                    (Dealer.HasAccount()
+                                                        ? "set d.Name = :name, d.Account.Limit = :limit, d.RewardsProfile = :rewardsProfile\r\n"
+                                                        : "set d.Name = :name, d.RewardsProfile = :rewardsProfile\r\n") +
                                                     "where d.Id = :id";
                                             var query = session.CreateQuery(s)
                                                 .SetInt32("id", Dealer.Id)

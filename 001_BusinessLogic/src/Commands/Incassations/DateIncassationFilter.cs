@@ -24,10 +24,9 @@ namespace BusinessLogic.Commands.Incassations
 
         public override void AddTo(ICriteria query)
         {
-            var endPeriod = EndPeriod;
-            // Equal bounds mean one day: Today..Today becomes Today..Today+1 so the day is not
+            // The end date counts as a whole day: Today..Today becomes Today..Today+1 so the day is not
             // empty. Between is inclusive at both ends.
-            if (StartPeriod == EndPeriod) endPeriod = EndPeriod + TimeSpan.FromDays(1);
+            var endPeriod = EndPeriod.Date + TimeSpan.FromDays(1);
             query.Add(Restrictions.Between("EventDateTime", StartPeriod, endPeriod));
         }
 

@@ -56,12 +56,24 @@ namespace BusinessLogic.Commands.Incassations
                                             // Set after Filter.AddTo, so it overrides any row
                                             // limit the filter set.
                                             query.SetMaxResults(Filter.MaxResultsCount);
-                                            // Joining NotesSet repeats the root row for each note;
-                                            // the distinct transformer merges them in memory,
-                                            // after the row limit was applied to the joined rows.
-                                            query.SetFetchMode("NotesSet", FetchMode.Join);
+                                            // NotesSet is not joined here, so the row limit counts
+                                            // collections only; the notes of the loaded collections
+                                            // are fetched by a second query joined on their ids.
+                                            query.SetFetchMode("NotesSet", FetchMode.Select);
                                             query.SetResultTransformer(new DistinctRootEntityResultTransformer());
                                             var result = query.List();
+                                            if (result.Count > 0)
+                                            {
+                                                var ids = new object[result.Count];
+                                                for (int i = 0; i < result.Count; i++)
+                                                {
+                                                    ids[i] = session.GetIdentifier(result[i]);
+                                                }
+                                                session.CreateCriteria<Incassation>()
+                                                    .Add(Restrictions.In(Projections.Id(), ids))
+                                                    .SetFetchMode("NotesSet", FetchMode.Join)
+                                                    .List();
+                                            }
                                             either.AddAll(result);
                                         });
             return either;

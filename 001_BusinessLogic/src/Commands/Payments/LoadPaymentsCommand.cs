@@ -66,7 +66,7 @@ namespace BusinessLogic.Commands.Payments
                                                       LoadPaymentsOf<NewPayment>(session, response,
                                                                                  MaxResultsCount);
                                                       int count = MaxResultsCount - response.Items.Count;
-                                                      if (count != 0)
+                                                      if (count > 0)
                                                           LoadPaymentsOf<OldPayment>(session, response, count);
                                                   });
             return response;
@@ -89,6 +89,8 @@ namespace BusinessLogic.Commands.Payments
             query.SetFetchMode("Creator", FetchMode.Join);
 
             query.SetResultTransformer(new DistinctRootEntityResultTransformer());
+            query.AddOrder(Order.Desc("InitializeDateTime"));
+            query.SetMaxResults(maxCount);
             IList allResults = query.List();
             session.Clear();
             response.AddAll(allResults);

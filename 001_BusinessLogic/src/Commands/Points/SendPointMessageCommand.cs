@@ -24,7 +24,7 @@ namespace BusinessLogic.Commands.Points
             string xml = @"<?xml version=""1.0"" encoding=""Windows-1251"" ?> 
 <root>
  <terminal>
-  <main_menu_marquee_string>" + this.Message + @"</main_menu_marquee_string>
+  <main_menu_marquee_string>" + System.Security.SecurityElement.Escape(this.Message) + @"</main_menu_marquee_string>
  </terminal>
 </root>";
             folder.Put("config_update.xml", xml);

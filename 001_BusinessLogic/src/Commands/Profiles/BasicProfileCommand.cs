@@ -68,8 +68,8 @@ namespace BusinessLogic.Commands.Profiles
     }
 
     /// <summary>
-    /// Makes the listed points the only ones holding this ad profile; every other point loses its
-    /// ad settings.
+    /// Makes the listed points the only ones holding this ad profile; every other point that held
+    /// it loses its ad settings.
     /// </summary>
     public class AssignAdSettingsCommand : BasicProfileCommand
     {
@@ -78,9 +78,9 @@ namespace BusinessLogic.Commands.Profiles
         public override void ExecuteIn(ISession session, Response response)
         {
             var profile = session.Load<AdSettings>(ProfileId);
-            // Clears ad settings on every payment point first, so points missing from PointIds end
-            // up with none. The order matters: reversed, the new assignment would be wiped.
-            session.CreateQuery("update PaymentPoint p set p.AdSettings=null").ExecuteUpdate();
+            // Clears this ad profile from every payment point holding it first, so those missing
+            // from PointIds end up with none. The order matters: reversed, the new assignment would be wiped.
+            session.CreateQuery("update PaymentPoint p set p.AdSettings=null where p.AdSettings=:settings").SetEntity("settings", profile).ExecuteUpdate();
             var query = session.CreateQuery("update PaymentPoint p set p.AdSettings=:settings where p.Id in (:points)");
             // An empty PointIds leaves no point assigned; NHibernate rejects an empty parameter
             // list, so the update then does not run.
@@ -93,8 +93,8 @@ namespace BusinessLogic.Commands.Profiles
         {
             base.ProceedResult(manager, result);
             
-            // Mirrors the database change in the client model: points in PointIds get Profile, all
-            // others get null, matching the two updates above.
+            // Mirrors the database change in the client model: points in PointIds get Profile,
+            // others holding it get null, matching the two updates above.
             foreach (Domain.PaymentPoint each in (ICollection)(manager.GetAspect(UserData, UserDataAspects.Points) as IListAspect).Value)
             {
                 var aspect = manager.GetAspect(each, BusinessLogic.Descriptions.Points.PaymentPointAspects.AdSettings);
@@ -102,7 +102,7 @@ namespace BusinessLogic.Commands.Profiles
                 {
                     aspect.Value = Profile;
                 }
-                else
+                else if (aspect.Value is PersistableEntity && ((PersistableEntity)aspect.Value).Id == ProfileId)
                 {
                     aspect.Value = null;
                 }

@@ -15,6 +15,10 @@ namespace BusinessLogic.Descriptions.Users
 		{
 		}
 
+		static NoticeTypeAspects()
+		{
+		}
+
 		public static IntDescription<NoticeType> Id = Aspect.Of<IntDescription<NoticeType>>(
 			"Id",
 			d =>

@@ -23,6 +23,10 @@ namespace BusinessLogic.Descriptions.Users
       return;
     }
 
+    static UserAspects()
+    {
+    }
+
     /// <summary>
     /// IsIdentity marks Id as the field that tells one User from another.
     /// </summary>

@@ -15,6 +15,10 @@ namespace BusinessLogic.Descriptions.Users
 		{
 		}
 
+		static UserGroupAspecs()
+		{
+		}
+
 		public static IntDescription<UserGroup> Id = Aspect.Of<IntDescription<UserGroup>>(
 			"Id",
 			d =>

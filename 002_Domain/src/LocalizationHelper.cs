@@ -18,13 +18,19 @@ namespace Domain
             {
                 string str = sourceArray[i];
                 int posSpace = str.IndexOf(" ");
-                // If the first part has no space or nothing after it, the whole source string is
-                // returned.
+                // A part with no space or nothing after it ends the search: the whole source
+                // string is returned if it is the first part, else the first part's text.
                 if (posSpace == -1) break;
                 string locStr = str.Substring(posSpace + 1, str.Length - posSpace - 1);
                 if (locStr.Length == 0) break;
-                newStr = locStr;
-                break;
+                if (i == 0) newStr = locStr;
+                string tag = str.Substring(0, posSpace);
+                // The part tagged with the program's language wins; the first part is the fallback.
+                if (string.Equals(tag, MultilingualManager.Current.Language, StringComparison.OrdinalIgnoreCase))
+                {
+                    newStr = locStr;
+                    break;
+                }
             }
             return newStr;
         }

@@ -106,6 +106,7 @@ namespace Domain.Menus
         {
             var item = (GroupMenuItem) base.Copy();
             item.BackImageName = BackImageName;
+            item.Type = Type;
             return item;
         }
 

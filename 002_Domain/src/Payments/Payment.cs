@@ -283,7 +283,7 @@ namespace Domain.Payments
                         if (!eachParamString.StartsWith(firstPart))
                             continue;
 
-                        var paramNameAndValue = eachParamString.Split(new[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
+                        var paramNameAndValue = eachParamString.Split(new[] { "=" }, 2, StringSplitOptions.None);
 						// A bare "field" name with no number is skipped.
 						if (paramNameAndValue[0].Length == firstPart.Length)
 							continue;
@@ -291,8 +291,8 @@ namespace Domain.Payments
 						var paramName = paramNameAndValue[0].Substring(firstPart.Length,
 						                                               paramNameAndValue[0].Length - firstPart.Length);
 						var paramValue = "";
-						// The value is empty when there is no '=', and anything after a second '='
-						// is dropped; "field3=a=b" gives "a".
+						// The value is empty when there is no '=', and a later '=' stays in the
+						// value; "field3=a=b" gives "a=b".
 						if (paramNameAndValue.Length >= 2)
 							paramValue = paramNameAndValue[1];
 						int paramId;

@@ -52,7 +52,7 @@ namespace Domain.Providers.Reports
             string backupFilename = FullFilename + ".old";
             int backupsOldCount = 0;
 
-            backupsOldCount = Directory.GetFiles(Location, backupFilename + "*").Count();
+            backupsOldCount = Directory.GetFiles(Path.GetDirectoryName(backupFilename), Path.GetFileName(backupFilename) + "*").Count();
             if (backupsOldCount > 0)
             {
                 backupFilename += (backupsOldCount + 1);

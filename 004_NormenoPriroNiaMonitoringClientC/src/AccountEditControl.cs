@@ -224,6 +224,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
 					permissions |= 268435456;
 				if (chkViewSubdealers.Checked)
 					permissions |= 134217728;
+				if (chkViewReports.Checked)
+					permissions |= 131072;
 				
 				return permissions;
 			}
@@ -363,6 +365,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 						Group = selectedGroup, 
 						RestrictedEntry = StrongKeys, 
 						Email = emailTextBox.Text, 
+						Phone = phoneTextBox.Text, 
 						NoticeTypes = listNoticeType 
 					}
 				};

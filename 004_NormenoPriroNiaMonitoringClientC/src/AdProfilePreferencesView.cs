@@ -368,6 +368,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
 
                 foreach (Row each in e.Table.SelectedItems)
                 {
+                    if (!each.Cells[e.Column].Enabled) continue;
+
                     try
                     {
                         AdProfile adProfile = (AdProfile)each.Tag;

@@ -359,7 +359,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
                 Int32 _day = 1;
                 for (; _day <= 7; _day++)
                 {
-                    if (this.dayNames[_day - 1] == xpr.Cells[1].Text)
+                    if (this.dayNames[_day - 1] == xpr.Cells[1].Text
+                        || MultilingualSupport.MultilingualManager.Current.GetTranslationFor(this.dayNames[_day - 1]) == xpr.Cells[1].Text)
                         break;
                 }
               
@@ -441,7 +442,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
                 Int32 _day = 1;
                 for (; _day <= 7; _day++)
                 {
-                    if (this.dayNames[_day - 1] == xpr.Cells[1].Text)
+                    if (this.dayNames[_day - 1] == xpr.Cells[1].Text
+                        || MultilingualSupport.MultilingualManager.Current.GetTranslationFor(this.dayNames[_day - 1]) == xpr.Cells[1].Text)
                         break;
                 }
               
@@ -535,9 +537,16 @@ namespace Normeno.PriroNia.MonitoringClientControls
             Int32 amountTo = 0;
             Double comission = 0;
 
-            // The same lower-to-upper conversion as above, applied to the profile's comissions in
-            // the order the set enumerates them. Only the last item in that order gets maxNominal.
+            // The same lower-to-upper conversion as above, applied to the profile's comissions
+            // sorted by day, time and amount. The last step of each day and time gets maxNominal.
             List<Comission> comissionList = new List<Comission>(this.SelectedProfile.Comissions);
+            comissionList.Sort(delegate(Comission a, Comission b)
+            {
+                int r = a.Dow.CompareTo(b.Dow);
+                if (r == 0) r = a.TimeMinutes.CompareTo(b.TimeMinutes);
+                if (r == 0) r = ((Int32)a.Amount).CompareTo((Int32)b.Amount);
+                return r;
+            });
 
             for (Int32 i = 0; i < comissionList.Count; i++)
             {
@@ -550,7 +559,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
                 try
                 {
                     timeInMinutes = c.TimeMinutes;
-                    if (i == comissionList.Count - 1)
+                    if (i == comissionList.Count - 1 || comissionList[i + 1].Dow != c.Dow || comissionList[i + 1].TimeMinutes != c.TimeMinutes)
                         amountTo = this.maxNominal;
                     else
                         amountTo = (Int32)(comissionList[i + 1].Amount - 1);

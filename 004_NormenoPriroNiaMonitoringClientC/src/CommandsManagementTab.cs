@@ -289,7 +289,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
         public void UpdateTable()
         {
             // Null and empty selections are treated alike: nothing is loaded, and the placeholder
-            // covers the table instead.
+            // covers the table instead, once the table has been built.
             if(filteredTerminals!= null && filteredTerminals.Length > 0)
             {
                 if (tableView!=null)
@@ -297,7 +297,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
                 loadCommand.PointIds = filteredTerminals;
                 RunUpdate();
             }
-            else
+            else if (tableView != null)
             {
                 tableView.GetTable().Controls.Add(setupFilterGag);
                 setupFilterGag.BringToFront();

@@ -156,8 +156,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
             if (!success) return;
 
             actionsHeaderGroup.Enabled = true;
-            // tableCache is still null after a criteria fetch if no report has been fetched yet,
-            // so export and print stay off.
+            // Choosing a report clears tableCache, so after a criteria fetch export and print stay
+            // off until that report is fetched.
             exportButton.Enabled = tableCache != null;
             printButton.Enabled = tableCache != null;
             dataTable.Enabled = tableCache != null;
@@ -273,6 +273,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 			// values.
 			if (currentReport == (reportsListView.SelectedItem as Report)) return;
 		    currentReport = reportsListView.SelectedItem as Report;
+			tableCache = null;
 			dataTable.Clear();
 			reportDescriptionLabel.Text = currentReport.Description;
 			transactionType = TransactionType.GettingReportData;

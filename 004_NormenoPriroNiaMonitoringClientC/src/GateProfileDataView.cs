@@ -136,7 +136,9 @@ namespace Normeno.PriroNia.MonitoringClientControls
 				ParameterValue pvalue = (ParameterValue)e.Cell.Row.Tag;
 				// Read the typed text before masking, so the stored value is the real input and
 				// never the "****" placeholder.
-				pvalue.Content = ((TextCellEditor)e.Editor).TextBox.Text;
+				String typedText = ((TextCellEditor)e.Editor).TextBox.Text;
+				if (!pvalue.Description.IsSecrete || typedText != @"****")
+					pvalue.Content = typedText;
 
 				//прячем пару конечный потребительский ключ
 				if (pvalue.Description.IsSecrete)

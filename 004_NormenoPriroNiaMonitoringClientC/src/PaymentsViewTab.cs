@@ -495,6 +495,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
             SetFilteredTerminals(new int[0], Translator.Get(Resources.EmptyTerminalFilterText));
             SetFilteredOperators(new int[0], Translator.Get(Resources.EmptyOperatorFilterText));
             SetFilteredStatuses(new int[0], Translator.Get("Выберите"));
+            extraFilter.Providers = null;
+            extraFilter.Statuses = null;
         }
 
         private void resurrectPaymentView_Exit(object sender, EventArgs e)
@@ -704,7 +706,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
         private void dataTable_CellGotFocus(object sender, CellFocusEventArgs e)
         {
             // Text is preferred over Data, matching getSelectedText.
-            lastFocusCell = e.Cell.Text ?? e.Cell.Data.ToString();
+            lastFocusCell = e.Cell.Text ?? Convert.ToString(e.Cell.Data);
         }
 
         #endregion

@@ -319,7 +319,8 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
 					return;
 			}
 
-			view.Model = new MVP.Observables.ValueHolder<Processing>(selectedProcessing);
+			var edited = (Processing)UI.Copy(selectedProcessing);
+			view.Model = new MVP.Observables.ValueHolder<Processing>(edited);
 			var form = new Form
 			{
 				Text = "Изменение процессинга",
@@ -335,6 +336,8 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
 
 			if (form.ShowDialog() == DialogResult.Cancel)
 				return;
+
+			selectedProcessing = edited;
 
 			// Cancel returns before this point, so the format string is rebuilt only for a
 			// confirmed edit.

@@ -136,8 +136,8 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
                            }
 
                            // currentProvider is read by edit, copy, send and delete; it stays null
-                           // until a row is selected. The delete button is always visible, so
-                           // delete can run with no selection.
+                           // until a row is selected. The delete button is always visible, and
+                           // delete returns at once when nothing is selected.
                            currentProvider = (Provider)p;
                        });
 
@@ -404,6 +404,9 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
 
         private void deleteProviderButton_Click(object sender, EventArgs e)
         {
+            if (currentProvider == null)
+                return;
+
             if (MultilingualManager.ShowMessage("Удалить провайдера?", "Запрос на продолжение", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
 

@@ -320,7 +320,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 						// is used; if none remains, ipStr stays empty and the URL has no host.
 						if (!(ip.IsIPv6LinkLocal || ip.IsIPv6Multicast || ip.IsIPv6SiteLocal)) 
 						{
-							ipStr = ip.ToString();
+							ipStr = ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6 ? "[" + ip.ToString() + "]" : ip.ToString();
 							break;
 						}
 					}

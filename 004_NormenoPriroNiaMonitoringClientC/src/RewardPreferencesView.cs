@@ -266,6 +266,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
                 }
                 catch
                 {
+                    MultilingualSupport.MultilingualManager.ShowMessage("Строка с кодом оператора {0} содержит некорректное значение и не будет сохранена.",
+                        new[] { Convert.ToString(row.Cells[0].Data) }, "Внимание");
                     continue;
                 }
             }

@@ -78,6 +78,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
         public override void CompleteTransaction(bool success)
         {
             base.CompleteTransaction(success);
+            if (!success || points == null)
+                return;
 
             // The cell belonged to the discarded table model, so it must not be compared against
             // the new rows.

@@ -120,19 +120,30 @@ namespace MVP.Observables
         }
 
         /// <summary>
-        /// Item models are cached by the item's hash code, so equal-hash items share one model and
-        /// a replaced item keeps its model only if its hash matches.
+        /// Item models are cached by the item's hash code, with distinct items of equal hash kept
+        /// apart, so a replaced item gets its own model.
         /// </summary>
         public Model<TItem> ItemAt(int index)
         {
             var item = (TItem)this.Value[index];
-            var cacheName = "item" + item.GetHashCode();
+            var baseName = "item" + item.GetHashCode();
+            var cacheName = baseName;
             IModel theAspect = null; 
+            object cachedItem;
             
-            if (!aspectsCache.TryGetValue(cacheName, out theAspect))
+            for (int n = 1; aspectsCache.TryGetValue(cacheName, out theAspect); n++)
+            {
+                if (cachedItems.TryGetValue(cacheName, out cachedItem) && IsSameItem(cachedItem, item))
+                    break;
+                theAspect = null;
+                cacheName = baseName + "#" + n;
+            }
+            
+            if (theAspect == null)
             {
                 theAspect = Observables.Model.On(item);
                 aspectsCache[cacheName] = theAspect;
+                cachedItems[cacheName] = item;
             }
             
             return (Model<TItem>)theAspect;
@@ -184,5 +195,11 @@ namespace MVP.Observables
 
         System.Action<int> removingAction;
         System.Action<TItem> additionAction;
+        Dictionary<string, object> cachedItems = new Dictionary<string, object>();
+
+        static bool IsSameItem(object cached, object item)
+        {
+            return ReferenceEquals(cached, item) || (item is ValueType && Equals(cached, item));
+        }
     }
 }

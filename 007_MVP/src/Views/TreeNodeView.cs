@@ -189,6 +189,7 @@ namespace MVP.Views
     			// models in order.
     			UnhookNodes();
     			nodes.Clear();
+    			node.Nodes.Clear();
     			UpdateNodes();
     		}
  

@@ -353,11 +353,11 @@ namespace MVP.Views
 				object movingModel = root.GetNodeWith(movingTreeNode).Model.ValueObject;
 				int insertIndex = 0;
 				// When the target cannot hold items, the model is inserted into the target's
-				// parent at the target's index, just before the target. Example: target at index 2
-				// puts the moved model at index 2.
+				// parent at the target's index, so the moved model takes the target's place. Example:
+				// target at index 2 puts the moved model at index 2.
 				if (!targetNodeView.CanAddItems())
 				{
-					targetNodeView = root.GetNodeWith(target.Parent);
+					targetNodeView = GetNodeWith(target.Parent);
 					insertIndex = target.Index;
 
 				}

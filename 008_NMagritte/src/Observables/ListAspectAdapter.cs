@@ -13,18 +13,19 @@ namespace NMagritte.Observables
     public class ListAspectAdapter : IListAspect, IModelAspect, IModel
     {
         private readonly AspectPath aspectPath;
+        private IListAspect subscribedAspect;
 
         public ListAspectAdapter(AspectPath path)
         {
             this.aspectPath = path;
             // A path change is passed on as a value change, since the target list may now be a
             // different one.
+            this.aspectPath.ValueChanged += ResubscribeItemEvents;
             this.aspectPath.ValueChanged += TriggerValueChanged;
 
-            // Item events are subscribed on the target resolved at construction. After the path
-            // changes they still come from that first target.
-            this.TargetAspect.ItemAdded += TriggerItemAdded;
-            this.TargetAspect.ItemRemoved += TriggerItemRemoved;
+            // Item events are subscribed on the current target and moved to the new target
+            // whenever the path changes.
+            ResubscribeItemEvents();
 
         }
 
@@ -106,6 +107,26 @@ namespace NMagritte.Observables
             if (ItemRemoved != null)
             {
                 ItemRemoved(obj);
+            }
+        }
+
+        private void ResubscribeItemEvents()
+        {
+            IListAspect target = this.TargetAspect;
+            if (ReferenceEquals(target, this.subscribedAspect))
+            {
+                return;
+            }
+            if (this.subscribedAspect != null)
+            {
+                this.subscribedAspect.ItemAdded -= TriggerItemAdded;
+                this.subscribedAspect.ItemRemoved -= TriggerItemRemoved;
+            }
+            this.subscribedAspect = target;
+            if (target != null)
+            {
+                target.ItemAdded += TriggerItemAdded;
+                target.ItemRemoved += TriggerItemRemoved;
             }
         }
 

@@ -69,6 +69,7 @@ namespace NMagritte.WForms
     
     public void RunAgain() {
       ActivityFailure = null;
+      ActivityAborted = false;
       // A Thread cannot be started twice, so each rerun needs a fresh one.
       activityThread = new Thread(ActivityBody);
       activityThread.Start();

@@ -76,7 +76,7 @@ namespace NMagritte.WForms
 				}
 				else
 				{
-					return inputControl.SelectedIndex - 1;
+					return Math.Max (-1, inputControl.SelectedIndex - 1);
 				}
 			}
 			set

@@ -252,7 +252,7 @@ namespace NMagritte.WForms.Tables
 				InvokeSelectionChanged(null);
 				return;
 			}
-			var rowNum = 0;
+			var rowNum = -1;
 			if (e.OldSelectedIndicies.Length == 0)
 			{
 				rowNum = e.NewSelectedIndicies[0];
@@ -269,8 +269,8 @@ namespace NMagritte.WForms.Tables
 					}
 				}
 				// Growth above the old range reports the topmost new index; growth below it
-				// reports the bottommost. If nothing new was added, rowNum stays 0 and neither
-				// test changes it unless the old range starts above 0.
+				// reports the bottommost. If nothing new was added, rowNum stays -1, so the first
+				// test reports the first selected index.
 				if (rowNum < e.OldSelectedIndicies[0])
 				{
 					rowNum = e.NewSelectedIndicies[0];

@@ -230,6 +230,8 @@ namespace Tests
       typeof(MainForm).Assembly.GetType("Normeno.PriroNia.MonitoringClientReds.Program").GetField("AppSettings").SetValue(null, new Settings());
       using (var form = new MainForm())
       {
+        // Shown, as the program shows it: its tabs' tables then get their windows on this thread.
+        form.Show();
         Field<ComponentFactory.Krypton.Toolkit.KryptonCheckButton>(form, "manageAccountsButton").Checked = true;
         Assert.Contains(UI.userData.Users, each => each.Login == "top");
 

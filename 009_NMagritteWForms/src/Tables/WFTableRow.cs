@@ -66,7 +66,7 @@ namespace NMagritte.WForms.Tables
 
     public override void Delete()
     {
-      xpTable.TableModel.Rows.Remove(row);
+      Invoke(() => xpTable.TableModel.Rows.Remove(row));
     }
     public override bool ShowUserMessageWithSubmit(string message)
     {

@@ -109,7 +109,7 @@ namespace NMagritte.WForms
       // Read-only is expressed by disabling the whole group panel, which disables every input
       // inside it.
       get { return !container.OwnerPanel.Enabled; }
-      set { container.OwnerPanel.Enabled = !value; }
+      set { Invoke(() => { container.OwnerPanel.Enabled = !value; }); }
     }
 
     public void BeSecret()

@@ -477,6 +477,10 @@ namespace Normeno.PriroNia.MonitoringClientControls
         {
         }
 
+        static SettingsAspects()
+        {
+        }
+
 
         /// <summary>
         /// TerminalsUpdateMinutes defaults to 0 in Load.

@@ -15,6 +15,10 @@ namespace BusinessLogic.Descriptions
         {
         }
 
+        static BusinessModelAspects()
+        {
+        }
+
         public static SingleOptionDescription<BusinessModel, UserData> UserData = Aspect.Of<SingleOptionDescription<BusinessModel, UserData>>("UserData", d =>
         {
             d.DisplayName = "Данные пользователя";

@@ -16,6 +16,7 @@ namespace BusinessLogic.Descriptions
     /// aspect is registered with Aspect.Of before anything looks them up.
     /// </summary>
     public static void Initialize() { }
+    static UserMessageAspects() { }
 
     public static IntDescription<UserMessage> Id = Aspect.Of<IntDescription<UserMessage>>(
         "Id", d =>
@@ -73,6 +74,7 @@ namespace BusinessLogic.Descriptions
     /// ProviderData aspects.
     /// </summary>
     public static void Initialize() { }
+    static ProviderDataAspects() { }
 
     public static IntDescription<ProviderData> Id = Aspect.Of<IntDescription<ProviderData>>(
         "Id", d =>

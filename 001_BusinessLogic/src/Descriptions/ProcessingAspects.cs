@@ -16,6 +16,10 @@ namespace BusinessLogic.Descriptions
         {
         }
 
+        static ProcessingAspects()
+        {
+        }
+
         public static IntDescription<Processing> Id = Aspect.Of<IntDescription<Processing>>("Id", d =>
         {
             d.DisplayName = "Код";

@@ -16,6 +16,10 @@ namespace BusinessLogic.Descriptions
         {
         }
 
+        static ProviderAspects()
+        {
+        }
+
         public static IntDescription<Provider> Id = Aspect.Of<IntDescription<Provider>>("Id", d =>
         {
             d.DisplayName = "Код";

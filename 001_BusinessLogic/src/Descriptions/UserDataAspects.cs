@@ -314,5 +314,9 @@ namespace BusinessLogic.Descriptions
         {
 
         }
+
+        static UserDataAspects()
+        {
+        }
     }
 }

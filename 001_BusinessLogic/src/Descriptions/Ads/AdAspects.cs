@@ -17,6 +17,7 @@ namespace BusinessLogic.Descriptions.Ads
         /// Создание атрибутов
         /// </summary>
         public static void Initialize() { }
+        static AdAspects() { }
         #region Конструктор
         public static IntDescription<Ad> Id = Aspect.Of<IntDescription<Ad>>(
             "Id",

@@ -18,6 +18,7 @@ namespace BusinessLogic.Descriptions.Ads
         /// Создание атрибутов
         /// </summary>
         public static void Initialize() { }
+        static AdSettingsAspects() { }
         #region Конструктор
         /// <summary>
         /// Unlike the agent Id, this identity is neither required nor read-only, so the form leaves

@@ -14,6 +14,7 @@ namespace BusinessLogic.Descriptions.Ads
         /// Создание атрибутов
         /// </summary>
         public static void Initialize() { }
+        static BasicAdCommandAspects() { }
         #region Конструктор
         /// <summary>
         /// These fields describe the command, not an Ad, so they make up the input form for editing

@@ -19,6 +19,10 @@ namespace BusinessLogic.Descriptions.CabUsers
       return;
     }
 
+    static CabUserAspects()
+    {
+    }
+
     public static IntDescription<CabUser> Id = Aspect.Of<IntDescription<CabUser>>("Id", d =>
     {
       d.DisplayName = "Код";

@@ -16,6 +16,10 @@ namespace BusinessLogic.Descriptions.Dealers
         {
         }
 
+        static DealerAccountAspects()
+        {
+        }
+
         #endregion Methods
 
         #region Fields

@@ -17,6 +17,7 @@ namespace BusinessLogic.Descriptions.Dealers
         /// Создание атрибутов
         /// </summary>
         public static void Initialize() { }
+        static DealerAspects() { }
 
         #region Конструктор
         /// <summary>

@@ -17,6 +17,10 @@ namespace BusinessLogic.Descriptions.Dealers
         {
         }
 
+        static SubjectRequisitiesAspects()
+        {
+        }
+
         #endregion Methods
 
         #region Fields

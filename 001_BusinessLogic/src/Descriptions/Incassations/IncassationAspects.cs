@@ -18,6 +18,10 @@ namespace BusinessLogic.Descriptions.Incassations
 		{
 		}
 
+		static IncassationAspects()
+		{
+		}
+
 		public static IntDescription<Incassation> Id = Aspect.Of<IntDescription<Incassation>>(
 			"Id",
 			d =>

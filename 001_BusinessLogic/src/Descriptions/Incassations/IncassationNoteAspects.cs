@@ -19,6 +19,10 @@ namespace BusinessLogic.Descriptions.Incassations
 		{
 		}
 
+		static IncassationNoteAspects()
+		{
+		}
+
 		public static IntDescription<IncassationNote> Id = Aspect.Of<IntDescription<IncassationNote>>(
 			"Id",
 			d =>

@@ -17,6 +17,10 @@ namespace BusinessLogic.Descriptions.Menu
         {
         }
 
+        static PointMenuAspects()
+        {
+        }
+
         public static IntDescription<PointMenu> Id = Aspect.Of<IntDescription<PointMenu>>("Id", d =>
         {
             d.DisplayName = "Код";

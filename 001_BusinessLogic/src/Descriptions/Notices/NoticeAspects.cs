@@ -21,6 +21,10 @@ namespace BusinessLogic.Descriptions.Notices
         {
         }
 
+        static NoticeAspects()
+        {
+        }
+
         #endregion Methods
 
         #region Fields

@@ -19,6 +19,10 @@ namespace BusinessLogic.Descriptions.Notices
         {
         }
 
+        static NoticeStatusAspects()
+        {
+        }
+
         #endregion Methods
 
         #region Fields

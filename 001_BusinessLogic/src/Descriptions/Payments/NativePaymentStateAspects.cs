@@ -11,6 +11,7 @@ namespace BusinessLogic.Descriptions.Payments
 		/// aspect is registered before generic views look them up.
 		/// </summary>
 		public static void Initialize () {}
+		static NativePaymentStateAspects() { }
 
     	// Номер
 		public static IntDescription<NativePaymentState> Code = Aspect.Of<IntDescription<NativePaymentState>>("Code", d =>

@@ -15,6 +15,7 @@ namespace BusinessLogic.Descriptions.Payments
 		/// register these aspects.
 		/// </summary>
 		public static void Initialize () {}
+		static PaymentAspects() { }
 
 		// Код
 		public static LargeIntDescription<Payment> Id = Aspect.Of<LargeIntDescription<Payment>>("Id", d =>

@@ -17,6 +17,10 @@ namespace BusinessLogic.Descriptions.Payments
         {
         }
 
+        static PaymentErrorAspects()
+        {
+        }
+
         public static IntDescription<PaymentError> Id = Aspect.Of<IntDescription<PaymentError>>("Id", d =>
         {
             d.DisplayName = "Код";

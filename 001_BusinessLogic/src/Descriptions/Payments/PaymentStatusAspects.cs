@@ -17,6 +17,10 @@ namespace BusinessLogic.Descriptions.Payments
         {
         }
 
+        static PaymentStatusAspects()
+        {
+        }
+
         public static IntDescription<PaymentStatus> Id = Aspect.Of<IntDescription<PaymentStatus>>("Id", d =>
         {
             d.DisplayName = "Код";

@@ -13,5 +13,9 @@ namespace BusinessLogic.Descriptions.Points
     {
       return;
     }
+
+    static AddPointCommandAspects()
+    {
+    }
   }
 }

@@ -24,6 +24,10 @@ namespace BusinessLogic.Descriptions.Points
             
         }
 
+        static BasicPointCommandAspects()
+        {
+        }
+
         public static TextDescription<BusinessLogic.Commands.Points.BasicPointCommand> PointName = Aspect.Of<TextDescription<BusinessLogic.Commands.Points.BasicPointCommand>>
                 ("PointName",
                  d =>

@@ -19,6 +19,10 @@ namespace BusinessLogic.Descriptions.Points
         {
         }
 
+        static DeviceAspects()
+        {
+        }
+
         public static IntDescription<Device>
             Id =
                 Aspect.Of<IntDescription<Device>>(

@@ -12,6 +12,7 @@ namespace BusinessLogic.Descriptions.Points
         /// aspect is registered before a screen looks them up by name.
         /// </summary>
         public static void Initialize() { }
+        static DeviceEventAspects() { }
 
         public static IntDescription<DeviceEvent> Id = Aspect.Of<IntDescription<DeviceEvent>>("Id", d =>
         {

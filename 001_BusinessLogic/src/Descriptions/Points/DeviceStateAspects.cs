@@ -19,6 +19,10 @@ namespace BusinessLogic.Descriptions.Points
         {
         }
 
+        static DeviceStateAspects()
+        {
+        }
+
         public static IntDescription<DeviceState>
             Id =
                 Aspect.Of<IntDescription<DeviceState>>(

@@ -18,5 +18,9 @@ namespace BusinessLogic.Descriptions.Points
             
         }
 
+        static EditPointCommandAspects()
+        {
+        }
+
     }
 }

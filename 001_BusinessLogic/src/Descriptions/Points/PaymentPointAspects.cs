@@ -25,6 +25,10 @@ namespace BusinessLogic.Descriptions.Points
         {
         }
 
+        static PaymentPointAspects()
+        {
+        }
+
         // main aspects
 
         public static BoolDescription<PaymentPoint> IsActive = Aspect.Of<BoolDescription<PaymentPoint>>("IsActive", d =>

@@ -21,6 +21,10 @@ namespace BusinessLogic.Descriptions.Points
         {
         }
 
+        static PointTypeAspects()
+        {
+        }
+
         public static IntDescription<PointType>
             Id =
                 Aspect.Of<IntDescription<PointType>>(

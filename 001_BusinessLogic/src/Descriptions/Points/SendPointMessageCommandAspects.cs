@@ -15,6 +15,10 @@ namespace BusinessLogic.Descriptions.Points {
             
         }
 
+        static SendPointMessageCommandAspects()
+        {
+        }
+
         public static TextDescription<SendPointMessageCommand> Message =
             Aspect.Of<TextDescription<SendPointMessageCommand>>
                 ("Message",

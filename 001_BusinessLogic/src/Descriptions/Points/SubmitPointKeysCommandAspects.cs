@@ -17,6 +17,10 @@ namespace BusinessLogic.Descriptions.Points {
             
         }
 
+        static SubmitPointKeysCommandAspects()
+        {
+        }
+
         public static IntDescription<SubmitPointKeysCommand> PointId =
             Aspect.Of<IntDescription<SubmitPointKeysCommand>>
                 ("PointId",

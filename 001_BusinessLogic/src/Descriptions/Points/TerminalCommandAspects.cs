@@ -21,6 +21,10 @@ namespace BusinessLogic.Descriptions.Points
         {
         }
 
+        static TerminalCommandAspects()
+        {
+        }
+
         public static IntDescription<TerminalCommand>
             Id =
                 Aspect.Of<IntDescription<TerminalCommand>>(

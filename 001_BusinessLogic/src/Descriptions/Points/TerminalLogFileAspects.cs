@@ -16,6 +16,10 @@ namespace BusinessLogic.Descriptions.Points
       return;
     }
 
+    static TerminalLogFileAspects()
+    {
+    }
+
     public static TextDescription<TerminalLogFile> Name = Aspect.Of<TextDescription<TerminalLogFile>>("Name", d =>
       {
         d.DisplayName = "Имя файла";

@@ -15,6 +15,10 @@ namespace BusinessLogic.Descriptions.Points {
             
         }
 
+        static UploadFileCommandAspects()
+        {
+        }
+
         public static FileContentDescription<UploadFileCommand> FileContent =
             Aspect.Of<FileContentDescription<UploadFileCommand>>
                 ("FileContent",

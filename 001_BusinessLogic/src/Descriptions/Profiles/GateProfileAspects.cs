@@ -14,6 +14,10 @@ namespace BusinessLogic.Descriptions.Profiles
         {
         }
 
+        static GateProfileAspects()
+        {
+        }
+
         public static IntDescription<GateProfile> Id = Aspect.Of<IntDescription<GateProfile>>(
             "Id",
             d =>

@@ -15,6 +15,10 @@ namespace BusinessLogic.Descriptions.Profiles
         {
         }
 
+        static GateProfileDataAspects()
+        {
+        }
+
         public static IntDescription<GateProfileData> Id = Aspect.Of<IntDescription<GateProfileData>>(
             "Id",
             d =>

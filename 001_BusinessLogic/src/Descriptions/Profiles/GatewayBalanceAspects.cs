@@ -13,6 +13,10 @@ namespace BusinessLogic.Descriptions.Profiles
         {
         }
 
+        static GatewayBalanceAspects()
+        {
+        }
+
         /// <summary>
         /// Plain double with no range check, so zero or negative balances display as they are.
         /// </summary>

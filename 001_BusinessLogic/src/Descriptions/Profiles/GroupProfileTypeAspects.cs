@@ -17,6 +17,10 @@ namespace BusinessLogic.Descriptions.Profiles
         {
         }
 
+        static GroupProfileTypeAspects()
+        {
+        }
+
         /// <summary>
         /// Required multiple choice, so the editor expects at least one profile selected.
         /// </summary>

@@ -18,6 +18,10 @@ namespace BusinessLogic.Descriptions.Profiles
         {
         }
 
+        static PointProfileAspects()
+        {
+        }
+
         public static IntDescription<PointProfile> Id = Aspect.Of<IntDescription<PointProfile>>("Id", d =>
         {
             d.DisplayName = "Код";

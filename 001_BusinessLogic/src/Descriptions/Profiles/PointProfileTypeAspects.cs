@@ -13,6 +13,10 @@ namespace BusinessLogic.Descriptions.Profiles
         {
         }
 
+        static PointProfileTypeAspects()
+        {
+        }
+
         public static TextDescription<PointProfileType> Name = Aspect.Of<TextDescription<PointProfileType>>(
            "Name",
             d =>

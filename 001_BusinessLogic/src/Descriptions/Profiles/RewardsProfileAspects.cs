@@ -14,6 +14,10 @@ namespace BusinessLogic.Descriptions.Profiles
         {
         }
 
+        static RewardsProfileAspects()
+        {
+        }
+
         public static IntDescription<RewardsProfile> Id = Aspect.Of<IntDescription<RewardsProfile>>(
             "Id",
             d =>

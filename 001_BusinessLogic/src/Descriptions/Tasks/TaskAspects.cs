@@ -15,6 +15,7 @@ namespace BusinessLogic.Descriptions.Tasks
 		/// Empty by design: calling it forces the static aspect fields below to initialize.
 		/// </summary>
 		public static void Initialize() { }
+		static TaskAspects() { }
 
 		public static IntDescription<Task> Id = Aspect.Of<IntDescription<Task>>(nameof(Id), d =>
 		{

@@ -15,6 +15,10 @@ namespace BusinessLogic.Descriptions.Tasks
         {
         }
 
+        static TaskStatusAspects()
+        {
+        }
+
         public static IntDescription<Domain.Tasks.TaskStatus> Id = Aspect.Of<IntDescription<Domain.Tasks.TaskStatus>>("Id", d =>
         {
             d.DisplayName = "Код";

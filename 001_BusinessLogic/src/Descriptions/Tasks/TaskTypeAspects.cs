@@ -16,6 +16,7 @@ namespace BusinessLogic.Descriptions.Tasks
 		/// aspect is registered before use.
 		/// </summary>
 		public static void Initialize() { }
+		static TaskTypeAspects() { }
 
 		public static IntDescription<TaskType> Id = Aspect.Of<IntDescription<TaskType>>(nameof(Id), d =>
 		{

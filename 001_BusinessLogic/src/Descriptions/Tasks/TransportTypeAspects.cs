@@ -17,6 +17,10 @@ namespace BusinessLogic.Descriptions.Tasks
         {
         }
 
+        static TransportTypeAspects()
+        {
+        }
+
         public static IntDescription<TransportType> Id = Aspect.Of<IntDescription<TransportType>>("Id", d =>
         {
             d.DisplayName = "Код";

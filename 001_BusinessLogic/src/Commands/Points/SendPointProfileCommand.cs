@@ -139,7 +139,7 @@ namespace BusinessLogic.Commands.Points {
                 XmlNode exchangeRate = exchangeRates.AppendChild(doc.CreateElement("rate"));
                 exchangeRate.Attributes.Append(doc.CreateAttribute("sell")).Value = rate.sellCurrency;
                 exchangeRate.Attributes.Append(doc.CreateAttribute("buy")).Value = rate.buyCurrency;
-                exchangeRate.Attributes.Append(doc.CreateAttribute("rate")).Value = rate.rate.ToString();
+                exchangeRate.Attributes.Append(doc.CreateAttribute("rate")).Value = rate.rate.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 exchangeRate.Attributes.Append(doc.CreateAttribute("date")).Value = rate.lastTimeUpdated.ToString();
             }
             string xml = doc.OuterXml;

@@ -289,7 +289,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
                 loadCommand.PointIds = filteredTerminals;
                 RunUpdate();    
             }
-            else
+            else if (tableView != null)
             {
                 tableView.GetTable().Controls.Add(setupFilterGag);
                 setupFilterGag.BringToFront();

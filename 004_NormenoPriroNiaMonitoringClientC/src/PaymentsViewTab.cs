@@ -538,7 +538,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
                 loadCommand.PointIds = filteredTerminals;
                 RunUpdate();
             }
-            else
+            else if (tableView != null)
             {
                 tableView.GetTable().Controls.Add(setupFilterGag);
                 setupFilterGag.BringToFront();

@@ -98,6 +98,7 @@ namespace Tests
       editor.AccountName = "Ivan";
       editor.AccountLogin = "ivan";
       editor.AccountPassword = "first";
+      editor.Phone = "+7 900 123-45-67";
       Press(editor, "okButton_Click");
 
       tab.RunUpdate();
@@ -105,6 +106,7 @@ namespace Tests
       Assert.Equal("Ivan", added.Name);
       Assert.Equal(Dealer.AdminId, added.Dealer.Id);
       Assert.False(added.IsActivated);
+      Assert.Equal("+7 900 123-45-67", added.Phone);
     }
 
     [Fact]
@@ -121,6 +123,27 @@ namespace Tests
 
       var north = UI.userData.CurrentDealer.AllSubdealersWithYourself.Single(each => each.Name == "North");
       Assert.Equal(Dealer.AdminId, north.Parent.Id);
+    }
+
+    [Fact]
+    public void AnAgentWithoutAnAccountIsRenamedInTheAgentsTab()
+    {
+      SignIn();
+      AddAgent("Plain");
+      var tab = Shown(new SubdealersManagementTab());
+      tab.UpdateTableIfFirstTime();
+      SetField(tab, "CurrentDealer", AgentNamed("Plain"));
+      Press(tab, "btnEdit_Click");
+      var edited = Field<Dealer>(tab, "savingDealer");
+      edited.Name = "Plain 2";
+      // As the form's tariff plan box sets it.
+      edited.RewardsProfile = (RewardsProfile)Field<System.Collections.IList>(tab, "rewards")[0];
+      // As the agent form does with "use account" unticked.
+      edited.Account = null;
+      // The command the form's submit runs; run here directly, since a failure there waits in a message box.
+      CommandsManager.Default.ExecuteCommand(Field<BusinessLogic.ICommand>(tab, "currentCommand"));
+
+      Assert.NotNull(AgentNamed("Plain 2"));
     }
 
     [Fact]

@@ -92,6 +92,46 @@ namespace Tests
       Assert.Equal("", Query("select coalesce(MonitoringAmount::text, '') || coalesce(FullMonitoringAmount::text, '') from Incassations where IncassID = @p0", id));
     }
 
+    [Fact]
+    public void ResettingThePaymentsTabFiltersAlsoDropsThePickedProvidersFromTheNextLoad()
+    {
+      SignIn();
+      AddPayment("Reset", 8);
+      var tab = new PaymentsViewTab();
+      using (var form = new Form())
+      {
+        form.Controls.Add(tab);
+        form.Show();
+        tab.UpdateIfFirstTime();
+        // A provider picked in the filter as selectProvidersFilterButton_Click stores it, not the payment's.
+        var extraFilter = (ExtraParamsPaymentFilter)typeof(PaymentsViewTab).GetField("extraFilter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tab);
+        extraFilter.Providers = new[] { 11 };
+        tab.ResetFilters();
+        tab.SetFilteredTerminals(new[] { 100 }, "Point100");
+        tab.UpdateTable();
+
+        Assert.NotEmpty(WaitForRows(tab).TableModel.Rows);
+      }
+    }
+
+    [Fact]
+    public void TheIncassationsLoadedWithARowLimitAreThatManyEachWithAllItsNotes()
+    {
+      SignIn();
+      for (int day = 1; day <= 3; day++)
+      {
+        // Later than the other tests' incassations, so these are the newest; three notes each.
+        LiveServer.Execute("insert into Incassations (TerminalID, EventDateTime, Amount) values (100, now() + @p0 * interval '1 day', 300)", day);
+        LiveServer.Execute("insert into IncassationNotes (IncassationId, ValidatorNumber, Currency, Nominal, Count) select (select max(IncassID) from Incassations), 0, 'RUR', n * 10, 1 from generate_series(1, 3) n");
+      }
+      var load = new BusinessLogic.Commands.Incassations.LoadIncassationsCommand
+      {
+        PointIds = new[] { 100 }, Filter = new BusinessLogic.Commands.Incassations.LatestDataFilter { MaxResults = 2 }, EntityClass = typeof(Incassation),
+        Aspect = UI.ModelManager.GetAspect(UI.userData, BusinessLogic.Descriptions.UserDataAspects.Incassations), Description = BusinessLogic.Descriptions.UserDataAspects.Incassations
+      };
+      Assert.Equal(new[] { 3, 3 }, CommandsManager.Default.ExecuteCommand(load).Cast<Incassation>().Select(each => each.NotesSet.Count));
+    }
+
     /// <summary>
     /// Signs in as the login dialog does, with the painter the program sets at its start and
     /// the status strip of its main window; the terminal, provider and gateway of the payments.

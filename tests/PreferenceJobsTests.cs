@@ -105,6 +105,34 @@ namespace Tests
       Assert.Equal(500, saved.Comissions.Single().Amount);
       Assert.Equal(3, saved.Comissions.Single().PrimitiveValue);
     }
+
+    [Fact]
+    public void EveryStepOfASavedCommissionSchemeShowsWithItsUpperBoundInTheCommissionsView()
+    {
+      LiveServer.Execute("insert into ComissionProfiles (Name, AccessType, SubdealerId) values ('Steps', 0, @p0)", UI.userData.CurrentDealer.Id);
+      var profile = ComissionScheme("Steps");
+      profile.Comissions = new HashSet<Comission>
+      {
+        new Comission { Dow = 1, TimeMinutes = 60, Amount = 0, PrimitiveValue = 5 },
+        new Comission { Dow = 1, TimeMinutes = 60, Amount = 1000, PrimitiveValue = 2 },
+        new Comission { Dow = 6, TimeMinutes = 60, Amount = 0, PrimitiveValue = 7 }
+      };
+      CommandsManager.Default.Executor.Execute(new EditEntityCommand { Entity = profile });
+
+      // With the painter the program sets at its start, as the view loads its list and the scheme chosen in it.
+      InterfaceSettings.Default = new Normeno.PriroNia.MonitoringClientReds.InterfaceSettingsImpl();
+      var view = new ComissionPreferencesView();
+      view.Initialize();
+      Call(view, "UpdateProfilesList");
+      typeof(PreferencesView).GetField("selectedProfileID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(view, profile.Id);
+      Call(view, "UpdateProfileData");
+      Call(view, "UpdateProfileDataControl");
+      var steps = Field<XPTable.Models.Table>(view, "comissionTable").TableModel.Rows.Cast<XPTable.Models.Row>()
+        .Select(row => row.Cells[5].Text + "-" + row.Cells[6].Text + ": " + row.Cells[7].Text).ToList();
+      Assert.Contains("0-999: 5", steps);
+      Assert.Contains("1000-100000000: 2", steps);
+      Assert.Contains("0-100000000: 7", steps);
+    }
   
     [Fact]
     public void ATerminalTemplateOpensAndIsSavedAsTheTemplatesViewDoes()
@@ -179,6 +207,31 @@ namespace Tests
       Assert.Equal("agent1", saved.Keys.Single(each => each.Description.Name == "login").Content);
       Assert.Equal("", RemoteServiceProvider.Bridge.CheckGateProfile(RemoteServiceProvider.ClientId, id));
     }
+
+    [Fact]
+    public void ASecretKeyWhoseCellIsLeftUntypedInTheGatewayProfilesViewKeepsItsContent()
+    {
+      var gate = new Processing { Name = "Secret gate", ClassName = "fs.Secret" };
+      OpenEditor(gate);
+      gate.ParamsFormat.Contents.Add(new Domain.Core.ParameterDescription { Name = "password", IsSecrete = true });
+      gate.BuildFormatString();
+      CommandsManager.Default.ExecuteCommand(new AddProcessingCommand { UserData = UI.userData, Entity = gate });
+      // No screen makes a gateway profile; its key as SaveGateProfileData stores it.
+      LiveServer.Execute("insert into GateProfiles (Name, SubdealerId, AccessType) values ('Secret gates', @p0, 0)", UI.userData.CurrentDealer.Id);
+      LiveServer.Execute("insert into GateProfileData (ProfileId, ProcessingId, Content) select max(p.Id), max(g.Id), '<params><password>s3cret</password></params>' "
+        + "from GateProfiles p, Gateways g where g.Name = 'Secret gate'");
+      var load = new LoadAllGateProfilesCommand { EntityClass = typeof(GateProfile), DealerId = UI.userData.CurrentDealer.Id };
+      var id = CommandsManager.Default.Executor.Execute(load).GetAll<GateProfile>().Single(each => each.Name == "Secret gates").Id;
+
+      // As a user opens the editor of the key's "****" cell and leaves it without typing.
+      var view = new GateProfileDataView();
+      view.SetData(RemoteServiceProvider.Bridge.GetGateProfileData(RemoteServiceProvider.ClientId, id));
+      var key = view.GetData().Single(each => each.Processing.Name == "Secret gate").Keys.Single();
+      var table = Field<XPTable.Models.Table>(view, "dataTable");
+      Call(table, "StartEditing", table.TableModel.Rows.Cast<XPTable.Models.Row>().Single(row => row.Tag == key).Index, 1);
+      Call(table, "StopEditing");
+      Assert.Equal("s3cret", key.Content);
+    }
   
     [Fact]
     public void EachGatewayCreatedShowsInAGatewayProfileAndKeepsTheKeyTypedForIt()
@@ -240,6 +293,11 @@ namespace Tests
     static T Field<T>(object owner, string name)
     {
       return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    static void Call<T>(T owner, string name, params object[] args)
+    {
+      typeof(T).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(owner, args);
     }
 
     static void TypeIn(DataGridView grid, int row, string text)

@@ -96,6 +96,28 @@ namespace Tests
     }
 
     [Fact]
+    public void AssigningAnAdTemplateLeavesTheTerminalsOfAnotherTemplateAlone()
+    {
+      LiveServer.SignIn();
+      RemoteServiceProvider.GetUserData();
+      LiveServer.Execute("insert into adsettings(name, subdealerid) values ('First', @p0), ('Second', @p0)", RemoteServiceProvider.SubdealerID);
+      LiveServer.Execute("insert into Terminals(Name, IsActive, SubdealerID, AdSettingsId) select 'Advertised', true, @p0, Id from adsettings where name = 'Second'",
+        RemoteServiceProvider.SubdealerID);
+      AdSettings first = CommandsManager.Default.ExecuteCommand(UI.LoadAdSettingsCommand)
+        .Cast<AdSettings>().Single(each => each.Name == "First");
+
+      // As AdProfilePreferencesView assigns the first template, here to no terminal.
+      CommandsManager.Default.ExecuteCommand(new AssignAdSettingsCommand
+      {
+        UserData = UI.userData, Profile = first, PointIds = new List<int>()
+      });
+
+      UI.LoadPointsCommand.NamePattern = "Advertised";
+      CommandsManager.Default.ExecuteCommand(UI.LoadPointsCommand);
+      Assert.Equal("Second", UI.userData.Points.Single().AdSettings?.Name);
+    }
+
+    [Fact]
     public void ATaskTypeWithTheInternalExporterKeepsItsFormatInTheBackStorage()
     {
       LiveServer.SignIn();

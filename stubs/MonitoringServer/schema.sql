@@ -1,4 +1,4 @@
--- PostgreSQL schema of the stand-in monitoring server: what the NHibernate mappings (002 Mappings/*.hbm.xml)
+-- PostgreSQL schema of the stand-in monitoring server: what the NHibernate mappings (Domain/Mappings/*.hbm.xml)
 -- do not create. Run after the mappings' tables exist; every statement may run again on a filled database.
 -- Unquoted names fold to lower case, so the reports' mixed-case names (Terminals.TerminalID ...) meet them.
 
@@ -101,7 +101,7 @@ insert into HierarchyMap (SubdealerID, ParentID)
     where not exists (select 1 from HierarchyMap h where h.SubdealerID = s.SubdealerID and h.ParentID = s.SubdealerID);
 
 -- Stored procedures that Storages.Base.Platforms.DBPlatform calls as "select Name(@p0, ...)", in the
--- argument order of their callers in 001.
+-- argument order of their callers in BusinessLogic.
 
 -- CancelPaymentCommand: the payment of that terminal and session fails as cancelled.
 create or replace function CancelPreprocessingPayment(aPointId integer, aSession text) returns void as $$

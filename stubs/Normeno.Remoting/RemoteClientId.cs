@@ -1,5 +1,5 @@
 // Stand-in for the maker's remoting-security library (Normeno.Remoting), written from its callers
-// in 004 RemoteServiceProvider.cs and Authorization/UserActivator.cs.
+// in MonitoringClientControls RemoteServiceProvider.cs and Authorization/UserActivator.cs.
 using System;
 using System.Globalization;
 

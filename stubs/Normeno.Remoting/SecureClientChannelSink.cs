@@ -1,5 +1,5 @@
 // Stand-in for the maker's remoting-security library (Normeno.Remoting), written from its callers
-// in 004 RemoteServiceProvider.cs and Authorization/UserActivator.cs. The stand-in encrypts and
+// in MonitoringClientControls RemoteServiceProvider.cs and Authorization/UserActivator.cs. The stand-in encrypts and
 // signs nothing: the sink passes every message through unchanged.
 using System;
 using System.Collections;

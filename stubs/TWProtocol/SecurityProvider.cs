@@ -1,5 +1,5 @@
 // Stand-in for the maker's remoting-security library (TWProtocol.V4), written from its callers in
-// 004 Authorization/UserActivator.cs, on System.Security.Cryptography.
+// MonitoringClientControls Authorization/UserActivator.cs, on System.Security.Cryptography.
 using System;
 using System.IO;
 using System.Security.Cryptography;

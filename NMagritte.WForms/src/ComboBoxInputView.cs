@@ -13,10 +13,10 @@ namespace NMagritte.WForms
 	    public event NMagritte.Views.Action SelectionChanged;
 	    private void InvokeSelectionChanged()
 	    {
-            var tmp = SelectionChanged;
-            if (tmp != null)
+            var handler = SelectionChanged;
+            if (handler != null)
             {
-                tmp();
+                handler();
             }
 	    }
 		

@@ -13,10 +13,10 @@ namespace NMagritte.WForms
         public event NMagritte.Views.Action ValueChanged;
         private void InvokeValueChanged()
         {
-            var tmp = ValueChanged;
-            if (tmp != null)
+            var handler = ValueChanged;
+            if (handler != null)
             {
-                tmp();
+                handler();
             }
         }
 

@@ -34,7 +34,7 @@ namespace NMagritte.WForms
 
         private void okButton_Click(object sender, System.EventArgs e)
         {
-            // As the first commit's own dialogs check their inputs before they submit.
+            // Submits only valid input, as the program's other dialogs do.
             if (basePanel.HasValidValue())
                 ParentForm.DialogResult = DialogResult.OK;
         }

@@ -58,10 +58,10 @@ namespace NMagritte.WForms
         {
             // A local copy keeps a handler that is removed on another thread from causing a null
             // call.
-            var tmp = DetailesRequested;
-            if (tmp != null)
+            var handler = DetailesRequested;
+            if (handler != null)
             {
-                tmp();
+                handler();
             }
         }
 

@@ -159,9 +159,7 @@ namespace MVP.Observables
                 var result = new List<Model<TItem>>();
                 for (int i = 0; i < this.Value.Count; i++)
                 {
-                    // Copied per iteration so the index stays fixed for each call.
-                    var index = i;
-                    result.Add( ItemAt(index) );
+                    result.Add( ItemAt(i) );
                 }
                 return result;
             }
@@ -177,8 +175,7 @@ namespace MVP.Observables
                 var result = new List<IModel>();
                 for (int i = 0; i < this.ItemsCount; i++)
                 {
-                    var index = i;
-                    result.Add( (IModel)ItemAt(index) );
+                    result.Add( ItemAt(i) );
                 }
                 return result;
             }

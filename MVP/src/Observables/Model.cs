@@ -87,7 +87,7 @@ namespace MVP.Observables
         {
             // Only finds aspects already created through a typed Aspect call; an unknown name
             // throws KeyNotFoundException.
-            return (IModel)aspectsCache[name];
+            return aspectsCache[name];
         }
 
         public ModelAspect<TEntity, TEntityAspect> Aspect<TEntityAspect>(string name, AspectGetterDelegate<TEntity, TEntityAspect> getter)

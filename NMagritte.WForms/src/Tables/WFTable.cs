@@ -471,10 +471,9 @@ namespace NMagritte.WForms.Tables
 				{
 					isTextColumn = true;
 				}
-				Column column1 = column;
 				Invoke(() =>
 				{
-					column1.Width = 50;
+					column.Width = 50;
 				});
 				fullWidth += column.Width;
 			}

@@ -16,7 +16,7 @@ namespace NMagritte.Descriptions
 
         public override IDescription Copy()
         {
-            return (FileContentDescription<TEntity>)base.Copy();
+            return base.Copy();
         }
 
         public override AspectDescription<TEntity, FileContent> CreateNewInstance()

@@ -129,9 +129,7 @@ namespace NMagritte.InputControllers
             }
             set
             {
-                // Reading View first makes sure the view exists before the width is set.
-                var currentView = View;
-                currentView.TitleWidth = value;
+                View.TitleWidth = value;
             }
         }
 

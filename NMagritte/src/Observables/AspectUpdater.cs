@@ -57,31 +57,31 @@ namespace NMagritte.Observables
             if (!EntityManager.IsEntityHasValues(this.UpdatedValue))
                 return;
             ArrayList loaded = this.EntityManager.LoadEntities((ICollection)this.UpdatedValue);
-            ArrayList list = new ArrayList();
-            ArrayList updatedItems = new ArrayList((ICollection)loaded);
+            ArrayList removedItems = new ArrayList();
+            ArrayList updatedItems = new ArrayList(loaded);
             IListAspect aspect = ((IListAspect)this.Aspect);
             ICollection collection = (ICollection)aspect.Value;
 
-            // After this loop, list holds current items missing from the update and updatedItems
+            // After this loop, removedItems holds current items missing from the update and updatedItems
             // holds new items missing from the current list.
             foreach (object obj in collection)
             {
                 if (!updatedItems.Contains(obj))
-                    list.Add(obj);
+                    removedItems.Add(obj);
                 else
                     updatedItems.Remove(obj);
             }
 
             // Past ten changes either way, one replace raises a single change event instead of one
             // event per item. For example, 11 removals and 2 additions trigger a full reset.
-            if (list.Count > 10 || updatedItems.Count > 10)
+            if (removedItems.Count > 10 || updatedItems.Count > 10)
             {
-                ((IListAspect)this.Aspect).Clear();
-                ((IListAspect)this.Aspect).SetItems((IEnumerable)loaded);
+                aspect.Clear();
+                aspect.SetItems(loaded);
             }
             else
             {
-                foreach (object item in list)
+                foreach (object item in removedItems)
                     aspect.RemoveItem(item);
                 foreach (object item in updatedItems)
                     aspect.AddItem(item);

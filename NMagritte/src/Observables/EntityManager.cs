@@ -76,8 +76,7 @@ namespace NMagritte.Observables
             {
                 try
                 {
-                    object entity2 = LoadEntity(entity, new Type[] {entity.GetType()}, true);
-                    loaded.Add(entity2);
+                    loaded.Add(LoadEntity(entity, new Type[] {entity.GetType()}, true));
                 }
                 catch (Exception ex)
                 {

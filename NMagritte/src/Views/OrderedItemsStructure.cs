@@ -53,19 +53,19 @@ namespace NMagritte.Views
             {
                 return orderedItems;
             }
-            var usedItems = new List<IViewController>(items);
+            var remainingItems = new List<IViewController>(items);
             foreach (var eachPath in Contents)
             {
                 // Only the first matching view per path is taken; removing it keeps a view from
                 // being placed twice.
-                var eachView = usedItems.Find((each) => each.Context.IncludesPath(eachPath, 1));
+                var eachView = remainingItems.Find((each) => each.Context.IncludesPath(eachPath, 1));
                 if (eachView != null)
                 {
                     orderedItems.Add(eachView);
-                    usedItems.Remove(eachView);
+                    remainingItems.Remove(eachView);
                 }
             }
-            orderedItems.AddRange(usedItems);
+            orderedItems.AddRange(remainingItems);
             return orderedItems;
         }
 

@@ -80,8 +80,7 @@ namespace NMagritte.Views.Builders
             var result = new HeaderViewBuilder(description.AspectClass) { Settings = Settings };
             result.Descriptions.AddRange(Descriptions);
             result.DescriptionsManager.Mutators.AddRange(DescriptionsManager.Mutators);
-            IModelContext context = Context.CreateChild(description);
-            result.Context = context;
+            result.Context = Context.CreateChild(description);
             return result;
         }
 

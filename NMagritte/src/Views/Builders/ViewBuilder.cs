@@ -68,8 +68,7 @@ namespace NMagritte.Views.Builders
         /// </summary>
         public void BuildViewInBackgroundOn(IViewContainer container)
         {
-            Action action = () => BuildViewOn(container);
-            IActivityView view = container.CreateActivityViewOn(action);
+            IActivityView view = container.CreateActivityViewOn(() => BuildViewOn(container));
             view.Run();
             if (view.ActivityAborted)
             {
@@ -162,8 +161,7 @@ namespace NMagritte.Views.Builders
         public IViewController CreateControllerOf(IDescription description, IControllersFactory factory)
         {
             var controller = CreateControllerBy(factory);
-            IModelContext context = CreateContextFor(description);
-            controller.Context = context;
+            controller.Context = CreateContextFor(description);
             controller.Builder = this;
             controller.Settings = Settings.ViewSettingsFor(description);
             return controller;

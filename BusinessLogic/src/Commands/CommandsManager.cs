@@ -91,9 +91,9 @@ namespace BusinessLogic.Commands
         /// </summary>
         public ArrayList ExecuteCommand(ICommand command)
         {
-            var either = Executor.Execute(command);
-            command.ResultReceived(ModelManager, either);
-            ArrayList data = EntityManager.LoadEntities(either.Items);
+            var response = Executor.Execute(command);
+            command.ResultReceived(ModelManager, response);
+            ArrayList data = EntityManager.LoadEntities(response.Items);
             command.ProceedResult(ModelManager, data);
             return data;
         }

@@ -18,13 +18,13 @@ namespace BusinessLogic.Commands
     {
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             manager.WithPaymentsStorageDo(session =>
           {
               var query = session.CreateCriteria(typeof(Processing)).List();
-              either.AddAll(query);
+              response.AddAll(query);
           });
-            return either;
+            return response;
         }
 
         public override bool IsFor(IDescription description)

@@ -50,7 +50,7 @@ namespace Domain.Menus
 	    MainGroup.MainMenu.AddNewProvider(provider, defaultMenu);
 	  }
 
-	  public virtual void RemoveAllProvilders()
+	  public virtual void RemoveAllProviders()
 	  {
 	    MainGroup.MainMenu.RemoveAllProviders();
 	  }

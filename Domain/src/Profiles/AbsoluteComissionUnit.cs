@@ -9,7 +9,7 @@ namespace Domain.Profiles
     [Serializable]
     public class AbsoluteComissionUnit : ComissionUnit
     {
-        public override string PringValue(double value)
+        public override string PrintValue(double value)
         {
             NumberFormatInfo _info = new NumberFormatInfo();
             _info.NumberDecimalSeparator = ".";

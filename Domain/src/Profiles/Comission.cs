@@ -61,7 +61,7 @@ namespace Domain.Profiles
             XmlNode _partNode = node.AppendChild(node.OwnerDocument.CreateElement("part"));
             // An absolute 3.14 prints as "3.14" and a percent -5.2 as "5.2%"; min uses the invariant
             // culture's format.
-            _partNode.Attributes.Append(node.OwnerDocument.CreateAttribute("value")).Value = Unit.PringValue(PrimitiveValue);
+            _partNode.Attributes.Append(node.OwnerDocument.CreateAttribute("value")).Value = Unit.PrintValue(PrimitiveValue);
             _partNode.Attributes.Append(node.OwnerDocument.CreateAttribute("min")).Value = Amount.ToString(CultureInfo.InvariantCulture);
             _partNode.Attributes.Append(node.OwnerDocument.CreateAttribute("time")).Value = TimeMinutes.ToString();
             _partNode.Attributes.Append(node.OwnerDocument.CreateAttribute("day")).Value = Dow.ToString();

@@ -8,6 +8,6 @@ namespace Domain.Profiles
     [Serializable]
     public abstract class ComissionUnit
     {
-        public abstract string PringValue(double value);
+        public abstract string PrintValue(double value);
     }
 }

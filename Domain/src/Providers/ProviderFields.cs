@@ -65,10 +65,7 @@ namespace Domain.Providers
             Contents.ForEach(each => each.Id = id++);
         }
 
-        /// <summary>
-        /// Despite the name, the argument is a list position, not a field id.
-        /// </summary>
-        public virtual void DeleteFieldWithId(int index)
+        public virtual void DeleteFieldAt(int index)
         {
             ProviderField field = Contents[index];
             Delete(field);

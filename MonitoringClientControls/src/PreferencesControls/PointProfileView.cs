@@ -116,7 +116,7 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
             // Rebuilds the menu from the current provider profiles. Empty groups are dropped only
             // after every provider is re-added, so groups that received a provider are kept.
             // profileMenu and groupsMenu must be set first.
-            profileMenu.RemoveAllProvilders();
+            profileMenu.RemoveAllProviders();
             foreach(ProviderProfile profile in providersView.GetProviderProfiles()) {
                 profileMenu.AddProvider(profile.Provider, groupsMenu.MainGroup.MainMenu);
             }

@@ -144,7 +144,7 @@ namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls
                                                         providerAspect.ListAspect<ProviderField>(
                                                             "fields",
                                                             o => o.Fields.Contents);
-                                                    fieldsAspect.RemoveItemBy(i => providerAspect.Value.Fields.DeleteFieldWithId(i));
+                                                    fieldsAspect.RemoveItemBy(i => providerAspect.Value.Fields.DeleteFieldAt(i));
                                                     fieldsAspect.AddItemBy(field => providerAspect.Value.Fields.Add(field));
 
                                                     fieldsView.Model = fieldsAspect;

@@ -14,7 +14,7 @@ namespace BusinessLogic.Commands.Ads
 
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             manager.WithPaymentsStorageDo(session =>
                 {
                     var ad = new Ad { Name = AdName};
@@ -34,9 +34,9 @@ namespace BusinessLogic.Commands.Ads
                     // Files are written inside the session callback, after the content names are
                     // set.
                     SaveContentsTo(ad);
-                    either.Add(ad);
+                    response.Add(ad);
                 });
-            return either;
+            return response;
         }
 
         /// <summary>

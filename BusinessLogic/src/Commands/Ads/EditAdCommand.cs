@@ -30,7 +30,7 @@ namespace BusinessLogic.Commands.Ads
 
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             manager.WithPaymentsStorageDo(session =>
             {
                 // Reloads by AdId, since only the id and name are sent, not the Ad object.
@@ -48,9 +48,9 @@ namespace BusinessLogic.Commands.Ads
                 }        
                 session.Update(newAd);
                 SaveContentsTo(newAd);                
-                either.Add(newAd);
+                response.Add(newAd);
             });
-            return either;
+            return response;
         }
 
         public override void FillTransferData(TransferObject transfer)

@@ -16,13 +16,13 @@ namespace BusinessLogic.Commands.Ads
     {
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             manager.WithPaymentsStorageDo(session =>
             {
                 var request = session.CreateCriteria(typeof(Ad)).List();                
-                either.AddAll(request);
+                response.AddAll(request);
             });
-            return either;
+            return response;
         }
 
         public override bool IsFor(IDescription description)

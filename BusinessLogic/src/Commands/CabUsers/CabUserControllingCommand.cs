@@ -58,13 +58,13 @@ where Login=:Login";
             CabUser result = null;
             var response = new Response();
             manager.WithPaymentsStorageDo(delegate(NHibernate.ISession session) {
-                const string updateBlockedHql = @"update CabUser
+                const string updateAllowPaymentHql = @"update CabUser
 set AllowPayment=:AllowPayment
 where Login=:Login";
-                IQuery updateWithBlocking = session.CreateQuery(updateBlockedHql);
-                updateWithBlocking.SetBoolean("AllowPayment", AllowPayment);
-                updateWithBlocking.SetString("Login", Login);
-                updateWithBlocking.ExecuteUpdate();
+                IQuery updateAllowPayment = session.CreateQuery(updateAllowPaymentHql);
+                updateAllowPayment.SetBoolean("AllowPayment", AllowPayment);
+                updateAllowPayment.SetString("Login", Login);
+                updateAllowPayment.ExecuteUpdate();
                 result =
                     session.CreateCriteria<CabUser>().Add(Restrictions.Eq("Login", Login)).
                         UniqueResult<CabUser>();

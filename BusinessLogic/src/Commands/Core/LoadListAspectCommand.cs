@@ -44,35 +44,35 @@ namespace BusinessLogic.Commands.Core
     }
 
     /// <summary>
-    /// Brings the list aspect in line with result. newItems collects items no longer in result;
-    /// difference ends up holding results not yet shown.
+    /// Brings the list aspect in line with result. staleItems collects items no longer in result;
+    /// addedItems ends up holding results not yet shown.
     /// </summary>
     public override void ProceedResult(IModelManager entityManager, ArrayList result)
     {
-      var newItems = new ArrayList();
-      var difference = new ArrayList(result);
+      var staleItems = new ArrayList();
+      var addedItems = new ArrayList(result);
       IListAspect list = Aspect as IListAspect;
       foreach (var item in (IEnumerable) list.Value)
       {
-        if (!difference.Contains(item))
-          newItems.Add(item);
+        if (!addedItems.Contains(item))
+          staleItems.Add(item);
         else
-          difference.Remove(item);
+          addedItems.Remove(item);
       }
 
       // With more than ten changes on either side the list is replaced wholesale; smaller diffs
       // are applied item by item. Example: 3 removed and 2 added are done as 5 single edits.
-      if (newItems.Count > 10 || difference.Count > 10)
+      if (staleItems.Count > 10 || addedItems.Count > 10)
       {
         list.Clear(); list.SetItems(result);
       }
       else
       {
-        foreach (var item in newItems)
+        foreach (var item in staleItems)
         {
           list.RemoveItem(item);
         }
-        foreach (var item in difference)
+        foreach (var item in addedItems)
         {
           list.AddItem(item);
         }

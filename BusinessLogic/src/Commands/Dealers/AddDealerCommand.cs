@@ -17,9 +17,9 @@ namespace BusinessLogic.Commands.Dealers
 
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             // With no rewards profile nothing is saved and an empty response is returned.
-            if (Dealer.RewardsProfile == null) return either;
+            if (Dealer.RewardsProfile == null) return response;
             manager.WithPaymentsStorageDo(session =>
                     {
                         Dealer.BankRequisities.BuildValuesString();
@@ -64,8 +64,8 @@ namespace BusinessLogic.Commands.Dealers
                         // Refresh pulls in what the procedures changed in the database.
                         session.Refresh(Dealer);
                     });            
-            either.Add(Dealer);
-            return either;
+            response.Add(Dealer);
+            return response;
         }
 
         public override TransferObject AsTransferObject()

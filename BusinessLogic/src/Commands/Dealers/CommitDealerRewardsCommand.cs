@@ -17,7 +17,7 @@ namespace BusinessLogic.Commands.Dealers
 
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             manager.WithPaymentsStorageDo(session =>
                  {
                      // Login, dealer id and date are passed in this order; the procedure's
@@ -25,7 +25,7 @@ namespace BusinessLogic.Commands.Dealers
                      DBPlatform.ExecuteProc(session, "CommitSubdealersReward", UserLogin,
                                        Dealer.Id, DateTime);
                  });
-            return either;
+            return response;
         }
 
         public override TransferObject AsTransferObject()

@@ -10,7 +10,7 @@ namespace BusinessLogic.Commands.Dealers
     {
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             manager.WithPaymentsStorageDo(session =>
                                         {
                                             Dealer.BankRequisities.BuildValuesString();
@@ -40,9 +40,9 @@ namespace BusinessLogic.Commands.Dealers
                                             var dealer = session.Get<Domain.Dealer>(Dealer.Id);
                                             dealer.BankRequisities = Dealer.BankRequisities;
                                             session.Update(dealer);
-                                            either.Add(dealer);
+                                            response.Add(dealer);
                                         });
-            return either;
+            return response;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace BusinessLogic.Commands.Dealers
 
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             manager.WithPaymentsStorageDo(session =>
                                         {
                                             var query =
@@ -22,9 +22,9 @@ namespace BusinessLogic.Commands.Dealers
                                             query.ExecuteUpdate();
                                             // If the dealer was already in the session, Get may
                                             // return the copy from before the update.
-                                            either.Add(session.Get<Dealer>(Dealer.Id));
+                                            response.Add(session.Get<Dealer>(Dealer.Id));
                                         });
-            return either;
+            return response;
         }
 
         public override TransferObject AsTransferObject()

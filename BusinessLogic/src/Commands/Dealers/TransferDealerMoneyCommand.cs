@@ -16,7 +16,7 @@ namespace BusinessLogic.Commands.Dealers
 
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             manager.WithPaymentsStorageDo(session =>
                                         {
                                             // Argument order (source, target, amount, login,
@@ -24,7 +24,7 @@ namespace BusinessLogic.Commands.Dealers
                                             DBPlatform.ExecuteProc(session, "AssignAccount",
                                                                   Dealer.Id, TargetDealer.Id, Amount, UserLogin, Comment);
                                         });
-            return either;
+            return response;
         }
 
         public override TransferObject AsTransferObject()

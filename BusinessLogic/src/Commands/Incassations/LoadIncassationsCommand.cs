@@ -30,20 +30,20 @@ namespace BusinessLogic.Commands.Incassations
 
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             manager.WithPaymentsStorageDoRead(session =>
                                         {
                                             // PointIds and Filter must be set; a null array or
                                             // filter throws.
                                             ICriteria query = session.CreateCriteria<Incassation>();
-                                            var pointIds = new List<PaymentPoint>(PointIds.Length);
+                                            var points = new List<PaymentPoint>(PointIds.Length);
                                             foreach (var id in PointIds)
                                             {
                                                 // Load gives proxies by id, so the In restriction
                                                 // can be built without fetching each point.
-                                                pointIds.Add(session.Load<PaymentPoint>(id));
+                                                points.Add(session.Load<PaymentPoint>(id));
                                             }
-                                            query.Add(Restrictions.In("Point", pointIds))
+                                            query.Add(Restrictions.In("Point", points))
                                                 .Add(Restrictions.Gt("EventDateTime",new DateTime(2002,1,1)));
                                             if (OnlyBad)
                                             {
@@ -74,9 +74,9 @@ namespace BusinessLogic.Commands.Incassations
                                                     .SetFetchMode("NotesSet", FetchMode.Join)
                                                     .List();
                                             }
-                                            either.AddAll(result);
+                                            response.AddAll(result);
                                         });
-            return either;
+            return response;
         }
 
         protected override void FillDataTransferFields(TransferObject transfer)

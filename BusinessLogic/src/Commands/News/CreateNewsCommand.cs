@@ -21,14 +21,14 @@ namespace BusinessLogic.Commands.News
 
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             manager.WithPaymentsStorageDo(session =>
             {
                 var message = new UserMessage { Title = Title, Content = Content, DateTime = DateTime.Now};
                 session.Save(message);
-                either.Add(message);
+                response.Add(message);
             });
-            return either;
+            return response;
         }
 
         /// <summary>

@@ -17,13 +17,13 @@ namespace BusinessLogic.Commands.News
     {
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             manager.WithPaymentsStorageDo(session =>
                 {
                     var request = session.CreateCriteria(typeof (UserMessage)).List();
-                    either.AddAll(request);
+                    response.AddAll(request);
                 });
-            return either;
+            return response;
         }
 
         public override bool IsFor(IDescription description)

@@ -62,14 +62,14 @@ namespace BusinessLogic.Commands.Payments
             if (newError != null)
             {
                 var errorValue = manager.GetAspect(payment, Descriptions.Payments.PaymentAspects.NativeError);
-                var name0 = manager.GetAspect(errorValue.Value, Descriptions.Payments.NativePaymentStateAspects.Name);
-                name0.Value = newError.Name;
+                var errorName = manager.GetAspect(errorValue.Value, Descriptions.Payments.NativePaymentStateAspects.Name);
+                errorName.Value = newError.Name;
             }
             if (newState != null)
             {
                 var statusValue = manager.GetAspect(payment, Descriptions.Payments.PaymentAspects.NativeStatus);
-                var name1 = manager.GetAspect(statusValue.Value, Descriptions.Payments.NativePaymentStateAspects.Name);
-                name1.Value = newState.Name;
+                var statusName = manager.GetAspect(statusValue.Value, Descriptions.Payments.NativePaymentStateAspects.Name);
+                statusName.Value = newState.Name;
             }
         }
 

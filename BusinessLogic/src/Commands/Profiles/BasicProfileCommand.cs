@@ -124,10 +124,10 @@ namespace BusinessLogic.Commands.Profiles
     {
         public override void ExecuteIn(ISession session, Response response)
         {
-            var adProfile = session.Load<AdSettings>(ProfileId);
+            var adSettings = session.Load<AdSettings>(ProfileId);
             // Counts every matching point just to test for existence; any count above zero aborts
             // the whole command.
-            if (session.CreateCriteria<Domain.PaymentPoint>().Add(Restrictions.Eq("AdSettings", adProfile)).List().Count > 0)
+            if (session.CreateCriteria<Domain.PaymentPoint>().Add(Restrictions.Eq("AdSettings", adSettings)).List().Count > 0)
             {
                 throw new Exception("There are points with this profile");
             }
@@ -135,7 +135,7 @@ namespace BusinessLogic.Commands.Profiles
             // Child AdProfile rows go first so the settings row has no dependants when it is
             // deleted.
             session.CreateQuery("delete AdProfile where SettingsId=" + ProfileId).ExecuteUpdate();
-            session.Delete(adProfile);
+            session.Delete(adSettings);
         }
 
         public override void ProceedResult(IModelManager manager, ArrayList result)

@@ -32,8 +32,8 @@ namespace BusinessLogic.Commands.Providers
                                                var points = new List<PaymentPoint>();
                                                foreach (var id in PointIds)
                                                  points.Add(session.Load<PaymentPoint>(id));
-                                               var commad = new SendPointProfileCommand() {UserLogin = UserLogin, Points = points};
-                                               commad.ExecuteIn(session, new Response());
+                                               var command = new SendPointProfileCommand() {UserLogin = UserLogin, Points = points};
+                                               command.ExecuteIn(session, new Response());
                                               });
       return new Response();
     }

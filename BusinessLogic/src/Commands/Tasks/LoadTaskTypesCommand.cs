@@ -17,7 +17,7 @@ namespace BusinessLogic.Commands.Tasks
     {
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             manager.WithPaymentsStorageDoRead(session =>
                             {
                                 ICriteria query = session.CreateCriteria(typeof (TaskType));
@@ -27,9 +27,9 @@ namespace BusinessLogic.Commands.Tasks
                                 // The editor shows the transport's name and parameters.
                                 query.SetFetchMode("TransportType", FetchMode.Join);
                                 var result = query.List();
-                                either.AddAll(result);
+                                response.AddAll(result);
                             });
-            return either;
+            return response;
         }
 
         public override bool IsFor(IDescription description)

@@ -19,7 +19,7 @@ namespace BusinessLogic.Commands.Tasks
     {
         public override Response ExecuteBy(IStorageManager manager)
         {
-            var either = new Response();
+            var response = new Response();
             manager.WithPaymentsStorageDoRead(session =>
                             {
                                 ICriteria query = session.CreateCriteria(typeof (Task));
@@ -33,9 +33,9 @@ namespace BusinessLogic.Commands.Tasks
                                 query.SetMaxResults(200);
                                 query.Add(Restrictions.IsNull("Parent"));
                                 var result = query.List();
-                                either.AddAll(result);
+                                response.AddAll(result);
                             });
-            return either;
+            return response;
         }
 
         public override bool IsFor(IDescription description)

@@ -17,12 +17,12 @@ namespace Domain.Providers.Reports
         public string Name { get; set; }
         public string TypeName { get; set; }
 
-        public OleDbType DbType2 { get; set; }
+        public OleDbType DbType { get; set; }
         public int DbSize { get; set; }
 
         public void AddParamTo(OleDbCommand command, object value)
         {
-            command.Parameters.Add("@" + Name, DbType2, DbSize).Value = value;
+            command.Parameters.Add("@" + Name, DbType, DbSize).Value = value;
         }
 
         public void SetParamTo(OleDbCommand command, object value)
@@ -34,13 +34,13 @@ namespace Domain.Providers.Reports
         {
             if (TypeName.StartsWith("char"))
             {
-                DbType2 = OleDbType.Char;
+                DbType = OleDbType.Char;
             } else if (TypeName.StartsWith("numeric"))
             {
-                DbType2 = OleDbType.Numeric;
+                DbType = OleDbType.Numeric;
             } else if (TypeName.StartsWith("Date"))
             {
-                DbType2 = OleDbType.Date;
+                DbType = OleDbType.Date;
             }
             int start = TypeName.IndexOf("(");
             if (start < 0)

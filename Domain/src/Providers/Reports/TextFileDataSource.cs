@@ -9,7 +9,7 @@ namespace Domain.Providers.Reports
     [Serializable]
     public class TextFileDataSource : DataSource
     {
-        public StreamWriter InputStream { get; set; }
+        public StreamWriter Writer { get; set; }
         public TextDataSourceFormat Format { get; set; }
         public int LinesCount { get; set; }
 
@@ -24,7 +24,7 @@ namespace Domain.Providers.Reports
                                    builder.Append(each);
                                    builder.Append(Format.Separator);
                                });
-            InputStream.WriteLine(builder.ToString(0, builder.Length - Format.Separator.Length));
+            Writer.WriteLine(builder.ToString(0, builder.Length - Format.Separator.Length));
             LinesCount++;
         }
 
@@ -80,13 +80,13 @@ namespace Domain.Providers.Reports
 
         public override void Close()
         {
-            InputStream.Close();
+            Writer.Close();
         }
 
         public override void OpenOnExistedFile()
         {
             // append false means every open truncates the file.
-            InputStream = new StreamWriter(FullFilename, false, Format.Encoding);
+            Writer = new StreamWriter(FullFilename, false, Format.Encoding);
         }
     }
 }

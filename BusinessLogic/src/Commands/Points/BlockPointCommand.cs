@@ -15,8 +15,8 @@ namespace BusinessLogic.Commands.Points
         /// </summary>
         public override int TerminalCommandType()
         {
-            if (BlockState) return 14;
-            else return 15;
+            if (BlockState) return TerminalCommand.BlockType;
+            else return TerminalCommand.UnblockType;
         }
 
         protected override void FillDataTransferFields(TransferObject transfer)

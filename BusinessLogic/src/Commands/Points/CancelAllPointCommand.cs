@@ -73,7 +73,7 @@ namespace BusinessLogic.Commands.Points
                 each.ActiveCommands.ForEach(
                     delegate(TerminalCommand command)
                     {
-                        if (command.Status == 0)
+                        if (command.Status == TerminalCommand.CreatedStatus)
                         {
                             list.RemoveItem(command);
                         }

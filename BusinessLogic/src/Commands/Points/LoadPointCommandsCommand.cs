@@ -44,11 +44,11 @@ namespace BusinessLogic.Commands.Points
                     if (OnlyConfirmed)
                     {
                         // Confirmed means status of 0 or more; otherwise only status -1 is loaded.
-                        coCriteria.Add(Restrictions.Ge("Status", 0));
+                        coCriteria.Add(Restrictions.Ge("Status", TerminalCommand.CreatedStatus));
                     }
                     else
                     {
-                        coCriteria.Add(Restrictions.Eq("Status", -1));
+                        coCriteria.Add(Restrictions.Eq("Status", TerminalCommand.UnconfirmedStatus));
                     }
 
                     if (OnlyActive)
@@ -58,8 +58,8 @@ namespace BusinessLogic.Commands.Points
                         // nor 2.
                         coCriteria.Add(
                             Restrictions.Or(
-                            Restrictions.Eq("Status", 0),
-                            Restrictions.Eq("Status", 2)));
+                            Restrictions.Eq("Status", TerminalCommand.CreatedStatus),
+                            Restrictions.Eq("Status", TerminalCommand.ReceivedStatus)));
                     }
                     else
                     {

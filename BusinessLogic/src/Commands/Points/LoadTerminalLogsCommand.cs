@@ -34,8 +34,8 @@ namespace BusinessLogic.Commands.Points
             string dirPath = Path.Combine(location, "cfgs", Identity.ToString(), "logs");
             if (Directory.Exists(dirPath))
             {
-                DirectoryInfo directioryInfo = new DirectoryInfo(dirPath);
-                foreach (FileInfo info in directioryInfo.GetFiles())
+                DirectoryInfo directoryInfo = new DirectoryInfo(dirPath);
+                foreach (FileInfo info in directoryInfo.GetFiles())
                 {
                     if (info.Name.EndsWith(".7z"))
                     {
@@ -44,7 +44,7 @@ namespace BusinessLogic.Commands.Points
                         // Length is cast to int, so files of 2 GB or more would report a wrong
                         // size.
                         item.Size = (int)info.Length;
-                        item.Status = 2;
+                        item.Status = TerminalLogFile.ServerDownloadedStatus;
                         item.UpdateTime = info.CreationTime;
                         loadedLogs.Add(item);
                     }
@@ -54,8 +54,8 @@ namespace BusinessLogic.Commands.Points
             dirPath = Path.Combine(location, "cfgs", Identity.ToString());
             if (Directory.Exists(dirPath))
             {
-                DirectoryInfo directioryInfo = new DirectoryInfo(dirPath);
-                foreach (FileInfo info in directioryInfo.GetFiles())
+                DirectoryInfo directoryInfo = new DirectoryInfo(dirPath);
+                foreach (FileInfo info in directoryInfo.GetFiles())
                 {
                     // The point's own folder also holds config archives; those are excluded by
                     // name prefix.
@@ -64,7 +64,7 @@ namespace BusinessLogic.Commands.Points
                         TerminalLogFile item = new TerminalLogFile();
                         item.Name = Path.GetFileName(info.Name);
                         item.Size = (int)info.Length;
-                        item.Status = 2;
+                        item.Status = TerminalLogFile.ServerDownloadedStatus;
                         item.UpdateTime = info.CreationTime;
                         loadedLogs.Add(item);
                     }
@@ -119,8 +119,8 @@ namespace BusinessLogic.Commands.Points
                 // root-folder archives keep status 2.
                 if (File.Exists(Path.Combine(dirPath, info.Name)))
                 {
-                    IModel daployNowAspect = manager.GetAspect(info, TerminalLogFileAspects.Status);
-                    daployNowAspect.Value = 3;
+                    IModel statusAspect = manager.GetAspect(info, TerminalLogFileAspects.Status);
+                    statusAspect.Value = TerminalLogFile.ClientDownloadedStatus;
                 }
             }
         }

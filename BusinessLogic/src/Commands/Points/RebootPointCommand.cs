@@ -5,7 +5,7 @@ namespace BusinessLogic.Commands.Points
 {
     public class RebootPointCommand : SimplePointCommand {
         public override int TerminalCommandType() {
-            return 1;
+            return TerminalCommand.RebootType;
         }
     }
 }

@@ -5,7 +5,7 @@ namespace BusinessLogic.Commands.Points
 {
     public class RequestCfgsPointCommand : SimplePointCommand {
         public override int TerminalCommandType() {
-            return 5;
+            return TerminalCommand.RequestFilesType;
         }
 
         protected override void FillCommandData(ISession session, TerminalCommand command) {

@@ -17,7 +17,7 @@ namespace BusinessLogic.Commands.Points
 
         public override int TerminalCommandType()
         {
-            return 5;
+            return TerminalCommand.RequestFilesType;
         }
 
         protected override void FillCommandData(ISession session, Domain.TerminalCommand command)

@@ -21,7 +21,7 @@ namespace BusinessLogic.Commands.Points {
         }
 
         public override int TerminalCommandType() {
-            return 7;
+            return TerminalCommand.UploadFileType;
         }
 
         protected override void FillCommandData(ISession session, TerminalCommand command) {

@@ -5,7 +5,7 @@ namespace BusinessLogic.Commands.Points
 {
     public class ShutDownPointCommand : SimplePointCommand {
         public override int TerminalCommandType() {
-            return 13;
+            return TerminalCommand.ShutDownType;
         }
     }
 }

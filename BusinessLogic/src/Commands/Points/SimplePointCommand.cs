@@ -53,7 +53,7 @@ namespace BusinessLogic.Commands.Points {
             IList<NeedConfirmedCommandType> needConfirm = session.CreateCriteria(typeof(NeedConfirmedCommandType)).List<NeedConfirmedCommandType>();
             foreach(NeedConfirmedCommandType ts in needConfirm) {
                 if(command.Type == ts.CommandType) {
-                    command.Status = -1;
+                    command.Status = TerminalCommand.UnconfirmedStatus;
                     return;
                 }
             }

@@ -76,7 +76,7 @@ namespace BusinessLogic.Commands.Points
         }
 
         public override int TerminalCommandType() {
-            return 20;
+            return TerminalCommand.SubmitKeysType;
         }
 
         public static string GetMD5(string s) {

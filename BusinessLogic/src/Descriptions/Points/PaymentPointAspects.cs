@@ -612,7 +612,7 @@ namespace BusinessLogic.Descriptions.Points
                     {
                         // Disabled while any selected point already has an active command of type
                         // 14. This keeps a second one from being queued.
-                        return !(c.Exists(delegate(PaymentPoint each) { return each.HasActiveCommand(14); }))
+                        return !(c.Exists(delegate(PaymentPoint each) { return each.HasActiveCommand(TerminalCommand.BlockType); }))
                             ;
                     };
             });
@@ -631,7 +631,7 @@ namespace BusinessLogic.Descriptions.Points
                     {
                         // Same guard as BlockCommand, but for active command type 15.
                         return !(c.Exists(
-                                     delegate(PaymentPoint each) { return each.HasActiveCommand(15); }));
+                                     delegate(PaymentPoint each) { return each.HasActiveCommand(TerminalCommand.UnblockType); }));
                     };
             });
 

@@ -38,10 +38,10 @@ namespace BusinessLogic
 		#region IModelLoader Members
 
 		/// <summary>
-		/// The aspect is cast to IModel, and a load command for its value is built and run at once.
+		/// A load command for the aspect's value is built and run at once.
 		/// </summary>
 		public void LoadReferenceAspect(IModelAspect aspect, IReferenceDescription description) {
-			ICommand command = CommandsManager.CreateLoadCommandFor(((IModel)aspect).Value); 
+			ICommand command = CommandsManager.CreateLoadCommandFor(aspect.Value); 
 			CommandsManager.ExecuteCommand(command);
 		}
 

@@ -185,17 +185,15 @@ namespace Domain
             // Only the low 16 bits are compared against the limit; a null count stays null and the
             // comparison is then false.
             int? _notes = NotesCount & 0xffff;
-            int _limit = NotesCountLimit;
-            return _notes >= _limit;
+            return _notes >= NotesCountLimit;
         }
 
 
         public virtual bool HasTooManyCoins()
         {
             // Same masking as for notes: for example 0x10258 becomes 0x258 = 600.
-            int? _notes = CoinsCount & 0xffff;
-            int _limit = CoinsCountLimit;
-            return _notes >= _limit;
+            int? coins = CoinsCount & 0xffff;
+            return coins >= CoinsCountLimit;
         }
 
         public virtual bool HasActiveCommand(int type)

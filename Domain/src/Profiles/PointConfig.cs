@@ -43,8 +43,7 @@ namespace Domain.Profiles
                 var list = new List<string>(parts.Length);
                 foreach (var item in parts)
                 {
-                    string trimmed = item.Trim();
-                    list.Add(trimmed);
+                    list.Add(item.Trim());
                 }
                 return list;
             }

@@ -141,8 +141,7 @@ namespace Domain.Providers
                 // ChequeTemplate is a comma list; a bare item sets "filename" and "name=value"
                 // sets that attribute, e.g. "tpl.xml,copies=2". Items with more than one '=' are
                 // ignored.
-                var t = ChequeTemplate.Split(',');
-                foreach (var pair in t)
+                foreach (var pair in ChequeTemplate.Split(','))
                 {
                     var s = pair.Split('=');
                     if (s.Length == 1) // attribute name not specified

@@ -30,7 +30,7 @@ namespace BusinessLogic.Commands.CabUsers
 set OperationPhone = :OperationPhone
 where Id=:Id";
                         session.CreateQuery(hql)
-                            .SetInt32("Id", ((PersistableEntity) old).Id).SetString("OperationPhone", CabUser.OperationPhone)
+                            .SetInt32("Id", old.Id).SetString("OperationPhone", CabUser.OperationPhone)
                             .ExecuteUpdate();
                     });
             return response;

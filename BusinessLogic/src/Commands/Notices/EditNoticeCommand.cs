@@ -23,13 +23,13 @@ namespace BusinessLogic.Commands.Notices
             var response = new Response();
             manager.WithPaymentsStorageDo(delegate(ISession session)
             {
-                Notice old = session.CreateCriteria<Notice>().Add(Restrictions.Eq("Id", ((PersistableEntity) Notice).Id)).
+                Notice old = session.CreateCriteria<Notice>().Add(Restrictions.Eq("Id", Notice.Id)).
                     UniqueResult<Notice>();
                 string updateMessageHql = @"update Notice
 set Message = :Message
 where Id=:Id";
                 session.CreateQuery(updateMessageHql)
-                    .SetInt32("Id", ((PersistableEntity) old).Id)
+                    .SetInt32("Id", old.Id)
                     .SetString("Message", Notice.Message)
                     .ExecuteUpdate();
             });

@@ -25,8 +25,7 @@ namespace BusinessLogic.Commands.Providers
                                                     session.Save(Provider.Fields);
                                                     if (Provider.BankRequisities != null)
                                                       session.Save(Provider.BankRequisities);
-                                                    int id = GetNewProviderIdBy(session);
-                                                    Provider.Id = id;
+                                                    Provider.Id = GetNewProviderIdBy(session);
                                                     // The id is set by hand before Save, from
                                                     // GetNewProviderIdBy.
                                                     session.Save(Provider);
@@ -57,8 +56,7 @@ namespace BusinessLogic.Commands.Providers
         .SetProjection(Projections.Id()).AddOrder(Order.Desc("Id"))
         .SetMaxResults(1)
         .UniqueResult<int>();
-      int newId = maxId >= 500000 ? maxId + 1 : 500000;
-      return newId;
+      return maxId >= 500000 ? maxId + 1 : 500000;
     }
 
     public override void ProceedResult(IModelManager manager, ArrayList result)

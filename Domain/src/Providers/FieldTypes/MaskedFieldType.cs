@@ -66,8 +66,7 @@ namespace Domain.Providers.FieldTypes
 				// Replaces the options with stars as long as the longest one; for example
 				// "a(x;yyy)b" becomes "a(***)b".
 				var nullString = new string('*', max);
-				var result = mask.Substring(0, from + 1) + nullString + mask.Substring(to);
-				return result;
+				return mask.Substring(0, from + 1) + nullString + mask.Substring(to);
 			}
 
 			public override void ReadFromXml(XmlNode xml)

@@ -191,41 +191,41 @@ namespace Normeno.PriroNia.MonitoringClientControls
 				int permissions = 0;
 
 				if (chkViewTerminals.Checked)
-					permissions |= 2;
+					permissions |= (int)ClientPermissions.CanViewTerminals;
 				if (chkViewPayments.Checked)
-					permissions |= 4;
+					permissions |= (int)ClientPermissions.CanViewPayments;
 				if (chkAddTerminal.Checked)
-					permissions |= 32;
+					permissions |= (int)ClientPermissions.CanAddTerminal;
                 if (chkCancelPayments.Checked)
-                    permissions |= 128;
+                    permissions |= (int)ClientPermissions.CanCancelPayments;
                 if (chkDeleteTerminal.Checked)
-                    permissions |= 64;
+                    permissions |= (int)ClientPermissions.CanDeleteTerminal;
                 if (chkPerformCommands.Checked)
-                    permissions |= 16;
+                    permissions |= (int)ClientPermissions.CanPerformCommands;
                 if (chkViewIncassations.Checked)
-                    permissions |= 8;
+                    permissions |= (int)ClientPermissions.CanViewIncassations;
                 if (chkViewAllTerminals.Checked)
-                    permissions |= 256;
+                    permissions |= (int)ClientPermissions.CanViewAllTerminals;
 				if (chkViewAllProfiles.Checked)
-					permissions |= 4096;
+					permissions |= (int)ClientPermissions.CanManageAllProfiles;
                 if (chkManageAccounts.Checked)
-                    permissions |= 512;
+                    permissions |= (int)ClientPermissions.CanManageUsers;
 				if (chkViewPreprocessing.Checked)
-					permissions |= 2048;
+					permissions |= (int)ClientPermissions.CanViewPreprocessing;
                 if (chkManageSubdealers.Checked)
-                    permissions |= 1024;
+                    permissions |= (int)ClientPermissions.CanManageSubdealers;
 				if (chkManageGateProfiles.Checked)
-					permissions |= 16384;
+					permissions |= (int)ClientPermissions.CanSetGateProfiles;
 				if (chkPaymentExecution.Checked)
-					permissions |= 65536;
+					permissions |= (int)ClientPermissions.CanExecutePayments;
 				if (chkChangeTerminalParameters.Checked)
-					permissions |= 536870912;
+					permissions |= (int)ClientPermissions.CanChangeTerminalParameters;
 				if (chkViewAccounts.Checked)
-					permissions |= 268435456;
+					permissions |= (int)ClientPermissions.CanViewUsers;
 				if (chkViewSubdealers.Checked)
-					permissions |= 134217728;
+					permissions |= (int)ClientPermissions.CanViewSubdealers;
 				if (chkViewReports.Checked)
-					permissions |= 131072;
+					permissions |= (int)ClientPermissions.CanViewReports;
 				
 				return permissions;
 			}
@@ -235,24 +235,24 @@ namespace Normeno.PriroNia.MonitoringClientControls
 				// unchecked.
 				int rights = value;
 
-				chkManageGateProfiles.Checked = (rights & 16384) != 0;
-				chkManageSubdealers.Checked = (rights & 1024) != 0;
-				chkViewPreprocessing.Checked = (rights & 2048) != 0;
-				chkManageAccounts.Checked = (rights & 512) != 0;
-				chkViewAllProfiles.Checked = (rights & 4096) != 0;
-				chkViewAllTerminals.Checked = (rights & 256) != 0;
-				chkViewIncassations.Checked = (rights & 8) != 0;
-				chkViewPayments.Checked = (rights & 4) != 0;
-				chkViewTerminals.Checked = (rights & 2) != 0;
-				chkPerformCommands.Checked = (rights & 16) != 0;
-				chkDeleteTerminal.Checked = (rights & 64) != 0;
-				chkCancelPayments.Checked = (rights & 128) != 0;
-				chkAddTerminal.Checked = (rights & 32) != 0;
-				chkChangeTerminalParameters.Checked = (rights & 536870912) != 0;
-				chkPaymentExecution.Checked = (rights & 65536) != 0;
-				chkViewReports.Checked = (rights & 131072) != 0;
-				chkViewAccounts.Checked = (rights & 268435456) != 0;
-				chkViewSubdealers.Checked = (rights & 134217728) != 0;
+				chkManageGateProfiles.Checked = (rights & (int)ClientPermissions.CanSetGateProfiles) != 0;
+				chkManageSubdealers.Checked = (rights & (int)ClientPermissions.CanManageSubdealers) != 0;
+				chkViewPreprocessing.Checked = (rights & (int)ClientPermissions.CanViewPreprocessing) != 0;
+				chkManageAccounts.Checked = (rights & (int)ClientPermissions.CanManageUsers) != 0;
+				chkViewAllProfiles.Checked = (rights & (int)ClientPermissions.CanManageAllProfiles) != 0;
+				chkViewAllTerminals.Checked = (rights & (int)ClientPermissions.CanViewAllTerminals) != 0;
+				chkViewIncassations.Checked = (rights & (int)ClientPermissions.CanViewIncassations) != 0;
+				chkViewPayments.Checked = (rights & (int)ClientPermissions.CanViewPayments) != 0;
+				chkViewTerminals.Checked = (rights & (int)ClientPermissions.CanViewTerminals) != 0;
+				chkPerformCommands.Checked = (rights & (int)ClientPermissions.CanPerformCommands) != 0;
+				chkDeleteTerminal.Checked = (rights & (int)ClientPermissions.CanDeleteTerminal) != 0;
+				chkCancelPayments.Checked = (rights & (int)ClientPermissions.CanCancelPayments) != 0;
+				chkAddTerminal.Checked = (rights & (int)ClientPermissions.CanAddTerminal) != 0;
+				chkChangeTerminalParameters.Checked = (rights & (int)ClientPermissions.CanChangeTerminalParameters) != 0;
+				chkPaymentExecution.Checked = (rights & (int)ClientPermissions.CanExecutePayments) != 0;
+				chkViewReports.Checked = (rights & (int)ClientPermissions.CanViewReports) != 0;
+				chkViewAccounts.Checked = (rights & (int)ClientPermissions.CanViewUsers) != 0;
+				chkViewSubdealers.Checked = (rights & (int)ClientPermissions.CanViewSubdealers) != 0;
 			}
 		}
 

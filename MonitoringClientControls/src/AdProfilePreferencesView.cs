@@ -401,7 +401,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
 		{
 			// Only the checkbox column header reacts. If any row is ticked, all rows get unticked.
 			// If none is ticked, all rows get ticked. For example, 1 ticked of 5 gives 0 ticked.
-			if (e.Column != dataTableView.ColumnModel.Columns[0] || dataTableView.TableModel == null) return;
+			if (e.Column != dataTableView.ColumnModel.Columns[(int)AdColumnType.Checkbox] || dataTableView.TableModel == null) return;
 
 			bool check = true;
 

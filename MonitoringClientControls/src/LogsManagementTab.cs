@@ -122,21 +122,21 @@ namespace Normeno.PriroNia.MonitoringClientControls
             (TerminalLogFileAspects.StatusName,
             delegate(IViewController c, TerminalLogFile log)
             {
-                // Status 0 is cyan, 1 and 2 are yellow, 3 is green. Any other status keeps the
-                // container's existing colour.
+                // Requested is cyan, sent and on the server are yellow, downloaded is green. Any
+                // other status keeps the container's existing colour.
                 switch (log.Status)
                 {
 
-                    case 0:
+                    case TerminalLogFile.RequestedStatus:
                         c.ViewContainer.BackColor = System.Drawing.Color.LightCyan; break;
 
-                    case 2:
+                    case TerminalLogFile.ServerDownloadedStatus:
                         c.ViewContainer.BackColor = System.Drawing.Color.LightYellow; break;
 
-                    case 1:
+                    case TerminalLogFile.SendToServerStatus:
                         c.ViewContainer.BackColor = System.Drawing.Color.LightYellow; break;
 
-                    case 3:
+                    case TerminalLogFile.ClientDownloadedStatus:
                         c.ViewContainer.BackColor = System.Drawing.Color.LightGreen; break;
                 }
             });
@@ -229,8 +229,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
             if (selected == null)
                 return;
 
-            openFileButton.Enabled = selected.Status == 3;
-            getFromServerButton.Enabled = selected.Status == 2;
+            openFileButton.Enabled = selected.Status == TerminalLogFile.ClientDownloadedStatus;
+            getFromServerButton.Enabled = selected.Status == TerminalLogFile.ServerDownloadedStatus;
 
         }
 

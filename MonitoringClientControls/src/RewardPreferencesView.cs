@@ -113,12 +113,12 @@ namespace Normeno.PriroNia.MonitoringClientControls
         }
 
         /// <summary>
-        /// Normalises the edited percent cell (index 3) only. An empty cell is marked pink and left
+        /// Normalises the edited percent cell only. An empty cell is marked pink and left
         /// empty; unparsable text is marked red and left as typed.
         /// </summary>
         private void UpdateSubcomRow(Row row)
         {
-            Cell cell = row.Cells[3];
+            Cell cell = row.Cells[(int)ColumnType.Percent];
             double d = 0.0;
             if (cell.Text == "")
             {
@@ -136,7 +136,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
             if (i > 0) { s = s.Substring(0, i); }
             try
             {
-                d = Tools.otof(s);
+                d = Tools.ParseNumber(s);
                 cell.Text = d.ToString("F04", Tools.format) + " %";
             }
             catch
@@ -244,22 +244,22 @@ namespace Normeno.PriroNia.MonitoringClientControls
             {
                 try
                 {
-                    string subcom = row.Cells[3].Text;
+                    string subcom = row.Cells[(int)ColumnType.Percent].Text;
                     int remPositon = subcom.IndexOf('%');
                     // Percent text is cut at '%' and divided by 100: "12.5000 %" gives 12.5,
                     // stored as 0.125.
                     if (remPositon > 0) { subcom = subcom.Substring(0, remPositon); }
 
-                    string addfeecom = row.Cells[5].Text;
+                    string addfeecom = row.Cells[(int)ColumnType.AdditionalFeePercent].Text;
                     int remPositonadd = addfeecom.IndexOf('%');
                     if (remPositonadd > 0) { addfeecom = addfeecom.Substring(0, remPositonadd); }
 
                     ProcessingReward reward = new ProcessingReward() {
                         Profile = profile, 
-                        ProviderData = new ProviderData {Id=int.Parse(row.Cells[0].Data.ToString())}, 
-                        Percent = Tools.otof(subcom) / 100.0,
-                        AdditionalFeeAmount = Tools.otof(row.Cells[4].Text),
-                        AdditionalFeePercent = Tools.otof(addfeecom) / 100.0
+                        ProviderData = new ProviderData {Id=int.Parse(row.Cells[(int)ColumnType.OperatorId].Data.ToString())}, 
+                        Percent = Tools.ParseNumber(subcom) / 100.0,
+                        AdditionalFeeAmount = Tools.ParseNumber(row.Cells[(int)ColumnType.AdditionalFeeAmount].Text),
+                        AdditionalFeePercent = Tools.ParseNumber(addfeecom) / 100.0
                     };
 
                     res.Add(reward);
@@ -267,7 +267,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
                 catch
                 {
                     MultilingualSupport.MultilingualManager.ShowMessage("Строка с кодом оператора {0} содержит некорректное значение и не будет сохранена.",
-                        new[] { Convert.ToString(row.Cells[0].Data) }, "Внимание");
+                        new[] { Convert.ToString(row.Cells[(int)ColumnType.OperatorId].Data) }, "Внимание");
                     continue;
                 }
             }

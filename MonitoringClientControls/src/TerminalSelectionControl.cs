@@ -267,18 +267,18 @@ namespace Normeno.PriroNia.MonitoringClientControls
         private void dataTable_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Space gives every selected row the opposite of the first selected row's state, so a
-            // mixed selection becomes uniform. Cells[0] is the Check column.
+            // mixed selection becomes uniform.
             if (e.KeyChar != (char)(int)Keys.Space || dataTable.SelectedItems.Length == 0)
                 return;
 
-            bool bCheck = !dataTable.SelectedItems[0].Cells[0].Checked;
+            bool bCheck = !dataTable.SelectedItems[0].Cells[(int)ColumnType.Check].Checked;
             foreach (Row row in dataTable.SelectedItems)
             {
                 // The row whose check cell holds focus is not set by this loop.
-                if (row.Cells[0] == focused_cell)
+                if (row.Cells[(int)ColumnType.Check] == focused_cell)
                     continue;
 
-                row.Cells[0].Checked = bCheck;
+                row.Cells[(int)ColumnType.Check].Checked = bCheck;
             }
         }
 

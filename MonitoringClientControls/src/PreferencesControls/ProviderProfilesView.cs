@@ -273,7 +273,7 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
                     comissionText = comission.Name;
                     cabinetComissionText = comission.Name;
                 }
-                Cell[] cheke = new Cell[]
+                Cell[] cells = new Cell[]
                 {
                     new Cell { Checked = isProfileExists },
                     new Cell { Text = provider.Id.ToString(), Enabled = isProfileExists },
@@ -284,9 +284,9 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
                     ,new Cell { Checked = profile.OnlineCheck }
                 };
 
-                Cell cpcell = cheke[(int)OperatorsColumnType.Processing];
-                Cell ococell = cheke[(int)OperatorsColumnType.OnlineCheck];
-                Row row = new Row(cheke);
+                Cell cpcell = cells[(int)OperatorsColumnType.Processing];
+                Cell ococell = cells[(int)OperatorsColumnType.OnlineCheck];
+                Row row = new Row(cells);
                 cpcell.Enabled = isProfileExists;
                 ococell.Enabled = isProfileExists;
                 row.Tag = profile;
@@ -350,7 +350,7 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
 
         private void operatorsTable_CellCheckChanged(object sender, CellCheckBoxEventArgs e)
 		{
-            if (e.Column == 0)
+            if (e.Column == (int)OperatorsColumnType.Enable)
             {
                 bool enabled = e.Cell.Checked;
                 ProviderProfile profile;
@@ -486,18 +486,18 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
 
         private void operatorsTable_HeaderClick(object sender, XPTable.Events.HeaderMouseEventArgs e)
         {
-            if (e.Column != operatorsTable.ColumnModel.Columns[0] || operatorsTable.TableModel == null)
+            if (e.Column != operatorsTable.ColumnModel.Columns[(int)OperatorsColumnType.Enable] || operatorsTable.TableModel == null)
                 return;
 
             // If no shown row is ticked, all shown rows get ticked; if any is ticked, all get
             // unticked. Only the checkbox states are set here; registering or removing profiles is
             // left to operatorsTable_CellCheckChanged.
-            bool selectAll = operatorsTable.TableModel.Rows.Cast<Row>().All(each => !each.Cells[0].Checked);
+            bool selectAll = operatorsTable.TableModel.Rows.Cast<Row>().All(each => !each.Cells[(int)OperatorsColumnType.Enable].Checked);
             
             ModifyProfilesBy(operatorsTable.TableModel.Rows.Count > 10, () =>
                 {
                     foreach (Row row in operatorsTable.TableModel.Rows)
-                        row.Cells[0].Checked = selectAll;
+                        row.Cells[(int)OperatorsColumnType.Enable].Checked = selectAll;
                 });
         }
 
@@ -512,13 +512,13 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
                 // All selected rows get the opposite of the first selected row's state. For
                 // example, a mixed selection whose first row is ticked becomes all unticked. The
                 // focused cell is skipped by this loop.
-                bool toggle = !operatorsTable.SelectedItems[0].Cells[0].Checked;
+                bool toggle = !operatorsTable.SelectedItems[0].Cells[(int)OperatorsColumnType.Enable].Checked;
 
                 ModifyProfilesBy(operatorsTable.SelectedItems.Length > 10, () =>
                     {
                         foreach (Row row in operatorsTable.SelectedItems)
-                            if (row.Cells[0] != focused_cell)
-                                row.Cells[0].Checked = toggle;
+                            if (row.Cells[(int)OperatorsColumnType.Enable] != focused_cell)
+                                row.Cells[(int)OperatorsColumnType.Enable].Checked = toggle;
                     });
             }
         }

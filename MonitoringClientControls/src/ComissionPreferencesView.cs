@@ -373,7 +373,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
                     _time = Int32.Parse(_timeString.Substring(0, _timeString.IndexOf(':')))*60
                             + Int32.Parse(_timeString.Substring(_timeString.IndexOf(':') + 1));
                     _amount = Int32.Parse((((xpr.Cells[6]).Data).ToString()));
-                    _comission = MonitoringClientRemoting.Tools.otof(xpr.Cells[7].Text);
+                    _comission = MonitoringClientRemoting.Tools.ParseNumber(xpr.Cells[7].Text);
                 }
                 catch { }
 
@@ -415,7 +415,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
                     _time = Int32.Parse(_timeString.Substring(0, _timeString.IndexOf(':')))*60
                             + Int32.Parse(_timeString.Substring(_timeString.IndexOf(':') + 1));
                     _amount = Int32.Parse((((xpr.Cells[5]).Data).ToString()));
-                    _comission = MonitoringClientRemoting.Tools.otof(xpr.Cells[7].Text);
+                    _comission = MonitoringClientRemoting.Tools.ParseNumber(xpr.Cells[7].Text);
                 }
                 catch { }
 
@@ -456,7 +456,7 @@ namespace Normeno.PriroNia.MonitoringClientControls
                     _time = Int32.Parse(_timeString.Substring(0, _timeString.IndexOf(':')))*60
                             + Int32.Parse(_timeString.Substring(_timeString.IndexOf(':') + 1));
                     _amount = Int32.Parse((((xpr.Cells[5]).Data).ToString()));
-                    _comission = MonitoringClientRemoting.Tools.otof(xpr.Cells[7].Text);
+                    _comission = MonitoringClientRemoting.Tools.ParseNumber(xpr.Cells[7].Text);
                 }
                 catch { }
 

@@ -19,8 +19,7 @@ namespace Normeno.PriroNia.MonitoringClientRemoting.Reports
 		{
 			cmd.CommandType = CommandType.Text;
 			
-			string query = BuildFullSql();
-			cmd.CommandText = query;
+			cmd.CommandText = BuildFullSql();
 		}
 
 		public virtual string BuildFullSql()

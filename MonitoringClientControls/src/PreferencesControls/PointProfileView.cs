@@ -53,7 +53,7 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
         public void SetPointProfile(PointProfile profile)
         {
             menuView.SetProfile(profile);
-            providersView.ProfileId = (int)profile.Id;
+            providersView.ProfileId = profile.Id;
         }
 
         public void SetPointConfig(PointConfig config)

@@ -307,7 +307,7 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
 					                  		EntityClass = typeof (ProviderBankRequisities),
 					                  		Identity = selectedProcessing.BankRequisitiesId
 					                  	};
-					var result = (ArrayList) BusinessLogic.Commands.CommandsManager.Default.ExecuteCommand(requisities);
+					var result = BusinessLogic.Commands.CommandsManager.Default.ExecuteCommand(requisities);
 					// An empty result leaves BankRequisities as it was and the dialog still opens.
 					if(result.Count>0)
 									   selectedProcessing.BankRequisities =

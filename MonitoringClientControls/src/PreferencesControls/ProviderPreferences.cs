@@ -255,7 +255,7 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
             // list.
             addProviderView.Model = CreateProviderCommand.On(
                                     new CreateProviderCommand { Provider = newProvider, 
-                                        ProvidersAspect = (ListAspect)(object)loadProvidersCommand.Aspect});
+                                        ProvidersAspect = (ListAspect)loadProvidersCommand.Aspect});
 
             addProviderForm.ShowDialog();
         }
@@ -397,7 +397,7 @@ namespace Normeno.PriroNia.MonitoringClientControls.PreferencesControls
 
             editProviderView.Model = CreateProviderCommand.On(
                                     new CreateProviderCommand { Provider = targetProvider, 
-                                        ProvidersAspect = (ListAspect)(object)loadProvidersCommand.Aspect});
+                                        ProvidersAspect = (ListAspect)loadProvidersCommand.Aspect});
 
             addProviderForm.ShowDialog();       
         }

@@ -28,9 +28,9 @@ namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls
 			// inputs.
 			this.InitializeComponent();
 
-			((BaseTextInputView)this.startInput).TextConverter = new IntConverter();
-			((BaseTextInputView)this.endInput).TextConverter = new IntConverter();
-			((BaseTextInputView)this.dividerInput).TextConverter = new IntConverter();
+			this.startInput.TextConverter = new IntConverter();
+			this.endInput.TextConverter = new IntConverter();
+			this.dividerInput.TextConverter = new IntConverter();
 
 			// поддержка языков
 			MultilingualManager.Current.Hook(this);

@@ -95,7 +95,7 @@ namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls
 				delegate(Model<ProviderBankRequisities> m)
 				{
 
-					((EditableListView)this.dealerRequisitiesView).ItemFactory = delegate()
+					this.dealerRequisitiesView.ItemFactory = delegate()
 					{
 						// A new branch entry starts on the first dealer, so adding one needs at
 						// least one dealer loaded.
@@ -103,12 +103,12 @@ namespace Normeno.PriroNia.MonitoringClientControls.ProviderControls
 					};
 
 
-					((EditableListView)this.dealerRequisitiesView).ItemViewFactory = delegate()
+					this.dealerRequisitiesView.ItemViewFactory = delegate()
 					{
 						return new DealerProviderRequisitiesRowView { Dealers = Dealers };
 					};
 
-					((EditableListView)this.dealerRequisitiesView).DetailedItemViewFactory = delegate()
+					this.dealerRequisitiesView.DetailedItemViewFactory = delegate()
 					{
 						// Uses the formats loaded into ownRequisitiesInput, so
 						// LoadAvailableFormats must have succeeded first.

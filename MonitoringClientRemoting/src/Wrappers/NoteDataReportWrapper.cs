@@ -44,8 +44,8 @@ namespace Normeno.PriroNia.MonitoringClientRemoting.Reports.Wrappers
 				int to		= str.IndexOf(";");
 				int from	= str.IndexOf(",");
 
-				int lof		= str.IndexOf("]");
-				int count	= str.IndexOf("(");
+				int closeBracket		= str.IndexOf("]");
+				int openParen	= str.IndexOf("(");
 
 				int start	= str.IndexOf(":");
 				int end		= start;
@@ -54,12 +54,12 @@ namespace Normeno.PriroNia.MonitoringClientRemoting.Reports.Wrappers
 
 				// All the markers must still appear in the rest of the string; otherwise the
 				// search ends.
-				if(to < 0 || from < 0 || lof < 0 || count < 0 || start < 0 || end < 0 || finish < 0) 
+				if(to < 0 || from < 0 || closeBracket < 0 || openParen < 0 || start < 0 || end < 0 || finish < 0) 
 				{ 
 					break;
 				}
 
-				if(str.Substring(count + 1, start - count - 1) == baseNominal)
+				if(str.Substring(openParen + 1, start - openParen - 1) == baseNominal)
 				{ 
 					ret = int.Parse(str.Substring(end + 1, finish - end - 1));
 					break;

@@ -25,7 +25,7 @@ namespace Normeno.PriroNia.MonitoringClientRemoting
         /// Reads a number typed or printed with either a point or a comma, e.g. "12,5" or
         /// "12.5000 ".
         /// </summary>
-        public static double otof(string text)
+        public static double ParseNumber(string text)
         {
             return double.Parse(text.Replace(',', '.'), NumberStyles.Float, format);
         }

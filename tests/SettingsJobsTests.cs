@@ -40,7 +40,7 @@ namespace Tests
       groups.Parse();
       GroupMenuItem group = groups.MainGroup.MainMenu.AllInnerGroups.First();
 
-      var providers = (ListAspect)(object)UI.ModelManager.GetAspect(UI.userData, UserDataAspects.Providers);
+      var providers = (ListAspect)UI.ModelManager.GetAspect(UI.userData, UserDataAspects.Providers);
       Provider created = null;
       providers.ItemAdded += item => created = (Provider)item;
       CommandsManager.Default.ExecuteCommand(new CreateProviderCommand

@@ -147,15 +147,15 @@ namespace MonitoringServer
                     result.Add(profile);
                     result.Add(session.CreateCriteria<PointConfig>().Add(Restrictions.Eq("ProfileId", (int?)profileId))
                         .UniqueResult<PointConfig>());
-                    result.AddAll((ICollection)session.CreateCriteria<ProviderData>()
+                    result.AddAll(session.CreateCriteria<ProviderData>()
                         .SetFetchMode("Provider", FetchMode.Join).SetFetchMode("Processing", FetchMode.Join).List());
-                    result.AddAll((ICollection)session.CreateCriteria<ProviderProfile>().Add(Restrictions.Eq("ProfileId", (int?)profileId))
+                    result.AddAll(session.CreateCriteria<ProviderProfile>().Add(Restrictions.Eq("ProfileId", (int?)profileId))
                         .SetFetchMode("Provider", FetchMode.Join).SetFetchMode("Processing", FetchMode.Join).List());
-                    result.AddAll((ICollection)session.CreateCriteria<ComissionProfile>().SetFetchMode("Comissions", FetchMode.Join)
+                    result.AddAll(session.CreateCriteria<ComissionProfile>().SetFetchMode("Comissions", FetchMode.Join)
                         .SetResultTransformer(new DistinctRootEntityResultTransformer()).List());
                     result.Add(session.Get<PointMenu>(profile.MenuId.Value));
                     result.Add(session.Get<PointMenu>(PointMenu.MenuStructureId));
-                    result.AddAll((ICollection)session.CreateCriteria<PaymentPoint>().Add(Restrictions.Eq("Profile.Id", profileId)).List());
+                    result.AddAll(session.CreateCriteria<PaymentPoint>().Add(Restrictions.Eq("Profile.Id", profileId)).List());
                 });
                 return result;
             });
@@ -185,9 +185,9 @@ namespace MonitoringServer
             return Call(clientId, () => {
                 Container result = new Container();
                 storage.WithPaymentsStorageDoRead(session => {
-                    result.AddAll((ICollection)session.CreateCriteria<ProviderData>().Add(Restrictions.Eq("Provider.Id", providerId))
+                    result.AddAll(session.CreateCriteria<ProviderData>().Add(Restrictions.Eq("Provider.Id", providerId))
                         .SetFetchMode("Provider", FetchMode.Join).SetFetchMode("Processing", FetchMode.Join).List());
-                    result.AddAll((ICollection)session.CreateCriteria<ProviderProfile>().Add(Restrictions.Eq("ProfileId", (int?)profileId))
+                    result.AddAll(session.CreateCriteria<ProviderProfile>().Add(Restrictions.Eq("ProfileId", (int?)profileId))
                         .Add(Restrictions.Eq("Provider.Id", providerId)).List());
                 });
                 return result;
@@ -248,10 +248,10 @@ namespace MonitoringServer
                 Container result = new Container();
                 storage.WithPaymentsStorageDoRead(session => {
                     result.Add(session.Get<AdSettings>(profileId));
-                    result.AddAll((ICollection)session.CreateCriteria<Ad>().List());
-                    result.AddAll((ICollection)session.CreateCriteria<AdProfile>().Add(Restrictions.Eq("SettingsId", profileId))
+                    result.AddAll(session.CreateCriteria<Ad>().List());
+                    result.AddAll(session.CreateCriteria<AdProfile>().Add(Restrictions.Eq("SettingsId", profileId))
                         .SetFetchMode("Ad", FetchMode.Join).SetFetchMode("AdType", FetchMode.Join).List());
-                    result.AddAll((ICollection)session.CreateCriteria<AdType>().List());
+                    result.AddAll(session.CreateCriteria<AdType>().List());
                 });
                 return result;
             });

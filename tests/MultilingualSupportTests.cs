@@ -36,6 +36,11 @@ namespace Tests
         }
         Assert.Equal("unknown", manager.GetTranslationFor("unknown"));
         Assert.False(manager.Dictionary.ContainsKey("odd"));
+
+        // Back to the default language, the other language's words are gone.
+        manager.Language = MultilingualManager.DefaultLanguage;
+        manager.LoadDictionary();
+        Assert.Equal("Вход", manager.GetTranslationFor("Вход"));
       }
       finally
       {

@@ -107,7 +107,7 @@ namespace Tests
     }
 
     [Fact]
-    public void EveryStepOfASavedCommissionSchemeShowsWithItsUpperBoundInTheCommissionsView()
+    public void EveryStepOfASavedCommissionSchemeShowsWithItsUpperBoundInTheCommissionsViewAndItsCheckFindsIt()
     {
       LiveServer.Execute("insert into ComissionProfiles (Name, AccessType, SubdealerId) values ('Steps', 0, @p0)", UI.userData.CurrentDealer.Id);
       var profile = ComissionScheme("Steps");
@@ -132,6 +132,16 @@ namespace Tests
       Assert.Contains("0-999: 5", steps);
       Assert.Contains("1000-100000000: 2", steps);
       Assert.Contains("0-100000000: 7", steps);
+
+      // The check under the table finds the step and day that a sample amount falls in.
+      foreach (var sample in new[] { new[] { "1500", "Понедельник", "2 ден.ед." }, new[] { "500", "Суббота", "7 ден.ед." } })
+      {
+        Field<TextBox>(view, "comissionCheckAmountTextBox").Text = sample[0];
+        Field<TextBox>(view, "comissionCheckTimeTextBox").Text = "12:00";
+        Field<ComboBox>(view, "comissionCheckDayComboBox").Text = sample[1];
+        Call(view, "comissionCheck");
+        Assert.Equal(sample[2], Field<TextBox>(view, "comissionCheckResultTextBox").Text);
+      }
     }
   
     [Fact]
@@ -451,6 +461,20 @@ namespace Tests
       Assert.Equal(1, okButtons);
       Assert.True(warned);
       Assert.Equal(new[] { "host", "port" }, LoadTransportType("Editor ftp").ParamsFormat.Contents.Select(each => each.Name));
+    }
+
+    [Fact]
+    public void TheSampleReportOfAnExportFormatWritesTheTextGivenForThePaymentsStatus()
+    {
+      // As the format editor's sample report button builds it, with a status column mapped to texts.
+      var format = new Domain.Providers.Reports.TextDataSourceFormat();
+      format.Fields.Add(new Domain.Providers.Reports.DataFieldWrapper
+      {
+        Field = new Domain.Providers.Reports.StatusPaymentField { Format = "0=Waiting;7=Paid" }
+      });
+      string folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName())).FullName;
+      new Domain.Providers.Reports.DataExporter { Format = format, ReportsLocation = folder }.BuildTestReport();
+      Assert.Equal("Paid", System.IO.File.ReadAllText(System.IO.Directory.GetFiles(folder).Single()).Trim());
     }
 
     [Fact]

@@ -375,6 +375,20 @@ namespace Tests
         }
 
         [Fact]
+        public void ASettingsItemShowsItsViewAndATabButtonThenLeavesIt()
+        {
+            using (MainForm form = SignedInMainForm((int)(AgentSecurityFlags.ManageProfiles | AgentSecurityFlags.ViewPayments), "operator"))
+            {
+                Control panel = Field<ComponentFactory.Krypton.Toolkit.KryptonSplitContainer>(form, "viewModeSplitContainer").Panel2;
+                Field<ToolStripItem>(form, "comissionPreferencesMenuItem").PerformClick();
+                Assert.Same(Field<Control>(form, "comissionPreferencesTab"), panel.Controls[0]);
+
+                Field<ComponentFactory.Krypton.Toolkit.KryptonCheckButton>(form, "viewPaymentsButton").Checked = true;
+                Assert.Same(Field<Control>(form, "paymentsViewTab"), panel.Controls[0]);
+            }
+        }
+
+        [Fact]
         public void PreferencesMenuOffersTheAdsItemsToTheSuperAdminOnly()
         {
             using (MainForm form = SignedInMainForm((int)AgentSecurityFlags.ManageProfiles, "operator"))

@@ -26,6 +26,7 @@ namespace Domain
             PointsSet = new HashSet<PaymentPoint>();
             SubdealersSet = new HashSet<Dealer>();
             PointProfilesSet = new HashSet<PointProfile>();
+            exchangeRatesSet = new HashSet<ExchangeRate>();
         }
 
         public virtual string Name { get; set; }

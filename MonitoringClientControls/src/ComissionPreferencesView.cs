@@ -402,7 +402,8 @@ namespace Normeno.PriroNia.MonitoringClientControls
                 Int32 _day = 1;
                 for (; _day <= 7; _day++)
                 {
-                    if (this.dayNames[_day - 1] == xpr.Cells[1].Text)
+                    if (this.dayNames[_day - 1] == xpr.Cells[1].Text
+                        || MultilingualSupport.MultilingualManager.Current.GetTranslationFor(this.dayNames[_day - 1]) == xpr.Cells[1].Text)
                         break;
                 }
               
@@ -657,9 +658,10 @@ namespace Normeno.PriroNia.MonitoringClientControls
         }
         
         /// <summary>
-        /// Finds the fee for the sample amount, time (H:MM) and day. Rows are scanned from the last
-        /// one upward, and the first with Day, Time and Nominal all at or below the sample wins. If
-        /// nothing matches, the previous result text stays. Any parse error shows "---".
+        /// Finds the fee for the sample amount, time (H:MM) and day. Rows, ordered by day, time and
+        /// lower bound, are scanned from the last one upward, and the first with Day, Time and
+        /// lower bound all at or below the sample wins. If nothing matches, the previous result
+        /// text stays. Any parse error shows "---".
         /// </summary>
         private void comissionCheck()
         {
@@ -676,10 +678,10 @@ namespace Normeno.PriroNia.MonitoringClientControls
                         break;
                 }
                 
-                DataTable comissionTable = GetComissionDataTable();
-                for (Int32 row = comissionTable.Rows.Count -1 ; row >= 0; row--)
+                DataRow[] comissions = GetComissionDataTableForSave().Select("", "Day, Time, Nominal");
+                for (Int32 row = comissions.Length -1 ; row >= 0; row--)
                 {
-                    DataRow comission = comissionTable.Rows[row];
+                    DataRow comission = comissions[row];
                     if (da >= (Int32)comission["Day"]
                             && tim >= (Int32)comission["Time"]
                             && am >= (Int32)comission["Nominal"]

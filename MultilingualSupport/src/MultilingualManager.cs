@@ -120,9 +120,9 @@ namespace MultilingualSupport
 
     public void LoadDictionary()
     {
-      // The default language has no word file; the dictionary is left as it was.
-      if (IsDefaultLanguage()) { return; }
+      // The default language has no word file; the dictionary is left empty.
       Dictionary.Clear();
+      if (IsDefaultLanguage()) { return; }
 
       // Throws if the language file is missing; the file is read as UTF-16, matching how
       // ExportWordsFrom writes it.

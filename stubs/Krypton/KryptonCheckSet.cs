@@ -19,10 +19,9 @@ namespace ComponentFactory.Krypton.Toolkit
         }
 
         /// <summary>
-        /// Raised when another button of the set becomes the checked one, whether by a click, by
-        /// setting its Checked or by setting CheckedButton. Not raised when CheckedButton is set to
-        /// the button already checked, nor when it is cleared to null (MainForm's handler shows the
-        /// tab of the checked button and clears the set itself while a preferences view is open).
+        /// Raised when CheckedButton changes, whether by a click, by setting a button's Checked or
+        /// by setting CheckedButton, also when it is cleared to null. Not raised when CheckedButton
+        /// is set to the button already checked.
         /// </summary>
         public event EventHandler CheckedButtonChanged;
 
@@ -37,8 +36,7 @@ namespace ComponentFactory.Krypton.Toolkit
                 KryptonCheckButton previous = checkedButton;
                 checkedButton = value;
                 if (previous != null) previous.SetChecked(false);
-                if (value == null) return;
-                value.SetChecked(true);
+                if (value != null) value.SetChecked(true);
                 EventHandler handler = CheckedButtonChanged;
                 if (handler != null) handler(this, EventArgs.Empty);
             }

@@ -43,6 +43,11 @@ namespace NMagritte.InputControllers
 
 		public List<TreeTableController> Nodes { get; set; }
 
+		/// <summary>
+		/// The controller at Level 0 whose table the nested nodes share; null for that one itself.
+		/// </summary>
+		public TreeTableController Root { get; set; }
+
 		public IViewBuilder HeaderBuilder
 		{
 			get
@@ -94,8 +99,23 @@ namespace NMagritte.InputControllers
 		public override void HookupModel()
 		{
 			base.HookupModel();
-			Model.ItemAdded += BuildRowForItem;
-			Model.ItemRemoved += RemoveItem;
+			Model.ItemAdded += RebuildTree;
+			Model.ItemRemoved += RebuildTree;
+		}
+
+		/// <summary>
+		/// Rows stand in the shared table in tree order, so a change of any node's list rebuilds the
+		/// whole tree from its root.
+		/// </summary>
+		public override void HandleModelChange()
+		{
+			if (Root != null) Root.HandleModelChange();
+			else base.HandleModelChange();
+		}
+
+		private void RebuildTree(object item)
+		{
+			HandleModelChange();
 		}
 
 		/// <summary>
@@ -113,6 +133,7 @@ namespace NMagritte.InputControllers
 					Builder = builder, 
 					HeaderBuilder = HeaderBuilder, 
 					Level = Level + 1, 
+					Root = Root ?? this,
 					Context = builder.Context.CreateChild(Description),
 					ViewContainer = ViewContainer,
 					View = View
@@ -129,8 +150,8 @@ namespace NMagritte.InputControllers
 		public override void UnhookModel()
 		{
 			base.UnhookModel();
-			Model.ItemAdded -= BuildRowForItem;
-			Model.ItemRemoved -= RemoveItem;
+			Model.ItemAdded -= RebuildTree;
+			Model.ItemRemoved -= RebuildTree;
 			UnhookRows();
 			UnhookNodes();
 		}
@@ -194,7 +215,8 @@ namespace NMagritte.InputControllers
 			if (worker != null)
 			{
 				worker.Abort();
-				worker.Join(100);
+				// Waits for the build to stop, so that none of its rows arrives after the clear.
+				worker.Join();
 			}
 
 			View.ClearRows();

@@ -53,13 +53,14 @@ namespace BusinessLogic.Commands.Points
 
                     if (OnlyActive)
                     {
-                        // Combined with the confirmed/unconfirmed filter above, so with
-                        // OnlyConfirmed off this matches nothing because status -1 is neither 0
-                        // nor 2.
+                        // Active means not yet done: created (0) or received (2) when confirmed,
+                        // and every unconfirmed (-1) command otherwise.
                         coCriteria.Add(
                             Restrictions.Or(
+                            Restrictions.Or(
                             Restrictions.Eq("Status", TerminalCommand.CreatedStatus),
-                            Restrictions.Eq("Status", TerminalCommand.ReceivedStatus)));
+                            Restrictions.Eq("Status", TerminalCommand.ReceivedStatus)),
+                            Restrictions.Eq("Status", TerminalCommand.UnconfirmedStatus)));
                     }
                     else
                     {

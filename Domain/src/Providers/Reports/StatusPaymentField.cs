@@ -12,8 +12,9 @@ namespace Domain.Providers.Reports
         }
 
         /// <summary>
-        /// Without a Format the status id is returned; otherwise the value of the first "key=value"
-        /// pair is returned whatever the status, e.g. "1=OK;2=ERR" gives "OK".
+        /// Without a Format the status id is returned; otherwise the value of the "key=value" pair
+        /// whose key is the status id, e.g. "1=OK;2=ERR" gives "ERR" for status 2, or the status id
+        /// when no pair has it.
         /// </summary>
         public override string GetValueFrom(Payment payment)
         {
@@ -22,7 +23,12 @@ namespace Domain.Providers.Reports
                 return payment.Status.Id.ToString();
             }
 
-        	return Format.Split(new[] {";"}, StringSplitOptions.RemoveEmptyEntries)[0].Split(new[] { "=" }, StringSplitOptions.RemoveEmptyEntries)[1];
+            foreach (string pair in Format.Split(new[] {";"}, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] keyAndValue = pair.Split(new[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
+                if (keyAndValue[0] == payment.Status.Id.ToString()) return keyAndValue[1];
+            }
+            return payment.Status.Id.ToString();
         }
 
         public override void FillTestPayment(Payment payment)

@@ -599,6 +599,8 @@ namespace Normeno.PriroNia.MonitoringClientReds
         {
             //вычисление контрола соответствующего вида
             Control control = null;
+            // SwitchToPreferences clears the checked button while it shows a preferences view.
+            if (viewModeCheckSet.CheckedButton == null) return;
 
             // Leaving a preferences view gives it one chance to ask about unsaved changes.
             // Clearing currentPreferencesTab afterwards lets MainForm_Closing treat no preferences
